@@ -1,0 +1,4 @@
+namespace Fenvevo.Account.Services.AccountInfoPolling.Api
+{
+    internal delegate void DeviceHasRefreshedHandler(AccountPollingResult result);
+}

@@ -1,0 +1,3 @@
+class PollingDataSet {
+public PollingDataSet() {}
+}

@@ -1,0 +1,19 @@
+using ICSharpCode.Core;
+using Core.Helper;
+using Fenvevo.Core.Workspace;
+
+namespace Fenvevo.Account.Services.AccountInfoPolling
+{
+    class WSLoadUnload : IWSLoadUnload
+    {
+        public void OnLoaded()
+        {
+            AccountPolling.Start();
+        }
+
+        public void OnUnload()
+        {
+            AccountPolling.Stop();
+        }
+    }
+}
