@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+using System.IO;
+using ICSharpCode.Core;
+using log4net;
+using log4net.Config;
+using Fenvevo.Core.Extension;
+using Fenvevo.Core.Services.Configuration;
+using Fenvevo.Core.Workbench.Gui;
+using Fenvevo.Core.Workspace;
+
+namespace Fenvevo.Core.Workbench
+{
+    /// <summary>
+    /// Starts and stops the workbench: logging, settings, add-ins, activators and the workspace.
+    /// </summary>
+    public static class WorkbenchStartup
+    {
+        public const string SETTINGS_FILE = "Settings.xml";
+
+        private static readonly Dictionary<string, string[]> noArgs = new Dictionary<string, string[]>();
+
+        /// <summary>
+        /// Sets up logging and settings in the workspace, reads the add-in files and starts their activators.
+        /// </summary>
+        public static void Start(string applicationDirectory, object owner)
+        {
+            string workspace = Configuration.WorkspaceDirectory;
+            Directory.CreateDirectory(workspace);
+            GlobalContext.Properties["WorkspaceDirectory"] = workspace;
+            string logConfig = Path.Combine(applicationDirectory, "log4net.config");
+            if (File.Exists(logConfig))
+                XmlConfigurator.Configure(new FileInfo(logConfig));
+            PropertyService.Load(Path.Combine(workspace, SETTINGS_FILE));
+
+            AddInTree.Doozers["ToolbarItem"] = new ToolbarItemDoozer();
+            AddInTree.Doozers["ManagerView"] = new ManagerViewDoozer();
+            AddInTree.Load(Path.Combine(applicationDirectory, "AddIns"));
+            PluginManager.Initialize(owner, noArgs);
+            PluginManager.Start(noArgs);
+            WorkspaceManager.Open();
+        }
+
+        /// <summary>
+        /// Closes the workspace, stops the activators and saves the settings.
+        /// </summary>
+        public static void Stop()
+        {
+            WorkspaceManager.Close();
+            PluginManager.Stop(noArgs);
+            PropertyService.Save();
+            LogManager.Shutdown();
+        }
+    }
+}
