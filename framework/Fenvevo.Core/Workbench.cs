@@ -5,6 +5,7 @@ using log4net;
 using log4net.Config;
 using Fenvevo.Core.Extension;
 using Fenvevo.Core.Services.Configuration;
+using Fenvevo.Core.Services.Scheduler;
 using Fenvevo.Core.Workbench.Gui;
 using Fenvevo.Core.Workspace;
 
@@ -37,6 +38,7 @@ namespace Fenvevo.Core.Workbench
             AddInTree.Load(Path.Combine(applicationDirectory, "AddIns"));
             PluginManager.Initialize(owner, noArgs);
             PluginManager.Start(noArgs);
+            SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
             WorkspaceManager.Open();
         }
 
@@ -47,6 +49,7 @@ namespace Fenvevo.Core.Workbench
         {
             WorkspaceManager.Close();
             PluginManager.Stop(noArgs);
+            SchedulerManagerFactory.GetSchedulerManager().Shutdown();
             PropertyService.Save();
             LogManager.Shutdown();
         }
