@@ -5,7 +5,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 
-PACKAGES="mono-complete xvfb xauth"
+PACKAGES="mono-complete xvfb xauth firebird3.0-server-core libfbclient2"
 
 install() {
     local missing=""

@@ -120,6 +120,20 @@ namespace Fenvevo.Account.Data.AccountInfoData
 
         public const string SORT_TOTAL_ROW = "SORT_TOTAL_ROW";
 
+        // Tables and columns written through ObjectE (their names are the ToString() of the members).
+        public enum TableToUpdate { ACC_DEVICE, ACC_COUNTERS, ACC_RESTRICTIONS }
+
+        public enum TableFields
+        {
+            NUMBER_ACCOUNTS, ACCOUNT_STATUS, ACCOUNT_STATUS_INT, ACCOUNT_NAME, ACCOUNT_SUBNAME,
+            PRINT_TOTAL, PRINT_FULLCOLOR, PRINT_SINGLECOLOR, PRINT_MONOCOLOR, COPY_TOTAL, COPY_FULLCOLOR,
+            COPY_SINGLECOLOR, COPY_MONOCOLOR, FAX_RECEIVE, SCAN_TOTAL, SCAN_COPY, SCAN_FAX, SCAN_OTHER,
+            FAX_TRANSMISSION_PAGES, FAX_TRANSMISSION_TIME, DUPLEX_1_SIDED, DUPLEX_2_SIDED, COMBINE_NONE,
+            COMBINE_2_IN_1, COMBINE_4_IN_1, PS_1, PS_2, PS_3, PS_4, PS_5, PS_OTHER, UPDATED,
+            PRINT_TOTAL_R, PRINT_FULLCOLOR_R, PRINT_SINGLECOLOR_R, COPY_TOTAL_R, COPY_FULLCOLOR_R,
+            COPY_SINGLECOLOR_R, SCAN_TOTAL_R, SCAN_OTHER_R, FAX_TRANSMISSION_R, FAX_TRANSMISSION_PORT_R
+        }
+
 
         private static ILog logger = LogManager.GetLogger("fenvevo.log");
 

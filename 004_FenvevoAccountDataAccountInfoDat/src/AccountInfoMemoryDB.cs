@@ -1864,7 +1864,7 @@ namespace Fenvevo.Account.Data.AccountInfoData
                         {
                             accountingRow[propName] = DBNull.Value;
                         }
-                        break;
+                        continue;
                     }
 
                     if (value is string)

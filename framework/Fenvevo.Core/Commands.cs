@@ -22,6 +22,32 @@ namespace Fenvevo.Core.Workbench
     }
 
     /// <summary>
+    /// File > Export Workspace: each import/export extension writes its data into the chosen folder.
+    /// </summary>
+    public class ExportWorkspaceCommand : AbstractKMMenuCommand
+    {
+        public override void Run()
+        {
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+                if (dialog.ShowDialog(WorkbenchForm.Instance) == DialogResult.OK)
+                    Workspace.WorkspaceManager.Export(dialog.SelectedPath);
+        }
+    }
+
+    /// <summary>
+    /// File > Import Workspace: each import/export extension reads its data back from the chosen folder.
+    /// </summary>
+    public class ImportWorkspaceCommand : AbstractKMMenuCommand
+    {
+        public override void Run()
+        {
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+                if (dialog.ShowDialog(WorkbenchForm.Instance) == DialogResult.OK)
+                    Workspace.WorkspaceManager.Import(dialog.SelectedPath);
+        }
+    }
+
+    /// <summary>
     /// File > Exit: closes the main window.
     /// </summary>
     public class ExitCommand : AbstractKMMenuCommand

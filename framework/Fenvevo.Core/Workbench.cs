@@ -5,6 +5,7 @@ using log4net;
 using log4net.Config;
 using Fenvevo.Core.Extension;
 using Fenvevo.Core.Services.Configuration;
+using Fenvevo.Core.Services.DbController;
 using Fenvevo.Core.Services.Scheduler;
 using Fenvevo.Core.Workbench.Gui;
 using Fenvevo.Core.Workspace;
@@ -32,6 +33,7 @@ namespace Fenvevo.Core.Workbench
             if (File.Exists(logConfig))
                 XmlConfigurator.Configure(new FileInfo(logConfig));
             PropertyService.Load(Path.Combine(workspace, SETTINGS_FILE));
+            DbControllerFactory.CreateDatabase();
 
             AddInTree.Doozers["ToolbarItem"] = new ToolbarItemDoozer();
             AddInTree.Doozers["ManagerView"] = new ManagerViewDoozer();

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.IO;
 using ICSharpCode.Core;
 
 namespace Fenvevo.Core.Workspace
@@ -27,6 +28,8 @@ namespace Fenvevo.Core.Workspace
     public static class WorkspaceManager
     {
         public const string LOAD_UNLOAD_PATH = "/Fenvevo/Workspace/LoadUnload";
+        public const string IMPORT_EXPORT_PATH = "/Fenvevo/Workspace/ImportExport";
+        public const string EXPORT_FILE = "Workspace.xml";
 
         private static System.Collections.ArrayList loaded = new System.Collections.ArrayList();
 
@@ -42,6 +45,37 @@ namespace Fenvevo.Core.Workspace
             foreach (IWSLoadUnload extension in loaded)
                 extension.OnUnload();
             loaded.Clear();
+        }
+
+        /// <summary>
+        /// Has each import/export extension write its data into the folder; what they return is
+        /// saved there in Workspace.xml under their codon ids.
+        /// </summary>
+        public static void Export(string dir)
+        {
+            Directory.CreateDirectory(dir);
+            Properties exported = new Properties();
+            AddInTreeNode node = AddInTree.GetTreeNode(IMPORT_EXPORT_PATH, false);
+            if (node != null)
+                foreach (Codon codon in node.Codons)
+                    exported.Set(codon.Id, ((IWSImportExport)codon.BuildItem(null, null)).GetExportData(dir));
+            exported.Save(Path.Combine(dir, EXPORT_FILE));
+        }
+
+        /// <summary>
+        /// Hands each import/export extension the data it exported into the folder.
+        /// </summary>
+        public static void Import(string dir)
+        {
+            Properties exported = Properties.Load(Path.Combine(dir, EXPORT_FILE));
+            AddInTreeNode node = AddInTree.GetTreeNode(IMPORT_EXPORT_PATH, false);
+            if (node != null)
+                foreach (Codon codon in node.Codons)
+                {
+                    Properties data = exported.Get<Properties>(codon.Id, null);
+                    if (data != null)
+                        ((IWSImportExport)codon.BuildItem(null, null)).ProcessImportData(data, dir);
+                }
         }
     }
 }
