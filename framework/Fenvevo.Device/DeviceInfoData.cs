@@ -29,14 +29,15 @@ namespace Fenvevo.Device.Data.DeviceInfoData
         public const string TBL_DEVICE_INFO = "DEV_DEVICE_INFO";
 
         /// <summary>
-        /// The columns of DEV_DEVICE_INFO; SNMP_PORT to LOGIN_PASSWORD are the communication settings
+        /// The columns of DEV_DEVICE_INFO; SNMP_PORT to ADMIN_CODE are the communication settings
         /// (with IP_ADDRESS).
         /// </summary>
         public enum TableFields
         {
             DEVICE_ID, DISPLAY_NAME, DEVICE_STATUS, IP_ADDRESS, IP_ADDRESS_FOR_SORTING, HOST_NAME, MODEL_NAME,
             BASE_MODEL_NAME, MAC_ADDRESS, SERIAL_NUMBER, DESCRIPTION, SUPPORT_FAX, SUPPORT_SCANNER, COLOR_MONO,
-            PRINTED_PAGE_TOTAL, SCANNED_PAGE_TOTAL, SNMP_PORT, HTTP_PORT, SNMP_COMMUNITY, LOGIN_USER, LOGIN_PASSWORD
+            PRINTED_PAGE_TOTAL, SCANNED_PAGE_TOTAL, SNMP_PORT, HTTP_PORT, TCP_PORT, SNMP_COMMUNITY, LOGIN_USER, LOGIN_PASSWORD,
+            ADMIN_CODE
         }
 
         /// <summary>

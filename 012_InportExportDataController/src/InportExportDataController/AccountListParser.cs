@@ -236,7 +236,7 @@ namespace InportExportDataController
         private String getModelXMLFileName(CSVFile file)
         {
             //実行アセンブリ取得
-            Assembly OwnAssembly = System.Reflection.Assembly.GetEntryAssembly();
+            Assembly OwnAssembly = System.Reflection.Assembly.GetEntryAssembly() ?? System.Reflection.Assembly.GetExecutingAssembly();
 
             //アセンブリの置かれたディレクトリを知りたいので
             //Assembly.Locationを得る

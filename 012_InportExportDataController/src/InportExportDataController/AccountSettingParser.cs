@@ -191,7 +191,7 @@ namespace InportExportDataController
 
         private String getModelXMLFileName(CSVFile file)
 		{
-            Assembly assembly = System.Reflection.Assembly.GetEntryAssembly();
+            Assembly assembly = System.Reflection.Assembly.GetEntryAssembly() ?? System.Reflection.Assembly.GetExecutingAssembly();
             System.String xmlPath = assembly.Location;
             System.String xmlDirectory = System.IO.Path.GetDirectoryName(xmlPath);      
 			String modelXMLFileName ="";

@@ -184,7 +184,7 @@ public class AddressParser: CSVParser
     /// <returns></returns>
     private string getModelXMLFileName(CSVFile file)
     {
-        System.Reflection.Assembly me = System.Reflection.Assembly.GetEntryAssembly();
+        System.Reflection.Assembly me = System.Reflection.Assembly.GetEntryAssembly() ?? System.Reflection.Assembly.GetExecutingAssembly();
         string srcPath = me.Location;
         string dir = Path.GetDirectoryName(srcPath);
         string fileName = "";

@@ -7,6 +7,7 @@ namespace InportExportDataController
     using System.IO;
     using Fenvevo.Core.Security.Protection;
     using System.Xml.Serialization;
+    using JalnerioProConfig.Controllers.AddressBook.InportExportDataController;
 
 
     class UserListParser : CSVParser
@@ -436,7 +437,7 @@ namespace InportExportDataController
 	                            devUserListItem.UserDomainName = itemfileKeys["UserDomainName"];
 	                            break;
 	                        case "UserGroupID":
-	                            devUserListItem.UserDomainName = itemfileKeys["UserGroupID"];
+	                            devUserListItem.UserGroupID = itemfileKeys["UserGroupID"];
 	                            break;
 	                        case "IsLDAPEnabled":
 	                            devUserListItem.IsLDAPEnabled = itemfileKeys["IsLDAPEnabled"];
@@ -846,7 +847,7 @@ namespace InportExportDataController
         /// <returns></returns>
         private string getModelXMLFileName(CSVFile file)
         {
-            System.Reflection.Assembly int_Assembly = System.Reflection.Assembly.GetEntryAssembly();
+            System.Reflection.Assembly int_Assembly = System.Reflection.Assembly.GetEntryAssembly() ?? System.Reflection.Assembly.GetExecutingAssembly();
 
             string str_Path = int_Assembly.Location;
 

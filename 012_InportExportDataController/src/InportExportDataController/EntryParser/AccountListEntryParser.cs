@@ -9,6 +9,7 @@ namespace InportExportDataController.EntryParser
     using gartedor_xml_schemata.xxkoxxkocxx001;
     using ObjectConverter;
     using ObjectConverter.JobAccount;
+    using PRIVANO.InportExportDataController;
 
     class AccountListEntryParser : EntryParser
     {
@@ -32,7 +33,7 @@ namespace InportExportDataController.EntryParser
             ACCOUNT_INFORMATION_ENTRY[] accountEntryList = null;
             HeaderInfo accountConfigHeaderInfo = new HeaderInfo();
             CONVERT_RESULT result = accountObject.deserialize(U917FilePath, ref accountConfigHeaderInfo, password, true);
-            if (result == CONVERT_RESULT.Success)
+            if (result == CONVERT_RESULT.SUCCESS)
             {
                 // GetAccountInformation
                 accountEntryList = accountObject.getAccountInformation();
@@ -95,7 +96,7 @@ namespace InportExportDataController.EntryParser
                            string.Empty,
                            false);
 
-                    if (accountInforesult == CONVERT_RESULT.Success)
+                    if (accountInforesult == CONVERT_RESULT.SUCCESS)
                     {
                         accountInfoList = objAccountInformation.getAccountInformation();
                         AIE = accountInfoList[0];
@@ -416,9 +417,9 @@ namespace InportExportDataController.EntryParser
             string savedFilePath_U917 = this.createFilePath(FileInfomation.getInstance().SaveFolderPath, "IEP_AC_S2");
 
             accountObject.setAccountInformation(account_entry_array.ToArray());
-            serializeOption.kcfg_header = KCFG_HEADER_SETTING.NONE;
+            serializeOption.kcfg_header = KCFG_HEADER_SETTING.KCFG_HEADER_OFF;
 
-            accountConfigHeaderInfo.file_type = FILE_TYPE.ACCOUNT_TYPE;
+            accountConfigHeaderInfo.file_type = FILE_TYPE.FILE_TYPE_JOB_ACCOUNTING_LIST;
             accountConfigHeaderInfo.area_code = AREA_CODE.ALL;
             accountConfigHeaderInfo.category_type = CATEGORY_TYPE.AUTHENTICATION_IDENTIFICATION_AUTHORITY;
             CONVERT_RESULT result = accountObject.serialize(
@@ -428,7 +429,7 @@ namespace InportExportDataController.EntryParser
                     zipPassword,
                     FileInfomation.getInstance().ModelsWithPassword.Contains(FileInfomation.getInstance().ConvInfo_ModelCode));
 
-            if (result == CONVERT_RESULT.Success)
+            if (result == CONVERT_RESULT.SUCCESS)
             {
                 savedFilePathList.Add(savedFilePath_U917);
             }

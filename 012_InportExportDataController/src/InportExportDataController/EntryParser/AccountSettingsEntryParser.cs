@@ -37,7 +37,7 @@ namespace InportExportDataController.EntryParser
             //バイナリファイルからの指定キー情報を取得する
             ObjectConverter.HeaderInfo header = new ObjectConverter.HeaderInfo();
             ObjectConverter.CONVERT_RESULT ret_conv = accountConfigurationDeviceFile.deserialize(OpenFilePath_U917, ref header, password, true);
-            if (ret_conv == ObjectConverter.CONVERT_RESULT.OK)
+            if (ret_conv == ObjectConverter.CONVERT_RESULT.SUCCESS)
             {
                 accountInfoEntry = accountConfigurationDeviceFile.getAccountManagement();
                 JobAccountingModeEntry = accountConfigurationDeviceFile.getJobAccountingSetting();
@@ -128,7 +128,7 @@ namespace InportExportDataController.EntryParser
             ObjectConverter.CONVERT_RESULT ret_conv 
                 = accountConfigurationDeviceFile.deserialize(getDummyFile("IEP_AC_S1"), ref header, "", false);
 
-            if (ret_conv == ObjectConverter.CONVERT_RESULT.OK)
+            if (ret_conv == ObjectConverter.CONVERT_RESULT.SUCCESS)
             {
                 oldAccountInfoEntry = accountConfigurationDeviceFile.getAccountManagement();
                 accountInfoEntry = oldAccountInfoEntry;
@@ -146,7 +146,7 @@ namespace InportExportDataController.EntryParser
                         accountInfoEntry.account_mode = telbelia_account_management.ON_OFF_TYPE.ON_OFF_TYPE_ON;
                         accountInfoEntry.account_modeSpecified = true;
                         break;
-                    case "2":    //OFF
+                    case "0":    //OFF
                         accountInfoEntry.account_mode = telbelia_account_management.ON_OFF_TYPE.ON_OFF_TYPE_OFF;
                         accountInfoEntry.account_modeSpecified = true;
                         break;
@@ -434,7 +434,7 @@ namespace InportExportDataController.EntryParser
             ObjectDeviceFile.setJobAccountingSetting(JobAccountingModeEntry);   //Job management
 
             option.kcfg_header = ObjectConverter.KCFG_HEADER_SETTING.KCFG_HEADER_OFF;
-            headerModel.file_type = ObjectConverter.FILE_TYPE.IOT_V1;
+            headerModel.file_type = ObjectConverter.FILE_TYPE.FILE_TYPE_JOB_ACCOUNTING;
             headerModel.area_code = ObjectConverter.AREA_CODE.AREA_MPM;
             headerModel.category_type = ObjectConverter.CATEGORY_TYPE.CATEGORY_DEVICE_FILE_ACCOUN;
 
@@ -442,7 +442,7 @@ namespace InportExportDataController.EntryParser
                 = ObjectDeviceFile.serialize(saveFilePath, headerModel, option, zipPassword, 
                 FileInfomation.getInstance().ModelsWithPassword.Contains(FileInfomation.getInstance().ConvInfo_ModelCode));
 
-            if (ret_ser == ObjectConverter.CONVERT_RESULT.OK)
+            if (ret_ser == ObjectConverter.CONVERT_RESULT.SUCCESS)
             {
                 savedFilePathList.Add(saveFilePath);
             }
@@ -533,13 +533,13 @@ namespace InportExportDataController.EntryParser
                         deviceAccountSchema.BalancePattern.value = BalancePatternTypeValue.Item2;
                         break;
                     default:
-                        deviceAccountSchema.BalancePattern.value = (BalancePatternTypeValue)(-1);//未対応として取り扱う
+                        deviceAccountSchema.BalancePattern.value = BalancePatternTypeValue.Item1;//未対応として取り扱う
                         break;
                 }
             }
             else
             {//kiosk
-                deviceAccountSchema.BalancePattern.value = (BalancePatternTypeValue)(-1);//KIOSKは未対応のため
+                deviceAccountSchema.BalancePattern.value = BalancePatternTypeValue.Item1;//KIOSKは未対応のため
             }
 
 

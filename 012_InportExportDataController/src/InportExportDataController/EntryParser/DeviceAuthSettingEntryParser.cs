@@ -455,8 +455,8 @@ namespace InportExportDataController.EntryParser
 
             string filePath = createFilePath(FileInfomation.getInstance().SaveFolderPath, "IEP_UA_S2");
             u.setUserAuthenticationSetting(userAuthEntry);
-            so.kcfg_header = KCFG_HEADER_SETTING.Invalid;
-            info_ua.file_type = FILE_TYPE.User_AA_Settings;
+            so.kcfg_header = KCFG_HEADER_SETTING.KCFG_HEADER_OFF;
+            info_ua.file_type = FILE_TYPE.FILE_TYPE_USER_AUTH_SETTING;
             info_ua.area_code = AREA_CODE.Invalid_Area;
             info_ua.category_type = CATEGORY_TYPE.Multi_Function_Peripheral_Family;
             CONVERT_RESULT result = u.serialize(filePath, info_ua, so, zipPassword, FileInfomation.getInstance().ModelsWithPassword.Contains(FileInfomation.getInstance().ConvInfo_ModelCode));
@@ -492,8 +492,8 @@ namespace InportExportDataController.EntryParser
 
             string filePath = createFilePath(FileInfomation.getInstance().SaveFolderPath, "IEP_UA_S5");
             simpleLog.setSimpleLoginSetting(simpleEntry);
-            so.kcfg_header = KCFG_HEADER_SETTING.Invalid;
-            info_ua.file_type = FILE_TYPE.User_AA_S5;
+            so.kcfg_header = KCFG_HEADER_SETTING.KCFG_HEADER_OFF;
+            info_ua.file_type = FILE_TYPE.FILE_TYPE_SIMPLE_LOGIN_AUTH_SETTING;
             info_ua.area_code = AREA_CODE.Invalid_Area;
             info_ua.category_type = CATEGORY_TYPE.Multi_Function_Peripheral_Family;
             CONVERT_RESULT result = simpleLog.serialize(filePath, info_ua, so, zipPassword, FileInfomation.getInstance().ModelsWithPassword.Contains(FileInfomation.getInstance().ConvInfo_ModelCode));
@@ -600,8 +600,8 @@ namespace InportExportDataController.EntryParser
 
             string filePath = createFilePath(FileInfomation.getInstance().SaveFolderPath, "IEP_UA_S3");
             networkUserProperty.setNetworkUserPropertySetting(networkUserPropEntry);
-            so.kcfg_header = KCFG_HEADER_SETTING.Invalid;
-            info_ua.file_type = FILE_TYPE.User_AA_S3;
+            so.kcfg_header = KCFG_HEADER_SETTING.KCFG_HEADER_OFF;
+            info_ua.file_type = FILE_TYPE.FILE_TYPE_AUTH_NETWORK_SETTING;
             info_ua.area_code = AREA_CODE.Invalid_Area;
             info_ua.category_type = CATEGORY_TYPE.Multi_Function_Peripheral_Family;
             CONVERT_RESULT result = networkUserProperty.serialize(filePath, info_ua, so, zipPassword, FileInfomation.getInstance().ModelsWithPassword.Contains(FileInfomation.getInstance().ConvInfo_ModelCode));
@@ -636,8 +636,8 @@ namespace InportExportDataController.EntryParser
 
             string filePath = createFilePath(FileInfomation.getInstance().SaveFolderPath, "IEP_UA_S4");
             gAuthSetting.setGroupAuthorizationSetting(gAuthSettingEntry);
-            so.kcfg_header = KCFG_HEADER_SETTING.Invalid;
-            info_ua.file_type = FILE_TYPE.User_AA_S4;
+            so.kcfg_header = KCFG_HEADER_SETTING.KCFG_HEADER_OFF;
+            info_ua.file_type = FILE_TYPE.FILE_TYPE_GROUP_AUTH_SETTING;
             info_ua.area_code = AREA_CODE.Invalid_Area;
             info_ua.category_type = CATEGORY_TYPE.Multi_Function_Peripheral_Family;
             CONVERT_RESULT result = gAuthSetting.serialize(filePath, info_ua, so, zipPassword, FileInfomation.getInstance().ModelsWithPassword.Contains(FileInfomation.getInstance().ConvInfo_ModelCode));
@@ -907,8 +907,8 @@ namespace InportExportDataController.EntryParser
 
             string filePath = createFilePath(FileInfomation.getInstance().SaveFolderPath, "IEP_UA_S6");
             efl.setEachFunctionLoginSetting(functionLoginEntry);
-            so.kcfg_header = KCFG_HEADER_SETTING.Invalid;
-            info_ua.file_type = FILE_TYPE.User_AA_S6;
+            so.kcfg_header = KCFG_HEADER_SETTING.KCFG_HEADER_OFF;
+            info_ua.file_type = FILE_TYPE.FILE_TYPE_INDIVISUAL_AUTH_SETTING;
             info_ua.area_code = AREA_CODE.Invalid_Area;
             info_ua.category_type = CATEGORY_TYPE.Multi_Function_Peripheral_Family;
             CONVERT_RESULT result = efl.serialize(filePath, info_ua, so, zipPassword, FileInfomation.getInstance().ModelsWithPassword.Contains(FileInfomation.getInstance().ConvInfo_ModelCode));

@@ -1,11 +1,10 @@
 using System;
 using System.Linq;
-using Device.Schema;
+using PRIVANO.InportExportDataController;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Collections;
-using common;
 using ObjectConverter;
 using ObjectConverter.FaxSetting;
 
@@ -38,7 +37,7 @@ namespace InportExportDataController.EntryParser
 
             CONVERT_RESULT c_ret = faxConf.deserialize(getFIlePath(U917FilePath, "IEP_FAX_S1"), ref loadheaderInfo, password, true);
 
-            if (c_ret == CONVERT_RESULT.Success)
+            if (c_ret == CONVERT_RESULT.SUCCESS)
             {
                 //IEP_FAX_S1から対象値を取り出す
                 faxEntry = faxConf.getFaxSettingEntry(telbelia_fax_setting.FAX_SETTING_ENTRY_TYPE.DT_TELBELIA_FAX_AIO_ALL);
@@ -107,6 +106,7 @@ namespace InportExportDataController.EntryParser
             faxSchema.AutoDRDSelectedPattern = new stringValue();
 
             faxSchema.IsJapanModel = new stringValue();
+            faxSchema.MaxPort = new IntegerProperty { value = "1" };
 
             //初期値を設定
             faxSchema.FAXNameKanaPort1.value = "";
@@ -187,6 +187,7 @@ namespace InportExportDataController.EntryParser
                     if (faxInfoEntry.fax_setting.local_phone_number.port_2_phone_number != null)
                         faxSchema.FAXNumberPort2.value =
                         faxInfoEntry.fax_setting.local_phone_number.port_2_phone_number.ToString();
+                    faxSchema.MaxPort.value = faxInfoEntry.fax_setting.local_phone_number.port_2_phone_number != null ? "2" : "1";
                 }
 
                 if (faxInfoEntry.fax_setting.fax_line != null)
@@ -244,9 +245,9 @@ namespace InportExportDataController.EntryParser
                     faxSchema.IsJapanModel.value = "True";
                     faxSchema.AllowDialIn.value = "True";
 
-                    faxSchema.DialinMode.value = faxInfoEntry.fax_setting.dial_in.dial_in.ToString();
+                    faxSchema.DialinMode.value = (faxInfoEntry.fax_setting.dial_in.dial_in == telbelia_fax_setting.ON_OFF_TYPE.ON).ToString();
 
-                    if (!string.IsNullOrEmpty(faxSchema.DialinMode.value) && !faxSchema.DialinMode.value.Equals("OFF"))
+                    if (!string.IsNullOrEmpty(faxSchema.DialinMode.value) && !faxSchema.DialinMode.value.Equals("False"))
                     {
                         faxSchema.DialinPhoneNumber.value = faxInfoEntry.fax_setting.dial_in.dial_in_number.ToString();
                         faxSchema.DialinFAXNumber.value = faxInfoEntry.fax_setting.dial_in.dial_in_fax_number.ToString();
@@ -392,7 +393,7 @@ namespace InportExportDataController.EntryParser
                 faxConf.deserialize(getDummyFile("IEP_FAX_S1"), ref loadheaderInfo, "", false);
 
             //接続先機種エントリファイルへ格納
-            if (c_ret == CONVERT_RESULT.Success)
+            if (c_ret == CONVERT_RESULT.SUCCESS)
             {
                 //共通設定を取得
                 faxCommonInfo = faxConf.getFaxSettingEntry(telbelia_fax_setting.FAX_SETTING_ENTRY_TYPE.DT_TELBELIA_FAX_AIO_COMMON_SETTING);
@@ -612,8 +613,8 @@ namespace InportExportDataController.EntryParser
             faxConf.setFaxSettingEntry(faxReceiverInfo, telbelia_fax_setting.FAX_SETTING_ENTRY_TYPE.DT_TELBELIA_FAX_AIO_RECEIVE_SETTING);
             faxConf.setFaxSettingEntry(faxReceptionInfo, telbelia_fax_setting.FAX_SETTING_ENTRY_TYPE.DT_TELBELIA_FAX_AIO_AUTO_DRD_SETTING);
 
-            parm.kcfg_header = KCFG_HEADER_SETTING.ON;
-            headerModelInfo.file_type = FILE_TYPE.KMF;
+            parm.kcfg_header = KCFG_HEADER_SETTING.KCFG_HEADER_ON;
+            headerModelInfo.file_type = FILE_TYPE.FILE_TYPE_FAX_CONFIGURATION;
             if (isJapanModel)
                 headerModelInfo.area_code = AREA_CODE.AREA_CODE_KTU;
             else
@@ -622,7 +623,7 @@ namespace InportExportDataController.EntryParser
 
             CONVERT_RESULT savedResult = faxConf.serialize(strOpenFileName, headerModelInfo, parm, zipPassword, FileInfomation.getInstance().ModelsWithPassword.Contains(FileInfomation.getInstance().ConvInfo_ModelCode));
 
-            if (savedResult == CONVERT_RESULT.Success)
+            if (savedResult == CONVERT_RESULT.SUCCESS)
             {
                 savedFilePathList.Add(strOpenFileName);
             }

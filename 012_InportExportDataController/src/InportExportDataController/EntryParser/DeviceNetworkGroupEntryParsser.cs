@@ -44,7 +44,7 @@ namespace InportExportDataController.EntryParser
             ObjectConverter.CONVERT_RESULT result
                 = GAuthInfoOperater.deserialize(U917FilePath, ref headerInfo4IsPassword, password, true);
 
-            if (result == ObjectConverter.CONVERT_RESULT.CONVERT_OK)
+            if (result == ObjectConverter.CONVERT_RESULT.SUCCESS)
             {
                 gAuthInfo = GAuthInfoOperater.getGroupAuthorizationProperty();
                 enrtyLength = gAuthInfo.Length + enrtyLength;
@@ -127,7 +127,7 @@ namespace InportExportDataController.EntryParser
                     ObjectConverter.CONVERT_RESULT result
                         = oGrpAuthInfoDummyFile.deserialize(getDummyFile("IEP_UA_S7"), ref headerInfo, "", false);
 
-                    if (result == ObjectConverter.CONVERT_RESULT.CONVERT_OK)
+                    if (result == ObjectConverter.CONVERT_RESULT.SUCCESS)
                     {
                         GAuthInfo = oGrpAuthInfoDummyFile.getGroupAuthorizationProperty();
                         groupInfoWork = GAuthInfo[0];
@@ -242,16 +242,16 @@ namespace InportExportDataController.EntryParser
             string filePath = createFilePath(FileInfomation.getInstance().SaveFolderPath, "IEP_UA_S7");
 
             GAuthInfoOperater.setGroupAuthorizationProperty(gAuth4NCList.ToArray());
-            option.kcfg_header = ObjectConverter.KCFG_HEADER_SETTING.DEFAULT;
-            headerInfoModelModelInfo.file_type = ObjectConverter.FILE_TYPE.IEP_UA_S7_entry;
+            option.kcfg_header = ObjectConverter.KCFG_HEADER_SETTING.KCFG_HEADER_OFF;
+            headerInfoModelModelInfo.file_type = ObjectConverter.FILE_TYPE.FILE_TYPE_USER_AUTH_GROUP;
             headerInfoModelModelInfo.area_code = ObjectConverter.AREA_CODE.ALL;
             headerInfoModelModelInfo.category_type = ObjectConverter.CATEGORY_TYPE.BACKUP;
 
-            ObjectConverter.CONVERT_RESULT result
+            ObjectConverter.CONVERT_RESULT savedResult
                 = GAuthInfoOperater.serialize(filePath, headerInfoModelModelInfo, option, zipPassword, FileInfomation.getInstance().ModelsWithPassword.Contains(FileInfomation.getInstance().ConvInfo_ModelCode));
 
             #region 保存ファイルチェック
-            if (result == ObjectConverter.CONVERT_RESULT.CONVERT_OK)
+            if (savedResult == ObjectConverter.CONVERT_RESULT.SUCCESS)
             {
                 savedFilePathList.Add(filePath);
             }
@@ -414,10 +414,10 @@ namespace InportExportDataController.EntryParser
         {
             switch (type)
             {
-                case kdc_authentication_authorization_setting.PERMIT_PROHIBIT_TYPE.PERMIT:
+                case kdc_authentication_authorization_setting.PERMIT_PROHIBIT_TYPE.Perimit:
                     return PACBool.True;
 
-                case kdc_authentication_authorization_setting.PERMIT_PROHIBIT_TYPE.PROHIBIT:
+                case kdc_authentication_authorization_setting.PERMIT_PROHIBIT_TYPE.Prohibit:
                     return PACBool.False;
 
                 default:
@@ -435,13 +435,13 @@ namespace InportExportDataController.EntryParser
             switch (pacBool)
             {
                 case PACBool.True:
-                    return kdc_authentication_authorization_setting.PERMIT_PROHIBIT_TYPE.PERMIT;
+                    return kdc_authentication_authorization_setting.PERMIT_PROHIBIT_TYPE.Perimit;
 
                 case PACBool.False:
-                    return kdc_authentication_authorization_setting.PERMIT_PROHIBIT_TYPE.PROHIBIT;
+                    return kdc_authentication_authorization_setting.PERMIT_PROHIBIT_TYPE.Prohibit;
 
                 default:
-                    return kdc_authentication_authorization_setting.PERMIT_PROHIBIT_TYPE.PERMIT;
+                    return kdc_authentication_authorization_setting.PERMIT_PROHIBIT_TYPE.Perimit;
             }
         }
 
@@ -494,10 +494,10 @@ namespace InportExportDataController.EntryParser
         {
             switch (type)
             {
-                case kdc_authentication_authorization_setting.DUPLEX_PERMIT_PROHIBIT_TYPE.PERMIT:
+                case kdc_authentication_authorization_setting.DUPLEX_PERMIT_PROHIBIT_TYPE.No_Limitation:
                     return PACBool.True;
 
-                case kdc_authentication_authorization_setting.DUPLEX_PERMIT_PROHIBIT_TYPE.PROHIBIT:
+                case kdc_authentication_authorization_setting.DUPLEX_PERMIT_PROHIBIT_TYPE.Only_Use_Duplex:
                     return PACBool.False;
 
                 default:
@@ -514,10 +514,10 @@ namespace InportExportDataController.EntryParser
         {
             switch (type)
             {
-                case kdc_authentication_authorization_setting.ECOPRINT_PERMIT_PROHIBIT_TYPE.PERMIT:
+                case kdc_authentication_authorization_setting.ECOPRINT_PERMIT_PROHIBIT_TYPE.No_Limitation:
                     return PACBool.True;
 
-                case kdc_authentication_authorization_setting.ECOPRINT_PERMIT_PROHIBIT_TYPE.PROHIBIT:
+                case kdc_authentication_authorization_setting.ECOPRINT_PERMIT_PROHIBIT_TYPE.Only_Use_EcoPrint:
                     return PACBool.False;
 
                 default:
@@ -534,13 +534,13 @@ namespace InportExportDataController.EntryParser
         {
             switch (type)
             {
-                case kdc_authentication_authorization_setting.COMBINE_PERMIT_PROHIBIT_TYPE.OFF:
+                case kdc_authentication_authorization_setting.COMBINE_PERMIT_PROHIBIT_TYPE.No_Limitation:
                     return PACPrintCombinationRestriction.Off;
 
-                case kdc_authentication_authorization_setting.COMBINE_PERMIT_PROHIBIT_TYPE.PERMIT_2_1_and_4_1:
+                case kdc_authentication_authorization_setting.COMBINE_PERMIT_PROHIBIT_TYPE.Only_Use_2_In_1_And_4_In_1:
                     return PACPrintCombinationRestriction.Permit_2_1_and_4_1_only;
 
-                case kdc_authentication_authorization_setting.COMBINE_PERMIT_PROHIBIT_TYPE.PERMIT_4_1:
+                case kdc_authentication_authorization_setting.COMBINE_PERMIT_PROHIBIT_TYPE.Only_Use_4_In_1:
                     return PACPrintCombinationRestriction.Permit_4_1_only;
 
                 default:
@@ -558,13 +558,13 @@ namespace InportExportDataController.EntryParser
             switch (pacBool)
             {
                 case PACBool.False:
-                    return kdc_authentication_authorization_setting.DUPLEX_PERMIT_PROHIBIT_TYPE.PROHIBIT;
+                    return kdc_authentication_authorization_setting.DUPLEX_PERMIT_PROHIBIT_TYPE.Only_Use_Duplex;
 
                 case PACBool.True:
-                    return kdc_authentication_authorization_setting.DUPLEX_PERMIT_PROHIBIT_TYPE.PERMIT;
+                    return kdc_authentication_authorization_setting.DUPLEX_PERMIT_PROHIBIT_TYPE.No_Limitation;
 
                 default:
-                    return kdc_authentication_authorization_setting.DUPLEX_PERMIT_PROHIBIT_TYPE.PERMIT;
+                    return kdc_authentication_authorization_setting.DUPLEX_PERMIT_PROHIBIT_TYPE.No_Limitation;
             }
         }
 
@@ -578,13 +578,13 @@ namespace InportExportDataController.EntryParser
             switch (pacBool)
             {
                 case PACBool.False:
-                    return kdc_authentication_authorization_setting.ECOPRINT_PERMIT_PROHIBIT_TYPE.PROHIBIT;
+                    return kdc_authentication_authorization_setting.ECOPRINT_PERMIT_PROHIBIT_TYPE.Only_Use_EcoPrint;
 
                 case PACBool.True:
-                    return kdc_authentication_authorization_setting.ECOPRINT_PERMIT_PROHIBIT_TYPE.PERMIT;
+                    return kdc_authentication_authorization_setting.ECOPRINT_PERMIT_PROHIBIT_TYPE.No_Limitation;
 
                 default:
-                    return kdc_authentication_authorization_setting.ECOPRINT_PERMIT_PROHIBIT_TYPE.PERMIT;
+                    return kdc_authentication_authorization_setting.ECOPRINT_PERMIT_PROHIBIT_TYPE.No_Limitation;
             }
         }
 
@@ -598,16 +598,16 @@ namespace InportExportDataController.EntryParser
             switch (pacBool)
             {
                 case PACPrintCombinationRestriction.Off:
-                    return kdc_authentication_authorization_setting.COMBINE_PERMIT_PROHIBIT_TYPE.OFF;
+                    return kdc_authentication_authorization_setting.COMBINE_PERMIT_PROHIBIT_TYPE.No_Limitation;
 
                 case PACPrintCombinationRestriction.Permit_2_1_and_4_1_only:
-                    return kdc_authentication_authorization_setting.COMBINE_PERMIT_PROHIBIT_TYPE.PERMIT_2_1_and_4_1;
+                    return kdc_authentication_authorization_setting.COMBINE_PERMIT_PROHIBIT_TYPE.Only_Use_2_In_1_And_4_In_1;
 
                 case PACPrintCombinationRestriction.Permit_4_1_only:
-                    return kdc_authentication_authorization_setting.COMBINE_PERMIT_PROHIBIT_TYPE.PERMIT_4_1;
+                    return kdc_authentication_authorization_setting.COMBINE_PERMIT_PROHIBIT_TYPE.Only_Use_4_In_1;
 
                 default:
-                    return kdc_authentication_authorization_setting.COMBINE_PERMIT_PROHIBIT_TYPE.OFF;
+                    return kdc_authentication_authorization_setting.COMBINE_PERMIT_PROHIBIT_TYPE.No_Limitation;
             }
         }
         #endregion

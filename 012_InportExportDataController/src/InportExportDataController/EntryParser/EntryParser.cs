@@ -61,7 +61,7 @@ namespace InportExportDataController.EntryParser
             String ret = "";
 
             //実行フォルダ取得
-            Assembly MyAssembly = Assembly.GetEntryAssembly();
+            Assembly MyAssembly = Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly();
             String path = MyAssembly.Location;
             String dir = Path.GetDirectoryName(path);
 

@@ -7,7 +7,7 @@
   using InportExportDataController.ModelData;
   using Fenvevo.Core.Security.Protection;
   using Fenvevo.Core.Security.Protection.Encrypter;
-  using Fenvevo.Common.Device.Property;
+  using JalnerioProConfig.Controllers.AddressBook.InportExportDataController;
   
   namespace InportExportDataController.EntryParser {
       /// <summary>
@@ -63,7 +63,7 @@
                   ObjectConverter.HeaderInfo userInfohaederInfo = new ObjectConverter.HeaderInfo();
                   ObjectConverter.CONVERT_RESULT cnvResult = userInformationClass.deserialize(getFIlePath(U917FilePath, "IEP_UA_S1"), ref userInfohaederInfo, password, true);
 
-                  if (cnvResult == ObjectConverter.CONVERT_RESULT.Complete) {
+                  if (cnvResult == ObjectConverter.CONVERT_RESULT.SUCCESS) {
                       userInfoEntryList = userInformationClass.getUserInformation();
                       userNum = userInfoEntryList.Length + userNum;
                   }
@@ -73,7 +73,7 @@
                   userInfohaederInfo = new ObjectConverter.HeaderInfo();
                   cnvResult = simpleLoginInfoClass.deserialize(getFIlePath(U917FilePath, "IEP_UA_S8"), ref userInfohaederInfo, password, true);
 
-                  if (cnvResult == ObjectConverter.CONVERT_RESULT.Complete) {
+                  if (cnvResult == ObjectConverter.CONVERT_RESULT.SUCCESS) {
                       simpleLoginInfoEntryList = simpleLoginInfoClass.getSimpleLoginInformation();
                       userNum = simpleLoginInfoEntryList.Length + userNum;
 
@@ -96,7 +96,7 @@
                   ObjectConverter.HeaderInfo userInfohaederInfo = new ObjectConverter.HeaderInfo();
                   ObjectConverter.CONVERT_RESULT cnvResult = userInformationClass.deserialize(U917FilePath, ref userInfohaederInfo, password, true);
 
-                  if (cnvResult == ObjectConverter.CONVERT_RESULT.Complete) {
+                  if (cnvResult == ObjectConverter.CONVERT_RESULT.SUCCESS) {
                       userInfoEntryList = userInformationClass.getUserInformation();
                       DeviceUserListItem[] deviceUserItemList = new DeviceUserListItem[userInfoEntryList.Length];
                       deviceUserItemList = setUserListToSchema(userInfoEntryList, deviceUserItemList);
@@ -158,7 +158,7 @@
                       ObjectConverter.CONVERT_RESULT cnvResult = userInformationClass.deserialize(getDummyFile("IEP_UA_S1"), ref userInfohaederInfo, "", false);
                       ObjectConverter.HeaderInfo header = setHeaderModelInfo();
 
-                      if (cnvResult == ObjectConverter.CONVERT_RESULT.Complete) {
+                      if (cnvResult == ObjectConverter.CONVERT_RESULT.SUCCESS) {
                           userInfoEntryListTmp = userInformationClass.getUserInformation();
                           userInfoEntry = userInfoEntryListTmp[0];
                       }
@@ -496,12 +496,12 @@
               userInformationSaveClass.setUserInformation(userInfoEntryList.ToArray());
   
               if (IsSetupTool()) {
-                  serializeOption.kcfg_header = ObjectConverter.KCFG_HEADER_SETTING.Add;
+                  serializeOption.kcfg_header = ObjectConverter.KCFG_HEADER_SETTING.KCFG_HEADER_ON;
               } else {
-                  serializeOption.kcfg_header = ObjectConverter.KCFG_HEADER_SETTING.NonAdd;
+                  serializeOption.kcfg_header = ObjectConverter.KCFG_HEADER_SETTING.KCFG_HEADER_OFF;
               }
   
-              header1.file_type = ObjectConverter.FILE_TYPE.Unencrypted_PresetPassword_Access_Control_Edition; //769
+              header1.file_type = ObjectConverter.FILE_TYPE.FILE_TYPE_USER; //769
               header1.area_code = ObjectConverter.AREA_CODE.Domestic; //0
               header1.category_type = ObjectConverter.CATEGORY_TYPE.ECO; //3
   
@@ -513,7 +513,7 @@
                   FileInfomation.getInstance().ModelsWithPassword.Contains(FileInfomation.getInstance().ConvInfo_ModelCode)
               );
   
-              if (wrtResult == ObjectConverter.CONVERT_RESULT.Complete) {
+              if (wrtResult == ObjectConverter.CONVERT_RESULT.SUCCESS) {
                   //Add Add saved file list
                   savedFilePathList.Add(savedFile);
               } else {
@@ -543,7 +543,7 @@
                       ObjectConverter.CONVERT_RESULT cnvResult = userInformationClass.deserialize(getDummyFile("IEP_UA_S8"), ref userInfohaederInfo, "", FileInfomation.getInstance().ModelsWithPassword.Contains(FileInfomation.getInstance().ConvInfo_ModelCode));
                       ObjectConverter.HeaderInfo header = setHeaderModelInfo();
 
-                      if (cnvResult == ObjectConverter.CONVERT_RESULT.Complete) {
+                      if (cnvResult == ObjectConverter.CONVERT_RESULT.SUCCESS) {
                           userInfoEntryListTmp = userInformationClass.getSimpleLoginInformation();
                           userInfoEntry = userInfoEntryListTmp[0];
                       }
@@ -603,9 +603,9 @@
               String savedFile = createFilePath(FileInfomation.getInstance().SaveFolderPath, "IEP_UA_S8");
               //ファイルタイプ
               simpleLoginInformationClass.setSimpleLoginInformation(simpleLoginInfoEntryList.ToArray());
-              serializeOption.kcfg_header = ObjectConverter.KCFG_HEADER_SETTING.Add;
+              serializeOption.kcfg_header = ObjectConverter.KCFG_HEADER_SETTING.KCFG_HEADER_ON;
       
-              header1.file_type = ObjectConverter.FILE_TYPE.Unencrypted_PresetPassword_Simple_Login; //776
+              header1.file_type = ObjectConverter.FILE_TYPE.FILE_TYPE_USER_COUNT; //776
               header1.area_code = ObjectConverter.AREA_CODE.Domestic; //0
               header1.category_type = ObjectConverter.CATEGORY_TYPE.ECO; //3
 
@@ -617,7 +617,7 @@
                   FileInfomation.getInstance().ModelsWithPassword.Contains(FileInfomation.getInstance().ConvInfo_ModelCode)
               );
           
-              if (wrtResult == ObjectConverter.CONVERT_RESULT.Complete) {
+              if (wrtResult == ObjectConverter.CONVERT_RESULT.SUCCESS) {
                   savedFilePathList.Add(savedFile);
               } else {
                   //NOP
@@ -1319,7 +1319,7 @@
             string getU917File = "";
             getU917File = U917FilePath.Replace("S8", "S1");
             ObjectConverter.CONVERT_RESULT cnvResult = userInfoClass.deserialize(getU917File, ref userInfohaederInfo, "", true);
-            if (cnvResult == ObjectConverter.CONVERT_RESULT.Complete) {
+            if (cnvResult == ObjectConverter.CONVERT_RESULT.SUCCESS) {
                 userInfoEntryList = userInfoClass.getUserInformation();
                 return userInfoEntryList;
             }
@@ -1333,7 +1333,7 @@
             string getU917File = "";
             getU917File = U917FilePath.Replace("S8", "S1");
             ObjectConverter.CONVERT_RESULT cnvResult = userInfoClass.deserialize(getU917File, ref userInfohaederInfo, password, true);
-            if (cnvResult == ObjectConverter.CONVERT_RESULT.Complete) {
+            if (cnvResult == ObjectConverter.CONVERT_RESULT.SUCCESS) {
                 userInfoEntryList = userInfoClass.getUserInformation();
                 return userInfoEntryList;
             }

@@ -233,7 +233,7 @@ namespace PRIVANO.InportExportDataController {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class RestrictionType {
-        private string valueField;
+        private string valueField = "";
         
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
