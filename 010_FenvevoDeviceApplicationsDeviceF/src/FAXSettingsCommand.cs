@@ -8,6 +8,7 @@ using Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager;
 using Fenvevo.Device.Applications.DeviceFAXSettings.Gui;
 using Fenvevo.Device.Controllers.DeviceFAXController;
 using Fenvevo.Device.Applications.CommonDeviceProperties.MessageService;
+using Fenvevo.Device.Data.DeviceInfoData;
 #endregion
 
 namespace Fenvevo.Device.Applications.DeviceFAXSettings
@@ -43,7 +44,7 @@ namespace Fenvevo.Device.Applications.DeviceFAXSettings
                     }
                     else
                     {
-                           var frmFaxSetting = new Gui.DeviceFAXSettingsDlg(deviceId);
+                           var frmFaxSetting = new Gui.DeviceFAXSettingsDlg(new DeviceFAXSettingsPropertyController(deviceId, DeviceInfoMemoryDB.GetCorrectModelName(deviceId)), deviceId, "new");
                             frmFaxSetting.Show();
                     }
                 }

@@ -21,7 +21,6 @@ using Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager;
 using Fenvevo.Device.Applications.DeviceFAXSettings.Resources;
 using Fenvevo.Device.Controllers.DeviceFAXController.ModelHandling;
 using Fenvevo.Device.Controllers.DeviceFAXController.ValueObjects;
-using WELMEVIO;
 using log4net;
 namespace Fenvevo.Device.Applications.DeviceFAXSettings.Gui
 {
@@ -140,7 +139,7 @@ namespace Fenvevo.Device.Applications.DeviceFAXSettings.Gui
             this._propertyController = propertyController;
             this._controllerId = controllerId;
             this.operation = operation;
-            this.isOEM = WELMEVIO.SetupToolUtilites.Utilites.IsOem;
+            this.isOEM = Fenvevo.Core.Services.Configuration.Configuration.Oem; // what 014's Utilites.IsOem returns
             // Runs after _controllerId and isOEM are assigned, because it reads both to choose the
             // starting region.
             InitializeSections();

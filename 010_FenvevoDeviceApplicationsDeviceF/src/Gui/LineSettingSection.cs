@@ -102,16 +102,16 @@ namespace Fenvevo.Device.Applications.DeviceFAXSettings.Gui
                         cmblinePort2.Add(new KeyValuePair<FAXModel.LineSetting, string>(FAXModel.LineSetting.DTMF, StringResource.LINE_SETTINGS_COMBOBOX_DIALING_MODE_DTMF));
                     }
 
-                    if (linesetting.Equals(FAXModel.LineSetting.Pulse10))
+                    if (linesetting.Equals(FAXModel.LineSetting.PPS_10))
                     {
-                        cmblinePort1.Add(new KeyValuePair<FAXModel.LineSetting, string>(FAXModel.LineSetting.Pulse10, StringResource.LINE_SETTINGS_COMBOBOX_DIALING_MODE_10PPS));
-                        cmblinePort2.Add(new KeyValuePair<FAXModel.LineSetting, string>(FAXModel.LineSetting.Pulse10, StringResource.LINE_SETTINGS_COMBOBOX_DIALING_MODE_10PPS));
+                        cmblinePort1.Add(new KeyValuePair<FAXModel.LineSetting, string>(FAXModel.LineSetting.PPS_10, StringResource.LINE_SETTINGS_COMBOBOX_DIALING_MODE_10PPS));
+                        cmblinePort2.Add(new KeyValuePair<FAXModel.LineSetting, string>(FAXModel.LineSetting.PPS_10, StringResource.LINE_SETTINGS_COMBOBOX_DIALING_MODE_10PPS));
                     }
 
-                    if (linesetting.Equals(FAXModel.LineSetting.Pulse20))
+                    if (linesetting.Equals(FAXModel.LineSetting.PPS_20))
                     {
-                        cmblinePort1.Add(new KeyValuePair<FAXModel.LineSetting, string>(FAXModel.LineSetting.Pulse20, StringResource.LINE_SETTINGS_COMBOBOX_DIALING_MODE_20PPS));
-                        cmblinePort2.Add(new KeyValuePair<FAXModel.LineSetting, string>(FAXModel.LineSetting.Pulse20, StringResource.LINE_SETTINGS_COMBOBOX_DIALING_MODE_20PPS));
+                        cmblinePort1.Add(new KeyValuePair<FAXModel.LineSetting, string>(FAXModel.LineSetting.PPS_20, StringResource.LINE_SETTINGS_COMBOBOX_DIALING_MODE_20PPS));
+                        cmblinePort2.Add(new KeyValuePair<FAXModel.LineSetting, string>(FAXModel.LineSetting.PPS_20, StringResource.LINE_SETTINGS_COMBOBOX_DIALING_MODE_20PPS));
                     }
                 }
 
@@ -199,11 +199,11 @@ namespace Fenvevo.Device.Applications.DeviceFAXSettings.Gui
             // matches the list order DTMF, Pulse10, Pulse20 when the model lists them that way.
             switch (lineSetting)
             {
-                case FAXModel.LineSetting.Pulse10:
+                case FAXModel.LineSetting.PPS_10:
                     id = 1;
                     break;
 
-                case FAXModel.LineSetting.Pulse20:
+                case FAXModel.LineSetting.PPS_20:
                     id = 2;
                     break;
 

@@ -131,33 +131,33 @@ namespace Fenvevo.Device.Applications.DeviceFAXSettings.Gui
                 // matching none are dropped.
                 foreach (FAXModel.RXMode item in faxModel.ReceptionModePattern1)
                 {
-                    if (item.Equals(FAXModel.RXMode.RX_AUTO_NORMAL))
+                    if (item.Equals(FAXModel.RXMode.AUTO_NORMAL))
                     {
-                        listRxMode.Add(new KeyValuePair<FAXModel.RXMode, string>(FAXModel.RXMode.RX_AUTO_NORMAL,
+                        listRxMode.Add(new KeyValuePair<FAXModel.RXMode, string>(FAXModel.RXMode.AUTO_NORMAL,
                                                                                  StringResource.
                                                                                      RX_MODE_COMBOBOX_AUTO_NORMAL));
                     }
-                    if (item.Equals(FAXModel.RXMode.RX_AUTO_FAXTEL))
+                    if (item.Equals(FAXModel.RXMode.AUTO_FAX_TEL))
                     {
-                        listRxMode.Add(new KeyValuePair<FAXModel.RXMode, string>(FAXModel.RXMode.RX_AUTO_FAXTEL,
+                        listRxMode.Add(new KeyValuePair<FAXModel.RXMode, string>(FAXModel.RXMode.AUTO_FAX_TEL,
                                                                                  StringResource.
                                                                                      RX_MODE_COMBOBOX_AUTO_FAX_TEL));
                     }
-                    if (item.Equals(FAXModel.RXMode.RX_AUTO_TAD))
+                    if (item.Equals(FAXModel.RXMode.AUTO_TAD))
                     {
-                        listRxMode.Add(new KeyValuePair<FAXModel.RXMode, string>(FAXModel.RXMode.RX_AUTO_TAD,
+                        listRxMode.Add(new KeyValuePair<FAXModel.RXMode, string>(FAXModel.RXMode.AUTO_TAD,
                                                                                  StringResource.
                                                                                      RX_MODE_COMBOBOX_AUTO_TAD));
                     }
-                    if (item.Equals(FAXModel.RXMode.RX_MANUAL))
+                    if (item.Equals(FAXModel.RXMode.MANUAL))
                     {
-                        listRxMode.Add(new KeyValuePair<FAXModel.RXMode, string>(FAXModel.RXMode.RX_MANUAL,
+                        listRxMode.Add(new KeyValuePair<FAXModel.RXMode, string>(FAXModel.RXMode.MANUAL,
                                                                                  StringResource.
                                                                                      RX_MODE_COMBOBOX_MANUAL));
                     }
-                    if (item.Equals(FAXModel.RXMode.RX_AUTO_DRD))
+                    if (item.Equals(FAXModel.RXMode.AUTO_DRD))
                     {
-                        listRxMode.Add(new KeyValuePair<FAXModel.RXMode, string>(FAXModel.RXMode.RX_AUTO_DRD,
+                        listRxMode.Add(new KeyValuePair<FAXModel.RXMode, string>(FAXModel.RXMode.AUTO_DRD,
                                                                                  StringResource.
                                                                                      RX_MODE_COMBOBOX_AUTO_DRD));
                     }
@@ -167,33 +167,33 @@ namespace Fenvevo.Device.Applications.DeviceFAXSettings.Gui
             {
                 foreach (FAXModel.RXMode2 item in faxModel.ReceptionModePattern2)
                 {
-                    if (item.Equals(FAXModel.RXMode2.RX_AUTO_NORMAL))
+                    if (item.Equals(FAXModel.RXMode2.AUTO_NORMAL))
                     {
-                        listRxMode2.Add(new KeyValuePair<FAXModel.RXMode2, string>(FAXModel.RXMode2.RX_AUTO_NORMAL,
+                        listRxMode2.Add(new KeyValuePair<FAXModel.RXMode2, string>(FAXModel.RXMode2.AUTO_NORMAL,
                                                                                  StringResource.
                                                                                      RX_MODE_COMBOBOX_AUTO_NORMAL));
                     }
-                    if (item.Equals(FAXModel.RXMode2.RX_AUTO_FAXTEL))
+                    if (item.Equals(FAXModel.RXMode2.AUTO_FAX_TEL))
                     {
-                        listRxMode2.Add(new KeyValuePair<FAXModel.RXMode2, string>(FAXModel.RXMode2.RX_AUTO_FAXTEL,
+                        listRxMode2.Add(new KeyValuePair<FAXModel.RXMode2, string>(FAXModel.RXMode2.AUTO_FAX_TEL,
                                                                                  StringResource.
                                                                                      RX_MODE_COMBOBOX_AUTO_FAX_TEL));
                     }
-                    if (item.Equals(FAXModel.RXMode2.RX_AUTO_TAD))
+                    if (item.Equals(FAXModel.RXMode2.AUTO_TAD))
                     {
-                        listRxMode2.Add(new KeyValuePair<FAXModel.RXMode2, string>(FAXModel.RXMode2.RX_AUTO_TAD,
+                        listRxMode2.Add(new KeyValuePair<FAXModel.RXMode2, string>(FAXModel.RXMode2.AUTO_TAD,
                                                                                  StringResource.
                                                                                      RX_MODE_COMBOBOX_AUTO_TAD));
                     }
-                    if (item.Equals(FAXModel.RXMode2.RX_MANUAL))
+                    if (item.Equals(FAXModel.RXMode2.MANUAL))
                     {
-                        listRxMode2.Add(new KeyValuePair<FAXModel.RXMode2, string>(FAXModel.RXMode2.RX_MANUAL,
+                        listRxMode2.Add(new KeyValuePair<FAXModel.RXMode2, string>(FAXModel.RXMode2.MANUAL,
                                                                                  StringResource.
                                                                                      RX_MODE_COMBOBOX_MANUAL));
                     }
-                    if (item.Equals(FAXModel.RXMode2.RX_AUTO_DRD))
+                    if (item.Equals(FAXModel.RXMode2.AUTO_DRD))
                     {
-                        listRxMode2.Add(new KeyValuePair<FAXModel.RXMode2, string>(FAXModel.RXMode2.RX_AUTO_DRD,
+                        listRxMode2.Add(new KeyValuePair<FAXModel.RXMode2, string>(FAXModel.RXMode2.AUTO_DRD,
                                                                                  StringResource.
                                                                                      RX_MODE_COMBOBOX_AUTO_DRD));
                     }
@@ -208,25 +208,25 @@ namespace Fenvevo.Device.Applications.DeviceFAXSettings.Gui
             // unknown values.
             foreach (var item in faxModel.DRDPatternType)
             {
-                if (item.Equals(FAXModel.DRD_PATTERN_TYPE.PATTERN_1))
+                if (item.Equals(FAXModel.DRD_PATTERN_TYPE.PATTERN1))
                 {
                     listDRDPattern.Add(new KeyValuePair<FAXModel.DRD_PATTERN_TYPE, string>(
-                        FAXModel.DRD_PATTERN_TYPE.PATTERN_1, StringResource.DRD_PATTERN_COMBOBOX_PATTERN_1));
+                        FAXModel.DRD_PATTERN_TYPE.PATTERN1, StringResource.DRD_PATTERN_COMBOBOX_PATTERN_1));
                 }
-                if (item.Equals(FAXModel.DRD_PATTERN_TYPE.PATTERN_2))
+                if (item.Equals(FAXModel.DRD_PATTERN_TYPE.PATTERN2))
                 {
                     listDRDPattern.Add(new KeyValuePair<FAXModel.DRD_PATTERN_TYPE, string>(
-                        FAXModel.DRD_PATTERN_TYPE.PATTERN_2, StringResource.DRD_PATTERN_COMBOBOX_PATTERN_2));
+                        FAXModel.DRD_PATTERN_TYPE.PATTERN2, StringResource.DRD_PATTERN_COMBOBOX_PATTERN_2));
                 }
-                if (item.Equals(FAXModel.DRD_PATTERN_TYPE.PATTERN_3))
+                if (item.Equals(FAXModel.DRD_PATTERN_TYPE.PATTERN3))
                 {
                     listDRDPattern.Add(new KeyValuePair<FAXModel.DRD_PATTERN_TYPE, string>(
-                        FAXModel.DRD_PATTERN_TYPE.PATTERN_3, StringResource.DRD_PATTERN_COMBOBOX_PATTERN_3));
+                        FAXModel.DRD_PATTERN_TYPE.PATTERN3, StringResource.DRD_PATTERN_COMBOBOX_PATTERN_3));
                 }
-                if (item.Equals(FAXModel.DRD_PATTERN_TYPE.PATTERN_4))
+                if (item.Equals(FAXModel.DRD_PATTERN_TYPE.PATTERN4))
                 {
                     listDRDPattern.Add(new KeyValuePair<FAXModel.DRD_PATTERN_TYPE, string>(
-                        FAXModel.DRD_PATTERN_TYPE.PATTERN_4, StringResource.DRD_PATTERN_COMBOBOX_PATTERN_4));
+                        FAXModel.DRD_PATTERN_TYPE.PATTERN4, StringResource.DRD_PATTERN_COMBOBOX_PATTERN_4));
                 }
             }
 
@@ -352,16 +352,16 @@ namespace Fenvevo.Device.Applications.DeviceFAXSettings.Gui
                 // e.g. a saved RX_MANUAL gives 4.
                 switch (rxMode2)
                 {
-                    case FAXModel.RXMode2.RX_AUTO_FAXTEL:
+                    case FAXModel.RXMode2.AUTO_FAX_TEL:
                         item = 1;
                         break;
-                    case FAXModel.RXMode2.RX_AUTO_TAD:
+                    case FAXModel.RXMode2.AUTO_TAD:
                         item = 2;
                         break;
-                    case FAXModel.RXMode2.RX_AUTO_DRD:
+                    case FAXModel.RXMode2.AUTO_DRD:
                         item = 3;
                         break;
-                    case FAXModel.RXMode2.RX_MANUAL:
+                    case FAXModel.RXMode2.MANUAL:
                         item = 4;
                         break;
                     default:
@@ -375,13 +375,13 @@ namespace Fenvevo.Device.Applications.DeviceFAXSettings.Gui
                 // manual 3, anything else 0.
                 switch (rxMode)
                 {
-                    case FAXModel.RXMode.RX_AUTO_FAXTEL:
+                    case FAXModel.RXMode.AUTO_FAX_TEL:
                         item = 1;
                         break;
-                    case FAXModel.RXMode.RX_AUTO_TAD:
+                    case FAXModel.RXMode.AUTO_TAD:
                         item = 2;
                         break;
-                    case FAXModel.RXMode.RX_MANUAL:
+                    case FAXModel.RXMode.MANUAL:
                         item = 3;
                         break;
                     default:
