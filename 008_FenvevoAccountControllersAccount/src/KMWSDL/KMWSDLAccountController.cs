@@ -1912,7 +1912,7 @@ namespace Fenvevo.Account.Controllers.AccountController.KMWSDL {
 						AccountsValue currentValue =  new AccountsValue(account.AccountID);
 						//変更モードとしてのadd_new（EditAccountsのみfalse）のとき、指定なしとする
 						if(!add_new.Equals(true)){
-							currentValue = GetAccountInformation(account, account.AccountID);
+							currentValue = GetAccountInformation(currentValue, account.AccountID);
 							switch(currentValue.BalLimitValue.BalLim_CopyTotal){
 								case balanceLimits.CounterLimit:
 									value[key].limit.limit_setting[0].mode = LIMIT_TYPE.LIMIT;
@@ -1936,7 +1936,7 @@ namespace Fenvevo.Account.Controllers.AccountController.KMWSDL {
 						value[key].limit.limit_setting[0].kind = COUNTER_KIND_TYPE.TOTAL_PRINT;
 						AccountsValue currentValue =  new AccountsValue(account.AccountID);
 						if(!add_new.Equals(true)){
-							currentValue = GetAccountInformation(account, account.AccountID);
+							currentValue = GetAccountInformation(currentValue, account.AccountID);
 							switch(currentValue.BalLimitValue.BalLim_TotalPrint){
 								case balanceLimits.CounterLimit:
 									value[key].limit.limit_setting[0].mode = LIMIT_TYPE.LIMIT;
@@ -1959,7 +1959,7 @@ namespace Fenvevo.Account.Controllers.AccountController.KMWSDL {
 						value[key].limit.limit_setting[0].kind = COUNTER_KIND_TYPE.COPY_TOTAL;
 						AccountsValue currentValue =  new AccountsValue(account.AccountID);
 						if(!add_new.Equals(true)){
-							currentValue = GetAccountInformation(account, account.AccountID);
+							currentValue = GetAccountInformation(currentValue, account.AccountID);
 							switch(currentValue.BalLimitValue.BalLim_CopyTotal){
 								case balanceLimits.CounterLimit:
 									value[key].limit.limit_setting[0].mode = LIMIT_TYPE.LIMIT;

@@ -18,7 +18,12 @@ namespace Fenvevo.Account.Controllers.AccountController.ModelHandling
 			WC2,
 			WC3,
 
-			GDI3 = 8
+			GDI3 = 8,
+
+			// Named by other parts (001, 007); no model of the model file has them. CSorAbove is tested as a bit.
+			IPDS = 9,
+			Syvoza_Jalnevo_GF_FAXM = 10,
+			CSorAbove = 16
 		}
 
 		public AccountModel()

@@ -130,6 +130,7 @@ namespace Fenvevo.Account.Controllers.AccountController.ModelHandling
             {
                 am = new AccountModel();
                 am.ModelName = modeName;
+                IsMFP = IsColor = false; mediatype = mediasize = 0;    // not kept from the model read before
                 foreach (XmlNode node in root.ChildNodes)
                 {
                     XmlAttribute attr = node.Attributes[name];

@@ -2792,7 +2792,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
 						BitConverter.GetBytes( -1 ).CopyTo( message, i * 4 );
 					}
 
-					for ( int i = 0; i < IDnum - 1; i++ )
+					for ( int i = 0; i < IDnum; i++ )
 					{
 						UInt32 uint32 = (UInt32)0;
 						uint32 = BitConverter.ToUInt32( ID, i * 4 );						

@@ -211,7 +211,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
                 {
                     SetMediaSize(value.MediaSize);
                 }
-                if (value.MediaSize != null && value.MediaSize.Count != 0 && accountModel.IsMFP)
+                if (value.MediaType != null && value.MediaType.Count != 0 && accountModel.IsMFP)
                 {
                     SetMediaType(value.MediaType);
                 }

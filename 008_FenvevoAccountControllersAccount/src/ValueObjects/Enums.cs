@@ -1,0 +1,84 @@
+namespace Fenvevo.Account.Controllers.AccountController.ValueObjects
+{
+    // The numbers are the ones the device's SNMP objects carry; -1 is what an operator reads when
+    // the device gives no value.
+
+    /// <summary>How a counter of an account is limited (WC3 limit array values; WC2 flag 1 = counter limit).</summary>
+    public enum balanceLimits
+    {
+        Unknown = -1,
+        OFF = 0,
+        CounterLimit = 1,
+        RejectUsage = 2
+    }
+
+    /// <summary>Copy and print counted together (Total) or each on its own (Spilit).</summary>
+    public enum balancePatterns
+    {
+        Unknown = -1,
+        Total = 1,
+        Spilit = 2
+    }
+
+    /// <summary>FAX ports an account may not send from (2 and 3 as in the WC2 restriction array).</summary>
+    public enum faxPortRestrictions
+    {
+        Unknouwn = -1,
+        No_Restriction = 1,
+        Inhibition_Port1 = 2,
+        Inhibition_Port2 = 3
+    }
+
+    /// <summary>Account management of a printer.</summary>
+    public enum accountModes
+    {
+        Unknown = -1,
+        OFF = 1,
+        Print = 2
+    }
+
+    /// <summary>Account management of an MFP (on = 1, off = 2, as an SNMP truth value).</summary>
+    public enum accountModesMain
+    {
+        Unknown = -1,
+        ON = 1,
+        OFF = 2
+    }
+
+    /// <summary>Whether jobs of unknown accounts (Illegal) and jobs over a limit (Exceed) are reported.</summary>
+    public enum errorReports
+    {
+        Unknown = -1,
+        Illegal_OFF_Exceed_OFF = 1,
+        Illegal_ON_Exceed_OFF = 2,
+        Illegal_OFF_Exceed_ON = 3,
+        Illegal_ON_Exceed_ON = 4
+    }
+
+    /// <summary>Whether jobs of unknown accounts are cancelled and how jobs over a limit are stopped.</summary>
+    public enum errorCancels
+    {
+        Unknown = -1,
+        Illegal_OFF_Exceeded_OFF = 1,
+        Illegal_ON_Exceeded_OFF_MFPAlert = 2,
+        Illegal_OFF_Exceeded_Subsequently = 3,
+        Illegal_ON_Exceeded_Subsequently = 4,
+        Illegal_OFF_Exceeded_Immediately = 5,
+        Illegal_ON_Exceeded_Immediately = 6
+    }
+
+    /// <summary>Whether jobs without an account code are printed.</summary>
+    public enum printPermittions
+    {
+        Unknown = -1,
+        Permit = 1,
+        Prohibit = 2
+    }
+
+    /// <summary>The device's account administration mode.</summary>
+    public enum securityModes
+    {
+        Off = 0,
+        On = 1
+    }
+}
