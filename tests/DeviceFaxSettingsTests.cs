@@ -79,19 +79,21 @@ namespace Fenvevo.Tests
 
         private class DeviceView : DefaultManagerView
         {
-            public override List<string> SelectedItemIds { get { return new List<string> { "fax1" }; } }
+            public static string Id;
+            public override List<string> SelectedItemIds { get { return new List<string> { Id }; } }
         }
 
         [Fact]
         public void FaxSettingsOnTheSelectedDeviceOpensTheDialogForItsModel()
         {
             DbControllerFactory.CreateDatabase();
-            ObjectEntry device = new ObjectEntry("fax1");
-            device.Properties[DeviceInfoDBConstant.GetPropertyName("MODEL_NAME")] = TwoPorts;
-            DeviceInfoMemoryDB.InsertUpdateDeviceInfo(device);
-            new WorkbenchForm().ActiveManagerView = new DeviceView();
+            using (StandIn standIn = new StandIn(TwoPorts))
+            {
+                DeviceView.Id = DeviceManagementTests.AddStandIn(standIn);
+                new WorkbenchForm().ActiveManagerView = new DeviceView();
 
-            new FAXSettingsCommand().Run();
+                new FAXSettingsCommand().Run();
+            }
 
             var dialog = Application.OpenForms.OfType<DeviceFAXSettingsDlg>().Single();
             Assert.Equal(2, dialog.DeviceFAXSettingsPropertyControllers.Model.NoOfPorts);

@@ -50,7 +50,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
                     z = AccountInfoMemoryDB.GetAccountsCount(device);
                     m = DeviceInfoMemoryDB.GetCorrectModelName(device);
                     if (m == null)
-                        break;
+                        continue;
                     model = AccountController.GetDeviceModel(m);
                     if (model == null || model.MaxAccount <= 0 || z >= model.MaxAccount)
                         this.isDevicesFull = true;

@@ -14,18 +14,16 @@ using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Core.Common.Localization;
 
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonMultiSet.Commands;
 using Fenvevo.Device.Controllers.DeviceController;
 
 using System.Data;
-using Fenvevo.Device.DeviceConnection;
 using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Account.Data.AccountInfoData;
 using Fenvevo.Account.Applications.AccountInfo.Resources;
 using Fenvevo.Device.Data.DeviceInfoData;
 using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
 using System.Drawing;
-using Fenvevo.Account.Applications.AccountInfo.AddRemove.UIController;
+using static Fenvevo.Account.Applications.AccountInfo.AddRemove.UIController;
 
 namespace Fenvevo.Account.Applications.AccountInfo
 {
@@ -166,8 +164,8 @@ namespace Fenvevo.Account.Applications.AccountInfo
                     SelectedMultiManagedDeviceConditionEvaluator selectedMultiManagedDeviceConditionEvaluator = new SelectedMultiManagedDeviceConditionEvaluator();
                     AccountingDevicesViewExcludeCondition accountViewExcludeCondition = new AccountingDevicesViewExcludeCondition();
 
-                    if (selectedMultiManagedDeviceConditionEvaluator.IsValid(null, new Condition("Device_RefreshDevice1", new Properties())))
-                        if (accountViewExcludeCondition.IsValid(null, new Condition("Device_RefreshDevice2", new Properties())))
+                    if (selectedMultiManagedDeviceConditionEvaluator.IsValid(null, new Condition("Device_RefreshDevice1", new ICSharpCode.Core.Properties())))
+                        if (accountViewExcludeCondition.IsValid(null, new Condition("Device_RefreshDevice2", new ICSharpCode.Core.Properties())))
                             return true;
                 }
                 catch (Exception ex)
@@ -203,7 +201,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
                 {
                     AccountingRefreshAllStatesConditionEvaluator accountingRefreshAllStatesConditionEvaluator = new AccountingRefreshAllStatesConditionEvaluator();
 
-                    if (accountingRefreshAllStatesConditionEvaluator.IsValid(null, new Condition("Device_RefreshAll", new Properties())))
+                    if (accountingRefreshAllStatesConditionEvaluator.IsValid(null, new Condition("Device_RefreshAll", new ICSharpCode.Core.Properties())))
                         return true;
                 }
                 catch (Exception ex)
@@ -247,14 +245,14 @@ namespace Fenvevo.Account.Applications.AccountInfo
                         {
                             RemoveFromViewAccountConditionEvaluator removeFromViewConditionEval = new RemoveFromViewAccountConditionEvaluator();
 
-                            if (removeFromViewConditionEval.IsValid(null, new Condition("Account_IsRemoveFromViewEnabled", new Properties())))
+                            if (removeFromViewConditionEval.IsValid(null, new Condition("Account_IsRemoveFromViewEnabled", new ICSharpCode.Core.Properties())))
                                 return true;
                         }
                         else if (viewID.StartsWith("Account|AccountInfo_MV_Accounting_Devices"))
                         {
                             RemoveFromViewConditionEvaluator removeFromViewConditionEval = new RemoveFromViewConditionEvaluator();
 
-                            if (removeFromViewConditionEval.IsValid(null, new Condition("AccountingDevice_IsRemoveFromViewEnabled", new Properties())))
+                            if (removeFromViewConditionEval.IsValid(null, new Condition("AccountingDevice_IsRemoveFromViewEnabled", new ICSharpCode.Core.Properties())))
                                 return true;
                         }
 
@@ -820,7 +818,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 
         #region Acct: Tool for RalvaNix event Acctinfo_show
 
-        internal void _Show(Properties props)
+        internal void _Show(ICSharpCode.Core.Properties props)
         {
             sSearchCriteria = string.Empty;
             sDisplayAccountingCriteria = string.Empty;
@@ -905,9 +903,9 @@ namespace Fenvevo.Account.Applications.AccountInfo
             }
         }
 
-        internal Properties GetViewProperties(int nQVType, bool bSelectedDeviceOnly)
+        internal ICSharpCode.Core.Properties GetViewProperties(int nQVType, bool bSelectedDeviceOnly)
         {
-            Properties props = new Properties();
+            ICSharpCode.Core.Properties props = new ICSharpCode.Core.Properties();
             StringBuilder s = new StringBuilder();
             try
             {
@@ -1183,7 +1181,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
             {
                 if (qvDrop == null || qvDrop.ViewType != 2) return;
 
-                Properties properties = ActiveManagerView.AddQuickView(2);
+                ICSharpCode.Core.Properties properties = ActiveManagerView.AddQuickView(2);
                 System.Collections.Generic.List<string> idsArr = new System.Collections.Generic.List<string>();
                 string constId = flowController.ConstId;
                 if (qvDrop.Properties.Contains(constId))

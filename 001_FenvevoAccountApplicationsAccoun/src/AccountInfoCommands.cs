@@ -8,7 +8,6 @@ using Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 
 using System.Collections.Generic;
-using Fenvevo.Framework.AppUtil;
 using Fenvevo.Account.Controllers.AccountController;
 using Fenvevo.Device.Applications.AddDeviceWizard;
 

@@ -11,6 +11,7 @@ using Fenvevo.Core.Services.Messaging;
 
 namespace Fenvevo.Account.Applications.AccountInfo
 {
+    using Account = Fenvevo.Account.Applications.AccountInfo;
     public class AccountInfoManagerView : DefaultManagerView
     {
         #region ManagerView Interface
@@ -130,18 +131,18 @@ namespace Fenvevo.Account.Applications.AccountInfo
             Account.AccountInfo.Instance.FocusQuickSearch();
         }
 
-        public override void Select(Properties quickViewProperties)
+        public override void Select(ICSharpCode.Core.Properties quickViewProperties)
         {
             Account.AccountInfo.Instance.ActiveManagerView = this;
             Account.AccountInfo.Instance._Show(quickViewProperties);
         }
 
-        public override Properties AddQuickView(int nQVType)
+        public override ICSharpCode.Core.Properties AddQuickView(int nQVType)
         {
             return Account.AccountInfo.Instance.GetViewProperties(nQVType, true);
         }
 
-        public override bool DeleteQuickView(Properties quickViewProperties)
+        public override bool DeleteQuickView(ICSharpCode.Core.Properties quickViewProperties)
         {
             if(!string.IsNullOrEmpty(quickViewProperties["Id"]))
             {
@@ -152,9 +153,9 @@ namespace Fenvevo.Account.Applications.AccountInfo
             return true;
         }
 
-        public override Properties UpdateQuickView(int nQVType)
+        public override ICSharpCode.Core.Properties UpdateQuickView(int nQVType)
         {
-            Properties properties = Account.AccountInfo.Instance.GetViewProperties(nQVType, false);
+            ICSharpCode.Core.Properties properties = Account.AccountInfo.Instance.GetViewProperties(nQVType, false);
             if( ! properties.Contains("Type") )
                 properties["Type"] = nQVType.ToString();
 
@@ -214,11 +215,11 @@ namespace Fenvevo.Account.Applications.AccountInfo
             {
                 try
                 {
-                    List<string> idList = Fenvevo.Account.Applications.AccountInfo.Account.AccountInfo.Instance.SelectedIds;
+                    List<string> idList = AccountInfo.Instance.SelectedIds;
 
                     foreach (string sId in idList)
                     {
-                        string Manage = Fenvevo.Account.Applications.AccountInfo.Account.AccountInfo.Instance.GetPropertyById(sId, "MANAGE");
+                        string Manage = AccountInfo.Instance.GetPropertyById(sId, "MANAGE");
                         if (Manage == "1")
                             return true;
                     }

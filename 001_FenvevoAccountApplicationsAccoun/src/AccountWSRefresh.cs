@@ -2,7 +2,6 @@ using Fenvevo.Core.Workspace.ExtensionPoints;
 using Fenvevo.Core.Workspace.Migration;
 using Fenvevo.Device.Data.DeviceInfoData;
 using System.Data;
-using Fenvevo.Account.Applications.AccountInfo.Account;
 using Fenvevo.Core.Services;
 using Fenvevo.Core.Services.Messaging;
 

@@ -8,14 +8,11 @@ using System.Windows.Forms;
 using Fenvevo.Account.Data.AccountInfoData;
 using Fenvevo.Account.Services.AccountInfoPolling;
 using Fenvevo.Account.Services.AccountInfoPolling.Api;
-using Fenvevo.Account.Applications.AccountInfo.ColumnSwitch;
 using Fenvevo.Account.Applications.AccountInfo.AddRemove;
-using Fenvevo.Account.Applications.AccountInfo.Commands;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
 
 using Fenvevo.Core.Services.Messaging;
-using Fenvevo.Account.Applications.AccountInfo.Acl;
 using Fenvevo.Device.Data.DeviceInfoData;
 
 namespace Fenvevo.Account.Applications.AccountInfo
@@ -290,7 +287,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 					manager1.AddHandler("LOADING_WINDOW_CANCELED", handler2);
 
 					// Account_polling start for network informtaion for managed request
-					AccountPolling.RefreshDevices(listID, AccountPolling.AccountPollingProperties.UserNamePassword);
+					AccountPolling.RefreshDevices(listID, AccountPolling.AccountPollingProperties.DevicePolling);
 					manager1.RemoveHandler("ACCOUNT_POLLING_RESULT",handler1);
 					manager1.RemoveHandler("LOADING_WINDOW_CANCELED",handler2);
 					listID = passConnectedCheck;
@@ -386,7 +383,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 					};
 					manager1.AddHandler("LOADING_WINDOW_CANCELED", handler2);
 
-					AccountPolling.RefreshDevices(listForPolling, AccountPolling.AccountPollingProperties.DeviceCountersState);
+					AccountPolling.RefreshDevices(listForPolling, AccountPolling.AccountPollingProperties.All);
 					manager1.RemoveHandler("ACCOUNT_POLLING_RESULT",handler1);
 					manager1.RemoveHandler("LOADING_WINDOW_CANCELED",handler2);
 				}
@@ -959,7 +956,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 				manager1.AddHandler("LOADING_WINDOW_CANCELED", handler2);
 
 				// Account_polling start for network informtaion for managed request
-				AccountPolling.RefreshDevices(listIDs, AccountPolling.AccountPollingProperties.UserNamePassword);
+				AccountPolling.RefreshDevices(listIDs, AccountPolling.AccountPollingProperties.DevicePolling);
 				manager1.RemoveHandler("ACCOUNT_POLLING_RESULT", handler1);
 				manager1.RemoveHandler("LOADING_WINDOW_CANCELED", handler2);
 				listIDs = passConnectedCheck;
@@ -1035,7 +1032,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 			};
 			manager1.AddHandler("LOADING_WINDOW_CANCELED", handlerCancel);
 
-			AccountPolling.RefreshDevices(listIDs, AccountPolling.AccountPollingProperties.DeviceCountersState);
+			AccountPolling.RefreshDevices(listIDs, AccountPolling.AccountPollingProperties.All);
 			manager1.RemoveHandler("ACCOUNT_POLLING_RESULT", handler);
 			manager1.RemoveHandler("LOADING_WINDOW_CANCELED", handlerCancel);
 

@@ -91,8 +91,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 
                         statusConst = flowController.StatusConst;
                         if ((id != null) &&
-                            (!Convert.IsDBNull(dr[statusConst])) &&
-                            ((string)dr[statusConst]) != "Total")
+                            Convert.ToString(dr[statusConst]) != "Total")
                             lstIdRtn.Add(dr[dbConstID].ToString());
                     }
                     catch (Exception ex)
@@ -612,7 +611,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
                         }
                         catch(Exception ex)
                         {
-                            e.Value = imglstStatusImages[(int)StatusGroup.Ready];
+                            e.Value = imglstStatusImages[(int)StatusGroup.READY];
                             AccountInfo.logger.Error("AccountInfo.MainForm.dgvDetail_CellFormatting()", ex);
                         }                       
                     }
@@ -980,7 +979,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
                     DataGridViewColumn col = GenerateLVTextColumn(dgvDetail.Columns[tsmi.Name], tsmi.Name, str, nIdx+1, false, false, autoSizeMode);
                     col.DataPropertyName = tsmi.Name;
                     
-                    if (tsmi.Name.Equals("DEVICE_STATUS"))
+                    if (col.DataGridView == null)
                         dgvDetail.Columns.Insert(nIdx + 1, col);
                 }
                 else
@@ -1104,7 +1103,6 @@ namespace Fenvevo.Account.Applications.AccountInfo
             // 
             this.imglstBtn.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imglstBtn.ImageStream")));
             this.imglstBtn.TransparentColor = System.Drawing.Color.Transparent;
-            this.imglstBtn.Images.SetKeyName(0, "quick_search.png");
             // 
             // pnlContent
             // 
@@ -1187,15 +1185,6 @@ namespace Fenvevo.Account.Applications.AccountInfo
             // 
             this.imglstStatus.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imglstStatus.ImageStream")));
             this.imglstStatus.TransparentColor = System.Drawing.Color.Transparent;
-            this.imglstStatus.Images.SetKeyName(0, "device_status_ready.png");
-            this.imglstStatus.Images.SetKeyName(1, "device_status_warning.png");
-            this.imglstStatus.Images.SetKeyName(2, "device_status_error.png");
-            this.imglstStatus.Images.SetKeyName(3, "device_status_disconnected.png");
-            this.imglstStatus.Images.SetKeyName(4, "device_status_busy.png");
-            this.imglstStatus.Images.SetKeyName(5, "device_status_unmanaged.png");
-            this.imglstStatus.Images.SetKeyName(6, "account_status_normal.png");
-            this.imglstStatus.Images.SetKeyName(7, "account_status_warning.png");
-            this.imglstStatus.Images.SetKeyName(8, "account_status_exceeded.png");
             // 
             // pnlAccountInfo
             // 
@@ -1415,7 +1404,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
                     if (Int64.TryParse(sValue, out seconds))
                     {
                         TimeSpan time = TimeSpan.FromSeconds(seconds);
-                        return string.Format(FAXTRANSMISSIONTIME_column_value_format_string, time.Hours, time.Minutes, time.Seconds);
+                        return string.Format(FAXTRANSMISSIONTIME_column_value_format_string, seconds, time.Minutes, time.Seconds);
                     }
                     else
                     {
@@ -1852,7 +1841,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
                         if (flowController.ConstId == "AccountingDevices")
                         {
                             condition = new SelectedManagedDeviceConditionEvaluator();
-                            assemblyName = "Account.DeviceAccounts";
+                            assemblyName = "Fenvevo.Account.Applications.DeviceAccounts";
                             typeName = "Fenvevo.Account.Applications.DeviceAccounts.DeviceAccountsCommand";
                         }
                         else if (flowController.ConstId == "Accounts")
@@ -1878,7 +1867,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 
                         Type commandType = commandAssembly.GetType(typeName);
                         if (commandType != null)
-                            command = Activator.CreateInstance(commandType) as Fenvevo.Core.Workbench.AbstractKMToolCommand;
+                            command = System.Activator.CreateInstance(commandType) as Fenvevo.Core.Workbench.AbstractKMToolCommand;
                         if (command != null && condition.IsValid(null, new ICSharpCode.Core.Condition("DoubleClick_Condition", new ICSharpCode.Core.Properties())))
                             command.Run();
                     }

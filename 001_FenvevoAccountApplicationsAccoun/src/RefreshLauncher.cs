@@ -19,22 +19,16 @@ using ICSharpCode.Core;
 
 
 using Fenvevo.Core.Launcher;
-using Fenvevo.Core.Dialogs;
 using Fenvevo.Core.Services.Configuration;
 
 using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Data.DeviceInfoData;
-using Fenvevo.Device.Commons;
-using Fenvevo.Device.Errors;
-using Fenvevo.Device.DeviceLauncher;
-using Fenvevo.Device.ModelController;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Applications.CommunicationSettings;
 using Fenvevo.Device.Applications.AddDeviceWizard;
 
 using Fenvevo.Account.Data.AccountInfoData;
 using Fenvevo.Account.Services.AccountInfoPolling;
-using Fenvevo.Account.Commons;
 using Fenvevo.Account.Applications.AccountInfo.Resources;
 
 namespace Fenvevo.Account.Applications.AccountInfo
@@ -219,12 +213,9 @@ namespace Fenvevo.Account.Applications.AccountInfo
                     // exception from one device stops the rest and is reported by the catch below.
                     foreach (String devId in deviceIds)
                     {
-                        // Same flag set as the dialog uses: counter values plus the managed and
-                        // unmanaged counters.
+                        // Same flag as the dialog uses: the account list with its counters.
                         AccountPolling.RefreshDeviceImmediate(devId,
-                            AccountPolling.AccountPollingProperties.CounterValue |
-                            AccountPolling.AccountPollingProperties.ManageCounter |
-                            AccountPolling.AccountPollingProperties.UnmanageCounter
+                            AccountPolling.AccountPollingProperties.AccountList
                             );
                     }
                 }

@@ -37,9 +37,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
             foreach (String devId in devices)
             {
                 AccountPolling.RefreshDeviceImmediate(devId,
-                    AccountPolling.AccountPollingProperties.CounterValue |
-                    AccountPolling.AccountPollingProperties.ManageCounter |
-                    AccountPolling.AccountPollingProperties.UnmanageCounter
+                    AccountPolling.AccountPollingProperties.AccountList
                     );
 
                 // This reports the count of finished devices, not a percent; with 4 devices it

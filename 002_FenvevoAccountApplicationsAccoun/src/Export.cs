@@ -9,10 +9,8 @@ using System.Threading;
 using System.Windows.Forms;
 
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.Dialogs;
 using Fenvevo.Core.Services.Configuration;
 using Fenvevo.Core.Workbench;
-using Fenvevo.Core.Workbench.QuickViews;
 using Fenvevo.Device.Data.DeviceInfoData;
 using Fenvevo.Account.Applications.AccountInfo;
 using Fenvevo.Account.Applications.AccountInfo.AddRemove;

@@ -377,7 +377,7 @@ namespace Fenvevo.Account.Applications.AccountProperties.Gui {
                                 });
                             eventManager.AddHandler("LOADING_WINDOW_CANCELED", stopPollingHandler);
                             AccountPolling.RefreshDeviceImmediate(deviceId,
-                                                                  AccountPolling.AccountPollingProperties.PollingToRefreshAccounts);
+                                                                  AccountPolling.AccountPollingProperties.AccountList);
                             eventManager.RemoveHandler("ACCOUNT_POLLING_RESULT", eventHandler);
                             eventManager.RemoveHandler("LOADING_WINDOW_CANCELED", stopPollingHandler);
                         }else

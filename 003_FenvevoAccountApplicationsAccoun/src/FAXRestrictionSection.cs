@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Properties.Data.DeviceProperties.CommonDeviceSettings;
-using Fenvevo.Common.Language;
+// using Fenvevo.Common.Language; (nothing of it is used)
 using Fenvevo.Device.Properties.Data.DeviceProperties;
 
 namespace Fenvevo.Account.Applications.AccountProperties.Gui

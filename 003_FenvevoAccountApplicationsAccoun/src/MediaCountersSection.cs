@@ -6,14 +6,14 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.DeviceInfo;
+// using Fenvevo.Device.DeviceInfo; (nothing of it is used)
 using Fenvevo.Device.Services.DeviceSettings;
 
 using Fenvevo.Account.Services.AccountInfoPolling;
 using Fenvevo.Account.Applications.AccountProperties.Data;
 using Fenvevo.Account.Data.AccountInfoData;
 using Fenvevo.Device.Data.DeviceInfoData;
-using Fenvevo.EnumeratedText;
+// using Fenvevo.EnumeratedText; (nothing of it is used)
 
 namespace Fenvevo.Account.Applications.AccountProperties.Gui
 {

@@ -96,7 +96,7 @@ namespace Fenvevo.Account.Applications.AccountProperties.Gui
 			    System.Collections.Generic.List<AccountContent> lstAccountContent = new System.Collections.Generic.List<AccountContent>();
 			    lstAccountContent.Add(accountContent);
 			    UIController uiController = new UIController(lstAccountContent, lstDeviceContent);
-			    uiController.DoOperation(UIController.AccountOperations.ResetCounter);
+			    uiController.DoOperation(UIController.AccountOperations.ResetAccountCounters);
 
                 AccountPropertyController propertyController = o.FlowController as AccountPropertyController;
                 if (propertyController != null) {

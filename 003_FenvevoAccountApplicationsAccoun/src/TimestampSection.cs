@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Fenvevo.Core.Common.Gui;
-using Fenvevo.Core.Common.I18N;
+// using Fenvevo.Core.Common.I18N; (nothing of it is used)
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Services.DeviceSettings;
 

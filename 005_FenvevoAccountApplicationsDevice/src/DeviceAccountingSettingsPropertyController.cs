@@ -4,8 +4,8 @@ using System.Collections.Generic;
 using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Account.Controllers.AccountController.ModelHandling;
 using Fenvevo.Account.Controllers.AccountController.ValueObjects;
-using Fenvevo.Device.Services.DeviceSettings.Service;
-using Fenvevo.Device.Services.DeviceSettings.Device;
+// using Fenvevo.Device.Services.DeviceSettings.Service; (nothing of it is used)
+// using Fenvevo.Device.Services.DeviceSettings.Device; (nothing of it is used)
 using Fenvevo.Device.Services.DeviceSettings;
 using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Account.Data.AccountInfoData;
@@ -442,18 +442,18 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
 
                 case PRINT_PERMITTION:
                     if ((string)property.Value == "Permit_Accounts")
-                        this.Value.PrintPermittion = printPermittions.Permit_Accounts;
+                        this.Value.PrintPermittion = printPermittions.Permit;
                     else if ((string)property.Value == "Prohibit_Accounts")
-                        this.Value.PrintPermittion = printPermittions.Prohibit_Accounts;
+                        this.Value.PrintPermittion = printPermittions.Prohibit;
                     else
                         this.Value.PrintPermittion = printPermittions.Unknown;
                     break;
 
                 case COPY_COUNTER:
                     if ((string)property.Value == "Split_Accounts")
-                        this.Value.BalancePattern = balancePatterns.Split_Accounts;
+                        this.Value.BalancePattern = balancePatterns.Spilit;
                     else if ((string)property.Value == "Total_Accounts")
-                        this.Value.BalancePattern = balancePatterns.Total_Accounts;
+                        this.Value.BalancePattern = balancePatterns.Total;
                     else
                         this.Value.BalancePattern = balancePatterns.Unknown;
                     break;
@@ -566,9 +566,9 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
                     return value.CountLimit_Max <= -1 ? null : value.CountLimit_Max.ToString();
 
                 case ACCOUNTING_JOB:
-                    if (this.value.AccountModeMain == accountModesMain.Off)
+                    if (this.value.AccountModeMain == accountModesMain.OFF)
                         return "OFF";
-                    else if (this.value.AccountModeMain == accountModesMain.On)
+                    else if (this.value.AccountModeMain == accountModesMain.ON)
                         return "ON";
                     else
                         return null;
@@ -696,10 +696,10 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
                 case PRINT_PERMITTION:
                     switch (this.Value.PrintPermittion)
                     {
-                        case printPermittions.Prohibit_Accounts:
+                        case printPermittions.Prohibit:
                             return "Prohibit_Accounts";
 
-                        case printPermittions.Permit_Accounts:
+                        case printPermittions.Permit:
                             return "Permit_Accounts";
 
                         default:
@@ -710,10 +710,10 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings
                 case COPY_COUNTER:
                     switch (this.Value.BalancePattern)
                     {
-                        case balancePatterns.Total_Accounts:
+                        case balancePatterns.Total:
                             return "Total_Accounts";
 
-                        case balancePatterns.Split_Accounts:
+                        case balancePatterns.Spilit:
                             return "Split_Accounts";
 
                         default:

@@ -213,7 +213,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
 
                 UIController uiController = new UIController(listAccountsContent, new DeviceContent[] { deviceContent });
 
-                uiController.DoOperation(UIController.AccountOperations.ResetCounters);
+                uiController.DoOperation(UIController.AccountOperations.ResetAccountCounters);
             }
             catch (Exception e)
             {
@@ -702,7 +702,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
                         content.Add(newAccount.AccountContent);
 
                         UiController.AccountContentL = content;
-                        UiController.DoOperation(UIController.AccountOperations.Create);
+                        UiController.DoOperation(UIController.AccountOperations.NewAccount);
                     }
                 }
                 newAccount.Close();
@@ -746,7 +746,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
                     if (addRemove.ShowDialog() == DialogResult.OK)
                     {
                         UiController.AccountContentL = addRemove.AccountContentL;
-                        UiController.DoOperation(UIController.AccountOperations.Add);
+                        UiController.DoOperation(UIController.AccountOperations.AddAccount);
                     }
                     addRemove.Close();
                 }
@@ -906,7 +906,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
                 Fenvevo.Account.Applications.AccountProperties.Gui.AccountProperties.Table = table;
 
                 Fenvevo.Account.Applications.AccountProperties.Gui.AccountProperties properties = 
-                    new Fenvevo.Account.Applications.AccountProperties.Gui.AccountProperties(accPropController, multiSetStyle, null);
+                    new Fenvevo.Account.Applications.AccountProperties.Gui.AccountProperties(accPropController, multiSetStyle, (string[])null);
 
                 if (properties.ShowDialog(this) == DialogResult.OK)
                 {
@@ -1049,7 +1049,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
                 else if (sender.Result is string) _sMessage = (string)sender.Result;
 
                 CoperUtilites.AddExtendedMessage(sender, deviceId, LocalizeManager.GetLocalized("connectingToDevice"),
-                    LocalizeManager.GetLocalized("Failed"), _sMessage, ProgressSenderIconList.Error);
+                    LocalizeManager.GetLocalized("Failed"), _sMessage, ProgressSenderIconList.Error, false);
 
                 sender.SetHeaderText(LocalizeManager.GetLocalized("error_has_occurred"));
                 sender.ThreadFinished(false);  // finish current method
@@ -1098,7 +1098,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
                     };
                 manager.AddHandler("LOADING_WINDOW_CANCELED", eventHandlerCancel);
 
-                AccountPolling.RefreshDeviceImmediate(DeviceId, AccountPolling.AccountPollingProperties.SkipInTimePolicy);
+                AccountPolling.RefreshDeviceImmediate(DeviceId, AccountPolling.AccountPollingProperties.All);
                 manager.RemoveHandler("ACCOUNT_POLLING_RESULT", eventHandlerUpdate);
                 manager.RemoveHandler("LOADING_WINDOW_CANCELED", eventHandlerCancel);
 
@@ -1150,7 +1150,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
                 else if (sender.Result is string) _sMessage = (string)sender.Result;
 
                 CoperUtilites.AddExtendedMessage(sender, deviceId, LocalizeManager.GetLocalized("connectingToDevice"),
-                    LocalizeManager.GetLocalized("Failed"), _sMessage, ProgressSenderIconList.Error);
+                    LocalizeManager.GetLocalized("Failed"), _sMessage, ProgressSenderIconList.Error, false);
 
                 sender.SetHeaderText(LocalizeManager.GetLocalized("error_has_occurred"));
                 sender.ThreadFinished(false);  // finish current method
@@ -1223,7 +1223,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
                             {
                                 CoperUtilites.AddExtendedMessage(
                                     sender, result.DeviceID, LocalizeManager.GetLocalized("connectingToDevice"),
-                                    LocalizeManager.GetLocalized("Failed"), result.Reason, ProgressSenderIconList.Error);
+                                    LocalizeManager.GetLocalized("Failed"), result.Reason, ProgressSenderIconList.Error, false);
                                 wasErrors = true;
                             }
                             else
@@ -1744,7 +1744,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
             {
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    Export.ExportAccountingInformationWithProgressBar(SelectedAccounts, deviceId, false, saveFileDialog1.FileName, Export.AccountingDataExportType.KXStandard);
+                    Export.ExportAccountingInformationWithProgressBar(SelectedAccounts, deviceId, false, saveFileDialog1.FileName, Export.AccountingDataExportType.AccountingInformation);
                 }
             }
             catch (Exception ex)

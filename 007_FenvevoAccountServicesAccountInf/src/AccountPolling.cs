@@ -3,9 +3,11 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Data;
+using System.Linq;
 
 using Quartz;
 using Quartz.Impl;
+using Quartz.Impl.Matchers;
 using log4net;
 
 using Fenvevo.Core.Services.Scheduler;
@@ -14,7 +16,6 @@ using Fenvevo.Account.Data.AccountInfoData;
 using Fenvevo.Account.Services.AccountInfoPolling.Api;
 using Fenvevo.Device.Data.DeviceInfoData;
 using Fenvevo.Core.Extension;
-using Fenvevo.Core.Profile;
 
 namespace Fenvevo.Account.Services.AccountInfoPolling {
     public class AccountPolling {
@@ -30,6 +31,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling {
 
         [Flags]
         public enum AccountPollingProperties : int {
+            None = 0,
             DeviceAccountingSettings = 1,
             AccountList = 2,
             DevicePolling = 4,
@@ -88,11 +90,11 @@ namespace Fenvevo.Account.Services.AccountInfoPolling {
                 // Grab the Scheduler instance from the Factory 
                 IScheduler scheduler = SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
 
-                string[] groupNames = scheduler.GetJobNames("default");
+                string[] groupNames = scheduler.GetJobKeys(GroupMatcher<JobKey>.GroupEquals("default")).Select(key => key.Name).ToArray();
                 foreach(string jName in groupNames) {
                     if(!jName.Contains("AccountPollingSchedule"))
                         continue;
-                    scheduler.DeleteJob(jName, "default");
+                    scheduler.DeleteJob(new JobKey(jName, "default"));
                 }
             }
             catch(Exception) // ignore the exception.
@@ -109,11 +111,11 @@ namespace Fenvevo.Account.Services.AccountInfoPolling {
                 // Grab the Scheduler instance from the Factory 
                 IScheduler scheduler = SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
 
-                string[] groupNames = scheduler.GetJobNames("default");
+                string[] groupNames = scheduler.GetJobKeys(GroupMatcher<JobKey>.GroupEquals("default")).Select(key => key.Name).ToArray();
                 foreach(string jName in groupNames) {
-                    if(!jName.Contains("AccountPollingSchedule") || !jName.Contains(deviceID))
+                    if(!jName.Contains("AccountPollingSchedule") || !jName.Contains("DeviceID " + deviceID + " :"))
                         continue;
-                    scheduler.DeleteJob(jName, "default");
+                    scheduler.DeleteJob(new JobKey(jName, "default"));
                     break;
                 }
             }
@@ -311,7 +313,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling {
             };
             evtManager.AddHandler("ACCOUNT_POLLING_CANCLE_EVENT", cancelHandler);
 
-            List<string> notFinished = deviceIDs;
+            List<string> notFinished = new List<string>(deviceIDs);
 
             DeviceHasRefreshedHandler deviceHasRefreshedHandler = delegate (AccountPollingResult eventResult) {
                 if(!isCanceled && notFinished.Contains(eventResult.DeviceID)) {
@@ -476,7 +478,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling {
                 logger.InfoFormat($"AccountPolling.DiscoveryNewDeviceEvent(): Get AccountModel for model name { deviceModelName }");
 
                 Account.Controllers.AccountController.ModelHandling.AccountModel model = Account.Controllers.AccountController.AccountController.GetDeviceModel(deviceModelName);
-                if(model == null || model.MaxAccount <= 0 || model.DeviceGeneration == Controllers.AccountController.ModelHandling.AccountModel.DeviceGenerations.NotInitDevice) {
+                if(model == null || model.MaxAccount <= 0 || model.DeviceGeneration == Controllers.AccountController.ModelHandling.AccountModel.DeviceGenerations.Unknown) {
                     logger.InfoFormat("AccountPolling.DiscoveryNewDeviceEvent(): Skipping device {0}. [model == null] is {1}, model.MaxAccount is {2}, model.DeviceGeneration is {3}.", DeviceInfoEntry.ID, model == null, model != null ? model.MaxAccount.ToString() : "N/A", model != null ? model.DeviceGeneration.ToString() : "N/A");
                     return;
                 }

@@ -11,11 +11,9 @@ using Fenvevo.Account.Controllers.AccountController.ValueObjects;
 using Fenvevo.Account.Data.AccountInfoData;
 using Fenvevo.Core.Security.Protection;
 using Fenvevo.Device.Controllers.DeviceController;
-using Fenvevo.Device.Controllers.DeviceController.ValueObjects;
 using Device_Data=Fenvevo.Device.Data.DeviceInfoData.DeviceInfoMemoryDB;
 using Device_DBC=Fenvevo.Device.Data.DeviceInfoData.DeviceInfoDBConstant;
 using Fenvevo.Device.Services.DeviceInfoPolling;
-using LoginValueObjects = Fenvevo.Device.Controllers.LoginController.ValueObjects;
 using log4net;
 
 namespace Fenvevo.Account.Services.AccountInfoPolling
@@ -228,66 +226,66 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 				value.CountLimit_Max = intOut;
 
 			if (obj.AccountModeMain == null)
-				value.AccountModeMain = accountModesMain.NotDefined;
+				value.AccountModeMain = accountModesMain.Unknown;
 			else
 				value.AccountModeMain = (accountModesMain)int.Parse(obj.AccountModeMain);
 
 			if (obj.AccountMode == null)
-				value.AccountMode = accountModes.NotDefined;
+				value.AccountMode = accountModes.Unknown;
 			else
 				value.AccountMode = (accountModes)int.Parse(obj.AccountMode);
 
 			int errorReport;
 			int limitReport;
 			if (obj.ErrorReport == null || obj.LimitReport == null)
-				value.ErrorReport = errorReports.NotDefined;
+				value.ErrorReport = errorReports.Unknown;
 			else
 			{
 				errorReport = int.Parse(obj.ErrorReport);
 				limitReport = int.Parse(obj.LimitReport);
 				if (errorReport == 0 && limitReport == 0)
-					value.ErrorReport = errorReports.OFF;
+					value.ErrorReport = errorReports.Illegal_OFF_Exceed_OFF;
 				else if (errorReport == 0 && limitReport == 1)
-					value.ErrorReport = errorReports.LimitReportOnly;
+					value.ErrorReport = errorReports.Illegal_OFF_Exceed_ON;
 				else if (errorReport == 1 && limitReport == 0)
-					value.ErrorReport = errorReports.ErrorReportOnly;
+					value.ErrorReport = errorReports.Illegal_ON_Exceed_OFF;
 				else if (errorReport == 1 && limitReport == 1)
-					value.ErrorReport = errorReports.Both;
+					value.ErrorReport = errorReports.Illegal_ON_Exceed_ON;
 				else
-					value.ErrorReport = errorReports.NotDefined;
+					value.ErrorReport = errorReports.Unknown;
 			}
 
 			int jobError;
 			int jobLimit;
 			if (obj.JobError == null || obj.JobLimmit == null)
-				value.ErrorCancel = errorCancels.NotDefined;
+				value.ErrorCancel = errorCancels.Unknown;
 			else
 			{
 				jobError = int.Parse(obj.JobError);
 				jobLimit = int.Parse(obj.JobLimmit);
 				if (jobError == 0 && jobLimit == 0)
-					value.ErrorCancel = errorCancels.WarningOnly;
+					value.ErrorCancel = errorCancels.Illegal_OFF_Exceeded_OFF;
 				else if (jobError == 0 && jobLimit == 1)
-					value.ErrorCancel = errorCancels.LimitAlert;
+					value.ErrorCancel = errorCancels.Illegal_OFF_Exceeded_Subsequently;
 				else if (jobError == 0 && jobLimit == 2)
-					value.ErrorCancel = errorCancels.Income_Error_LimitAlert;
+					value.ErrorCancel = errorCancels.Illegal_OFF_Exceeded_Immediately;
 				else if (jobError == 1 && jobLimit == 0)
-					value.ErrorCancel = errorCancels.Cancel;
+					value.ErrorCancel = errorCancels.Illegal_ON_Exceeded_OFF_MFPAlert;
 				else if (jobError == 1 && jobLimit == 1)
-					value.ErrorCancel = errorCancels.Cancel_LimitAlert;
+					value.ErrorCancel = errorCancels.Illegal_ON_Exceeded_Subsequently;
 				else if (jobError == 1 && jobLimit == 2)
-					value.ErrorCancel = errorCancels.Cancel_Immediately;
+					value.ErrorCancel = errorCancels.Illegal_ON_Exceeded_Immediately;
 				else
-					value.ErrorCancel = errorCancels.NotDefined;
+					value.ErrorCancel = errorCancels.Unknown;
 			}
 
 			if (obj.PrintPermittion == null)
-				value.PrintPermittion = printPermittions.NotDefined;
+				value.PrintPermittion = printPermittions.Unknown;
 			else
 				value.PrintPermittion = (printPermittions)int.Parse(obj.PrintPermittion);
 
 			if (obj.CopyCounter == null)
-				value.BalancePattern = balancePatterns.NotDefined;
+				value.BalancePattern = balancePatterns.Unknown;
 			else
 				value.BalancePattern = (balancePatterns)int.Parse(obj.CopyCounter);
 
@@ -307,7 +305,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 		}//end GetAccountsDeviceValue
 
 		public static AccountsValue GetAccountsValue(
-			Account acc, 
+			Account.Data.AccountInfoData.Account acc, 
 			bool isTotal, 
 			AccountModel model)
 		{
@@ -545,27 +543,27 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 				if (deviceValue.CountLimit_Max != -1)
 					dbCollection.Properties.Add("LIMITCOUNTER_MAX", deviceValue.CountLimit_Max);
 
-				if (deviceValue.AccountModeMain != accountModesMain.NotDefined)
+				if (deviceValue.AccountModeMain != accountModesMain.Unknown)
 					dbCollection.Properties.Add("ACCOUNT_MODE_MAIN", (int)deviceValue.AccountModeMain);
 
-				if (deviceValue.AccountMode != accountModes.NotDefined)
+				if (deviceValue.AccountMode != accountModes.Unknown)
 					dbCollection.Properties.Add("ACCOUNT_MODE", (int)deviceValue.AccountMode);
 
 				switch (deviceValue.ErrorReport)
 				{
-					case errorReports.OFF:
+					case errorReports.Illegal_OFF_Exceed_OFF:
 						dbCollection.Properties.Add("ERROR_REPORT", 0);
 						dbCollection.Properties.Add("LIMIT_REPORT", 0);
 						break;
-					case errorReports.ErrorReportOnly:
+					case errorReports.Illegal_ON_Exceed_OFF:
 						dbCollection.Properties.Add("ERROR_REPORT", 1);
 						dbCollection.Properties.Add("LIMIT_REPORT", (isSF_MPF ? 1 : 0));
 						break;
-					case errorReports.LimitReportOnly:
+					case errorReports.Illegal_OFF_Exceed_ON:
 						dbCollection.Properties.Add("ERROR_REPORT", 0);
 						dbCollection.Properties.Add("LIMIT_REPORT", (isSF_MPF ? 0 : 1));
 						break;
-					case errorReports.Both:
+					case errorReports.Illegal_ON_Exceed_ON:
 						dbCollection.Properties.Add("ERROR_REPORT", 1);
 						dbCollection.Properties.Add("LIMIT_REPORT", 1);
 						break;
@@ -573,36 +571,36 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 
 				switch (deviceValue.ErrorCancel)
 				{
-					case errorCancels.WarningOnly:
+					case errorCancels.Illegal_OFF_Exceeded_OFF:
 						dbCollection.Properties.Add("JOB_ERROR", (isSF_MPF ? 1 : 0));
 						dbCollection.Properties.Add("JOB_LIMMIT", 0);
 						break;
-					case errorCancels.Cancel:
+					case errorCancels.Illegal_ON_Exceeded_OFF_MFPAlert:
 						dbCollection.Properties.Add("JOB_ERROR", 1);
 						dbCollection.Properties.Add("JOB_LIMMIT", 0);
 						break;
-					case errorCancels.LimitAlert:
+					case errorCancels.Illegal_OFF_Exceeded_Subsequently:
 						dbCollection.Properties.Add("JOB_ERROR", (isSF_MPF ? 1 : 0));
 						dbCollection.Properties.Add("JOB_LIMMIT", 1);
 						break;
-					case errorCancels.Cancel_LimitAlert:
+					case errorCancels.Illegal_ON_Exceeded_Subsequently:
 						dbCollection.Properties.Add("JOB_ERROR", 1);
 						dbCollection.Properties.Add("JOB_LIMMIT", 1);
 						break;
-					case errorCancels.Income_Error_LimitAlert:
+					case errorCancels.Illegal_OFF_Exceeded_Immediately:
 						dbCollection.Properties.Add("JOB_ERROR", (isSF_MPF ? 1 : 0));
 						dbCollection.Properties.Add("JOB_LIMMIT", 2);
 						break;
-					case errorCancels.Cancel_Immediately:
+					case errorCancels.Illegal_ON_Exceeded_Immediately:
 						dbCollection.Properties.Add("JOB_ERROR", 1);
 						dbCollection.Properties.Add("JOB_LIMMIT", 2);
 						break;
 				}
 
-				if (deviceValue.PrintPermittion != printPermittions.NotDefined)
+				if (deviceValue.PrintPermittion != printPermittions.Unknown)
 					dbCollection.Properties.Add("PRINT_PERMITTION", (int)deviceValue.PrintPermittion);
 
-				if (deviceValue.BalancePattern != balancePatterns.NotDefined)
+				if (deviceValue.BalancePattern != balancePatterns.Unknown)
 					dbCollection.Properties.Add("COPY_COUNTER", (int)deviceValue.BalancePattern);
 
 				if (deviceValue.MediaSize != null && deviceValue.MediaType != null)
@@ -685,25 +683,25 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 
 				switch (deviceValue.ErrorReport)
 				{
-					case errorReports.OFF:
+					case errorReports.Illegal_OFF_Exceed_OFF:
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. " +
 							"Error report - {0}", "OFF");
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. " +
 							"Limit report - {0}", "OFF");
 						break;
-					case errorReports.ErrorReportOnly:
+					case errorReports.Illegal_ON_Exceed_OFF:
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. " +
 							"Error report - {0}", "ON");
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. " +
 							"Limit report - {0}", "OFF");
 						break;
-					case errorReports.LimitReportOnly:
+					case errorReports.Illegal_OFF_Exceed_ON:
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. " +
 							"Error report - {0}", "OFF");
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. " +
 							"Limit report - {0}", "ON");
 						break;
-					case errorReports.Both:
+					case errorReports.Illegal_ON_Exceed_ON:
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. " +
 							"Error report - {0}", "ON");
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. " +
@@ -719,37 +717,37 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 
 				switch (deviceValue.ErrorCancel)
 				{
-					case errorCancels.WarningOnly:
+					case errorCancels.Illegal_OFF_Exceeded_OFF:
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. " +
 							"Job error - {0}", "Warning only");
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. " +
 							"Job limit - {0}", "Warning only");
 						break;
-					case errorCancels.Cancel:
+					case errorCancels.Illegal_ON_Exceeded_OFF_MFPAlert:
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. " +
 							"Job error - {0}", "Cancel");
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. " +
 							"Job limit - {0}", "Warning only");
 						break;
-					case errorCancels.LimitAlert:
+					case errorCancels.Illegal_OFF_Exceeded_Subsequently:
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. " +
 							"Job error - {0}", "Warning only");
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. " +
 							"Job limit - {0}", "Cancel");
 						break;
-					case errorCancels.Cancel_LimitAlert:
+					case errorCancels.Illegal_ON_Exceeded_Subsequently:
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. " +
 							"Job error - {0}", "Cancel");
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. " +
 							"Job limit - {0}", "Cancel");
 						break;
-					case errorCancels.Income_Error_LimitAlert:
+					case errorCancels.Illegal_OFF_Exceeded_Immediately:
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. " +
 							"Job error - {0}", "Warning only");
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. " +
 							"Job limit - {0}", "Cancel immediately");
 						break;
-					case errorCancels.Cancel_Immediately:
+					case errorCancels.Illegal_ON_Exceeded_Immediately:
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. " +
 							"Job error - {0}", "Cancel");
 						logger.DebugFormat("AccountInfoPolling.AccountUtilites.AddLogForAccountsDeviceValue. " +

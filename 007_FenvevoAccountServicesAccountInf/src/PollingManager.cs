@@ -505,7 +505,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 
                             ObjectE objectETemp = null;
 
-                            bool japanMetric = (model.DeviceGeneration == AccountModel.DeviceGenerations.GENERATION_3 && model.IsMFP) ? true : false;
+                            bool japanMetric = (model.DeviceGeneration == AccountModel.DeviceGenerations.WC3 && model.IsMFP) ? true : false;
 
                             AccountsDeviceValue deviceAccount = controller.GetDeviceAccountSettings();
                             if(deviceAccount == null)
@@ -527,19 +527,19 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                                     entry.Properties.Add("ACCOUNT_MODE", (int)deviceAccount.AccountMode);
                                     switch (deviceAccount.ErrorReport)
                                     {
-                                        case Account.Controllers.AccountController.ValueObjects.errorReports.Disable:
+                                        case Account.Controllers.AccountController.ValueObjects.errorReports.Illegal_OFF_Exceed_OFF:
                                             entry.Properties.Add("ERROR_REPORT", 0);
                                             entry.Properties.Add("LIMIT_REPORT", 0);
                                             break;
-                                        case Account.Controllers.AccountController.ValueObjects.errorReports.LimitOver:
+                                        case Account.Controllers.AccountController.ValueObjects.errorReports.Illegal_ON_Exceed_OFF:
                                             entry.Properties.Add("ERROR_REPORT", 1);
                                             entry.Properties.Add("LIMIT_REPORT", japanMetric ? 1 : 0);
                                             break;
-                                        case Account.Controllers.AccountController.ValueObjects.errorReports.CounterError:
+                                        case Account.Controllers.AccountController.ValueObjects.errorReports.Illegal_OFF_Exceed_ON:
                                             entry.Properties.Add("ERROR_REPORT", 0);
                                             entry.Properties.Add("LIMIT_REPORT", japanMetric ? 0 : 1);
                                             break;
-                                        case Account.Controllers.AccountController.ValueObjects.errorReports.Enable:
+                                        case Account.Controllers.AccountController.ValueObjects.errorReports.Illegal_ON_Exceed_ON:
                                             entry.Properties.Add("ERROR_REPORT", 1);
                                             entry.Properties.Add("LIMIT_REPORT", 1);
                                             break;
@@ -551,27 +551,27 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 
                                     switch (deviceAccount.ErrorCancel)
                                     {
-                                        case Account.Controllers.AccountController.ValueObjects.errorCancels.Print_Disable_Copy_Prohibit:
+                                        case Account.Controllers.AccountController.ValueObjects.errorCancels.Illegal_OFF_Exceeded_OFF:
                                             entry.Properties.Add("JOB_ERROR", japanMetric ? 1 : 0);
                                             entry.Properties.Add("JOB_LIMMIT", 0);
                                             break;
-                                        case Account.Controllers.AccountController.ValueObjects.errorCancels.Print_Enable_Copy_Prohibit:
+                                        case Account.Controllers.AccountController.ValueObjects.errorCancels.Illegal_ON_Exceeded_OFF_MFPAlert:
                                             entry.Properties.Add("JOB_ERROR", 1);
                                             entry.Properties.Add("JOB_LIMMIT", 0);
                                             break;
-                                        case Account.Controllers.AccountController.ValueObjects.errorCancels.Print_Disable_Copy_Permitt:
+                                        case Account.Controllers.AccountController.ValueObjects.errorCancels.Illegal_OFF_Exceeded_Subsequently:
                                             entry.Properties.Add("JOB_ERROR", japanMetric ? 1 : 0);
                                             entry.Properties.Add("JOB_LIMMIT", 1);
                                             break;
-                                        case Account.Controllers.AccountController.ValueObjects.errorCancels.Print_Enable_Copy_Permitt:
+                                        case Account.Controllers.AccountController.ValueObjects.errorCancels.Illegal_ON_Exceeded_Subsequently:
                                             entry.Properties.Add("JOB_ERROR", 1);
                                             entry.Properties.Add("JOB_LIMMIT", 1);
                                             break;
-                                        case Account.Controllers.AccountController.ValueObjects.errorCancels.Print_Disable_Copy_ProtectionLimit:
+                                        case Account.Controllers.AccountController.ValueObjects.errorCancels.Illegal_OFF_Exceeded_Immediately:
                                             entry.Properties.Add("JOB_ERROR", japanMetric ? 1 : 0);
                                             entry.Properties.Add("JOB_LIMMIT", 2);
                                             break;
-                                        case Account.Controllers.AccountController.ValueObjects.errorCancels.Print_Enable_Copy_ProtectionLimit:
+                                        case Account.Controllers.AccountController.ValueObjects.errorCancels.Illegal_ON_Exceeded_Immediately:
                                             entry.Properties.Add("JOB_ERROR", 1);
                                             entry.Properties.Add("JOB_LIMMIT", 2);
                                             break;
@@ -804,7 +804,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
         
 	       private int GetCounterStatus(int counter, int counterLimit, balanceLimits restriction, decimal warningLevel)
         {
-            if (restriction == balanceLimits.LimitEnable)
+            if (restriction == balanceLimits.CounterLimit)
             {
                 if (counter >= counterLimit)
                     return 4;
@@ -891,7 +891,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
             if (model != null)
             {
                 isMFP = model.IsMFP;
-                japanMetric = (model.DeviceGeneration == AccountModel.DeviceGenerations.GENERATION_3);
+                japanMetric = (model.DeviceGeneration == AccountModel.DeviceGenerations.WC3);
             }
 
             int status = GetAccountStatus(deviceID, value);
@@ -1013,37 +1013,37 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
             {
                 if (japanMetric)
                 {
-                    if (value.BalLimitValue.BalLim_CopyFullColor == balanceLimits.NoLimit &&
+                    if (value.BalLimitValue.BalLim_CopyFullColor == balanceLimits.OFF &&
                         value.BalItemValue.BalItem_CopyFullColor == -1)
                         value.BalItemValue.BalItem_CopyFullColor = 999999;
-                    if (value.BalLimitValue.BalLim_CopyMonoColor == balanceLimits.NoLimit &&
+                    if (value.BalLimitValue.BalLim_CopyMonoColor == balanceLimits.OFF &&
                         value.BalItemValue.BalItem_CopyMonoColor == -1)
                         value.BalItemValue.BalItem_CopyMonoColor = 999999;
-                    if (value.BalLimitValue.BalLim_CopyTotal == balanceLimits.NoLimit &&
+                    if (value.BalLimitValue.BalLim_CopyTotal == balanceLimits.OFF &&
                         value.BalItemValue.BalItem_CopyTotal == -1)
                         value.BalItemValue.BalItem_CopyTotal = 999999;
-                    if (value.BalLimitValue.BalLim_FaxSend == balanceLimits.NoLimit &&
+                    if (value.BalLimitValue.BalLim_FaxSend == balanceLimits.OFF &&
                         value.BalItemValue.BalItem_FaxSend == -1)
                         value.BalItemValue.BalItem_FaxSend = 999999;
-                    if (value.BalLimitValue.BalLim_PrinterFullColor == balanceLimits.NoLimit &&
+                    if (value.BalLimitValue.BalLim_PrinterFullColor == balanceLimits.OFF &&
                         value.BalItemValue.BalItem_PrinterColor == -1)
                         value.BalItemValue.BalItem_PrinterColor = 999999;
-                    if (value.BalLimitValue.BalLim_PrinterTotal == balanceLimits.NoLimit &&
+                    if (value.BalLimitValue.BalLim_PrinterTotal == balanceLimits.OFF &&
                         value.BalItemValue.BalItem_PrinterTotal == -1)
                         value.BalItemValue.BalItem_PrinterTotal = 999999;
-                    if (value.BalLimitValue.BalLim_ScanOther == balanceLimits.NoLimit &&
+                    if (value.BalLimitValue.BalLim_ScanOther == balanceLimits.OFF &&
                         value.BalItemValue.BalItem_ScanOther == -1)
                         value.BalItemValue.BalItem_ScanOther = 999999;
-                    if (value.BalLimitValue.BalLim_ScanTotal == balanceLimits.NoLimit &&
+                    if (value.BalLimitValue.BalLim_ScanTotal == balanceLimits.OFF &&
                         value.BalItemValue.BalItem_ScanTotal == -1)
                         value.BalItemValue.BalItem_ScanTotal = 999999;
-                    if (value.BalLimitValue.BalLim_TotalFullColorPrint == balanceLimits.NoLimit &&
+                    if (value.BalLimitValue.BalLim_TotalFullColorPrint == balanceLimits.OFF &&
                         value.BalItemValue.BalItem_TotalFullColorPrint == -1)
                         value.BalItemValue.BalItem_TotalFullColorPrint = 999999;
-                    if (value.BalLimitValue.BalLim_TotalMonoColorPrint == balanceLimits.NoLimit &&
+                    if (value.BalLimitValue.BalLim_TotalMonoColorPrint == balanceLimits.OFF &&
                         value.BalItemValue.BalItem_TotalMonoColorPrint == -1)
                         value.BalItemValue.BalItem_TotalMonoColorPrint = 999999;
-                    if (value.BalLimitValue.BalLim_TotalPrint == balanceLimits.NoLimit &&
+                    if (value.BalLimitValue.BalLim_TotalPrint == balanceLimits.OFF &&
                         value.BalItemValue.BalItem_TotalPrint == -1)
                         value.BalItemValue.BalItem_TotalPrint = 999999;
                 }
@@ -1105,7 +1105,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
             bool lockResult = false;
             if (connInfo != null && controller != null)
             {
-                AccountController.DeviceGenerations generation = controller.GetModelInfo().DeviceGeneration;
+                AccountModel.DeviceGenerations generation = controller.GetModelInfo().DeviceGeneration;
                 lockResult = controller.UnlockSecurity();
             }
             return lockResult;

@@ -1,5 +1,4 @@
 using ICSharpCode.Core;
-using Core.Helper;
 using Fenvevo.Core.Workspace;
 
 namespace Fenvevo.Account.Services.AccountInfoPolling

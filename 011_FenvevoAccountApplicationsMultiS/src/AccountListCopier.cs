@@ -332,15 +332,15 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                 {
                     switch (model.DeviceGeneration)
                     {
-                        case AccountModel.DeviceGenerations.DGUnknown:
+                        case AccountModel.DeviceGenerations.Unknown:
                             return false;
 
-                        case AccountModel.DeviceGenerations.DGMPSys1:
+                        case AccountModel.DeviceGenerations.SF:
                             return model.CanBeSource;
 
-                        case AccountModel.DeviceGenerations.DGMPSys2:
-                        case AccountModel.DeviceGenerations.DGMPSys3:
-                        case AccountModel.DeviceGenerations.DGMPSys4:
+                        case AccountModel.DeviceGenerations.WC1:
+                        case AccountModel.DeviceGenerations.WC2:
+                        case AccountModel.DeviceGenerations.WC3:
                             return true;
 
                         default:
@@ -666,15 +666,15 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                 {
                     switch (model.DeviceGeneration)
                     {
-                        case AccountModel.DeviceGenerations.DGUnknown:
+                        case AccountModel.DeviceGenerations.Unknown:
                             isSupportedByDestination = false;
                             break;
-                        case AccountModel.DeviceGenerations.DGMPSys1:
+                        case AccountModel.DeviceGenerations.SF:
                             isSupportedByDestination = model.CanBeDestination;
                             break;
-                        case AccountModel.DeviceGenerations.DGMPSys2:
-                        case AccountModel.DeviceGenerations.DGMPSys3:
-                        case AccountModel.DeviceGenerations.DGMPSys4:
+                        case AccountModel.DeviceGenerations.WC1:
+                        case AccountModel.DeviceGenerations.WC2:
+                        case AccountModel.DeviceGenerations.WC3:
                             isSupportedByDestination = true;
                             break;
                         default:
@@ -720,15 +720,15 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                 {
                     switch (model.DeviceGeneration)
                     {
-                        case AccountModel.DeviceGenerations.DGUnknown:
+                        case AccountModel.DeviceGenerations.Unknown:
                             return false;
 
-                        case AccountModel.DeviceGenerations.DGMPSys1:
+                        case AccountModel.DeviceGenerations.SF:
                             return model.CanBeDestination;
 
-                        case AccountModel.DeviceGenerations.DGMPSys2:
-                        case AccountModel.DeviceGenerations.DGMPSys3:
-                        case AccountModel.DeviceGenerations.DGMPSys4:
+                        case AccountModel.DeviceGenerations.WC1:
+                        case AccountModel.DeviceGenerations.WC2:
+                        case AccountModel.DeviceGenerations.WC3:
                             return true;
 
                         default:
@@ -1145,7 +1145,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                             {
                                 foreach (AccountsValue account in listToAddAccount)
                                 {
-                                    AccountModel.DeviceGenerations generation = AccountModel.DeviceGenerations.DGMPSys4;
+                                    AccountModel.DeviceGenerations generation = AccountModel.DeviceGenerations.WC3;
 
                                     if (modelInfo != null)
                                         generation = modelInfo.DeviceGeneration;
@@ -1243,7 +1243,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
             };
 
             eventManager.AddHandler("LOADING_WINDOW_CANCELED", userStop);
-            AccountPolling.RefreshDeviceImmediate(deviceID, AccountPolling.AccountPollingProperties.AllCounter);
+            AccountPolling.RefreshDeviceImmediate(deviceID, AccountPolling.AccountPollingProperties.AccountList);
             eventManager.RemoveHandler("ACCOUNT_POLLING_RESULT", accountPolled);
             eventManager.RemoveHandler("LOADING_WINDOW_CANCELED", userStop);
 
@@ -2156,41 +2156,41 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
         {
 
             //If it's null & unlimited
-            if (account.BalItemValue.BalItem_CopyFullColor == -1 && (account.BalLimitValue.BalLim_CopyFullColor == balanceLimits.Unlimited || account.BalLimitValue.BalLim_CopyFullColor == balanceLimits.Auto))
-                if (generation == AccountModel.DeviceGenerations.DGMPSys4) account.BalItemValue.BalItem_CopyFullColor = 9999999; else account.BalItemValue.BalItem_CopyFullColor = 999999;
+            if (account.BalItemValue.BalItem_CopyFullColor == -1 && (account.BalLimitValue.BalLim_CopyFullColor == balanceLimits.OFF || account.BalLimitValue.BalLim_CopyFullColor == balanceLimits.Auto))
+                if (generation == AccountModel.DeviceGenerations.WC3) account.BalItemValue.BalItem_CopyFullColor = 9999999; else account.BalItemValue.BalItem_CopyFullColor = 999999;
             //If it's null & unlimited            
-            if (account.BalItemValue.BalItem_CopyMonoColor == -1 && (account.BalLimitValue.BalLim_CopyMonoColor == balanceLimits.Unlimited || account.BalLimitValue.BalLim_CopyMonoColor == balanceLimits.Auto))
-                if (generation == AccountModel.DeviceGenerations.DGMPSys4) account.BalItemValue.BalItem_CopyMonoColor = 9999999; else account.BalItemValue.BalItem_CopyMonoColor = 999999;
+            if (account.BalItemValue.BalItem_CopyMonoColor == -1 && (account.BalLimitValue.BalLim_CopyMonoColor == balanceLimits.OFF || account.BalLimitValue.BalLim_CopyMonoColor == balanceLimits.Auto))
+                if (generation == AccountModel.DeviceGenerations.WC3) account.BalItemValue.BalItem_CopyMonoColor = 9999999; else account.BalItemValue.BalItem_CopyMonoColor = 999999;
             //If it's null & unlimited            
-            if (account.BalItemValue.BalItem_CopyTotal == -1 && (account.BalLimitValue.BalLim_CopyTotal == balanceLimits.Unlimited || account.BalLimitValue.BalLim_CopyTotal == balanceLimits.Auto))
-                if (generation == AccountModel.DeviceGenerations.DGMPSys4) account.BalItemValue.BalItem_CopyTotal = 9999999; else account.BalItemValue.BalItem_CopyTotal = 999999;
+            if (account.BalItemValue.BalItem_CopyTotal == -1 && (account.BalLimitValue.BalLim_CopyTotal == balanceLimits.OFF || account.BalLimitValue.BalLim_CopyTotal == balanceLimits.Auto))
+                if (generation == AccountModel.DeviceGenerations.WC3) account.BalItemValue.BalItem_CopyTotal = 9999999; else account.BalItemValue.BalItem_CopyTotal = 999999;
             //If it's null & unlimited            
-            if (account.BalItemValue.BalItem_FaxSend == -1 && (account.BalLimitValue.BalLim_FaxSend == balanceLimits.Unlimited || account.BalLimitValue.BalLim_FaxSend == balanceLimits.Auto))
-                if (generation == AccountModel.DeviceGenerations.DGMPSys4) account.BalItemValue.BalItem_FaxSend = 9999999; else account.BalItemValue.BalItem_FaxSend = 999999;
+            if (account.BalItemValue.BalItem_FaxSend == -1 && (account.BalLimitValue.BalLim_FaxSend == balanceLimits.OFF || account.BalLimitValue.BalLim_FaxSend == balanceLimits.Auto))
+                if (generation == AccountModel.DeviceGenerations.WC3) account.BalItemValue.BalItem_FaxSend = 9999999; else account.BalItemValue.BalItem_FaxSend = 999999;
             //If it's null & unlimited            
-            if (account.BalItemValue.BalItem_PrinterColor == -1 && (account.BalLimitValue.BalLim_PrinterFullColor == balanceLimits.Unlimited || account.BalLimitValue.BalLim_PrinterFullColor == balanceLimits.Auto))
-                if (generation == AccountModel.DeviceGenerations.DGMPSys4) account.BalItemValue.BalItem_PrinterColor = 9999999; else account.BalItemValue.BalItem_PrinterColor = 999999;
+            if (account.BalItemValue.BalItem_PrinterColor == -1 && (account.BalLimitValue.BalLim_PrinterFullColor == balanceLimits.OFF || account.BalLimitValue.BalLim_PrinterFullColor == balanceLimits.Auto))
+                if (generation == AccountModel.DeviceGenerations.WC3) account.BalItemValue.BalItem_PrinterColor = 9999999; else account.BalItemValue.BalItem_PrinterColor = 999999;
             //If it's null & unlimited            
-            if (account.BalItemValue.BalItem_PrinterTotal == -1 && (account.BalLimitValue.BalLim_PrinterTotal == balanceLimits.Unlimited || account.BalLimitValue.BalLim_PrinterTotal == balanceLimits.Auto))
-                if (generation == AccountModel.DeviceGenerations.DGMPSys4) account.BalItemValue.BalItem_PrinterTotal = 9999999; else account.BalItemValue.BalItem_PrinterTotal = 999999;
+            if (account.BalItemValue.BalItem_PrinterTotal == -1 && (account.BalLimitValue.BalLim_PrinterTotal == balanceLimits.OFF || account.BalLimitValue.BalLim_PrinterTotal == balanceLimits.Auto))
+                if (generation == AccountModel.DeviceGenerations.WC3) account.BalItemValue.BalItem_PrinterTotal = 9999999; else account.BalItemValue.BalItem_PrinterTotal = 999999;
             //If it's null & unlimited            
-            if (account.BalItemValue.BalItem_ScanOther == -1 && (account.BalLimitValue.BalLim_ScanOther == balanceLimits.Unlimited || account.BalLimitValue.BalLim_ScanOther == balanceLimits.Auto))
-                if (generation == AccountModel.DeviceGenerations.DGMPSys4) account.BalItemValue.BalItem_ScanOther = 9999999; else account.BalItemValue.BalItem_ScanOther = 999999;
+            if (account.BalItemValue.BalItem_ScanOther == -1 && (account.BalLimitValue.BalLim_ScanOther == balanceLimits.OFF || account.BalLimitValue.BalLim_ScanOther == balanceLimits.Auto))
+                if (generation == AccountModel.DeviceGenerations.WC3) account.BalItemValue.BalItem_ScanOther = 9999999; else account.BalItemValue.BalItem_ScanOther = 999999;
             //If it's null & unlimited            
-            if (account.BalItemValue.BalItem_ScanTotal == -1 && (account.BalLimitValue.BalLim_ScanTotal == balanceLimits.Unlimited || account.BalLimitValue.BalLim_ScanTotal == balanceLimits.Auto))
-                if (generation == AccountModel.DeviceGenerations.DGMPSys4) account.BalItemValue.BalItem_ScanTotal = 9999999; else account.BalItemValue.BalItem_ScanTotal = 999999;
+            if (account.BalItemValue.BalItem_ScanTotal == -1 && (account.BalLimitValue.BalLim_ScanTotal == balanceLimits.OFF || account.BalLimitValue.BalLim_ScanTotal == balanceLimits.Auto))
+                if (generation == AccountModel.DeviceGenerations.WC3) account.BalItemValue.BalItem_ScanTotal = 9999999; else account.BalItemValue.BalItem_ScanTotal = 999999;
             //If it's null & unlimited            
-            if (account.BalItemValue.BalItem_TotalFullColorPrint == -1 && (account.BalLimitValue.BalLim_TotalFullColorPrint == balanceLimits.Unlimited || account.BalLimitValue.BalLim_TotalFullColorPrint == balanceLimits.Auto))
-                if (generation == AccountModel.DeviceGenerations.DGMPSys4) account.BalItemValue.BalItem_TotalFullColorPrint = 9999999; else account.BalItemValue.BalItem_TotalFullColorPrint = 999999;
+            if (account.BalItemValue.BalItem_TotalFullColorPrint == -1 && (account.BalLimitValue.BalLim_TotalFullColorPrint == balanceLimits.OFF || account.BalLimitValue.BalLim_TotalFullColorPrint == balanceLimits.Auto))
+                if (generation == AccountModel.DeviceGenerations.WC3) account.BalItemValue.BalItem_TotalFullColorPrint = 9999999; else account.BalItemValue.BalItem_TotalFullColorPrint = 999999;
             //If it's null & unlimited            
-            if (account.BalItemValue.BalItem_TotalMonoColorPrint == -1 && (account.BalLimitValue.BalLim_TotalMonoColorPrint == balanceLimits.Unlimited || account.BalLimitValue.BalLim_TotalMonoColorPrint == balanceLimits.Auto))
-                if (generation == AccountModel.DeviceGenerations.DGMPSys4) account.BalItemValue.BalItem_TotalMonoColorPrint = 9999999; else account.BalItemValue.BalItem_TotalMonoColorPrint = 999999;
+            if (account.BalItemValue.BalItem_TotalMonoColorPrint == -1 && (account.BalLimitValue.BalLim_TotalMonoColorPrint == balanceLimits.OFF || account.BalLimitValue.BalLim_TotalMonoColorPrint == balanceLimits.Auto))
+                if (generation == AccountModel.DeviceGenerations.WC3) account.BalItemValue.BalItem_TotalMonoColorPrint = 9999999; else account.BalItemValue.BalItem_TotalMonoColorPrint = 999999;
             //If it's null & unlimited            
-            if (account.BalItemValue.BalItem_TotalPrint == -1 && (account.BalLimitValue.BalLim_TotalPrint == balanceLimits.Unlimited || account.BalLimitValue.BalLim_TotalPrint == balanceLimits.Auto))
-                if (generation == AccountModel.DeviceGenerations.DGMPSys4) account.BalItemValue.BalItem_TotalPrint = 9999999; else account.BalItemValue.BalItem_TotalPrint = 999999;
+            if (account.BalItemValue.BalItem_TotalPrint == -1 && (account.BalLimitValue.BalLim_TotalPrint == balanceLimits.OFF || account.BalLimitValue.BalLim_TotalPrint == balanceLimits.Auto))
+                if (generation == AccountModel.DeviceGenerations.WC3) account.BalItemValue.BalItem_TotalPrint = 9999999; else account.BalItemValue.BalItem_TotalPrint = 999999;
 
             //If it's too big Device can't handle it
-            if (generation != AccountModel.DeviceGenerations.DGMPSys4)
+            if (generation != AccountModel.DeviceGenerations.WC3)
             {
                 if (account.BalItemValue.BalItem_CopyFullColor > 999999) account.BalItemValue.BalItem_CopyFullColor = 999999;
                 if (account.BalItemValue.BalItem_CopyMonoColor > 999999) account.BalItemValue.BalItem_CopyMonoColor = 999999;
@@ -2214,11 +2214,11 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                 account.BalItemValue.BalItem_CopyMonoColor = -1;
                 account.BalItemValue.BalItem_TotalMonoColorPrint = -1;
 
-                account.BalLimitValue.BalLim_CopyFullColor = balanceLimits.None;
-                account.BalLimitValue.BalLim_PrinterFullColor = balanceLimits.None;
-                account.BalLimitValue.BalLim_TotalFullColorPrint = balanceLimits.None;
-                account.BalLimitValue.BalLim_CopyMonoColor = balanceLimits.None;
-                account.BalLimitValue.BalLim_TotalMonoColorPrint = balanceLimits.None;
+                account.BalLimitValue.BalLim_CopyFullColor = balanceLimits.Unknown;
+                account.BalLimitValue.BalLim_PrinterFullColor = balanceLimits.Unknown;
+                account.BalLimitValue.BalLim_TotalFullColorPrint = balanceLimits.Unknown;
+                account.BalLimitValue.BalLim_CopyMonoColor = balanceLimits.Unknown;
+                account.BalLimitValue.BalLim_TotalMonoColorPrint = balanceLimits.Unknown;
             }
         }
 

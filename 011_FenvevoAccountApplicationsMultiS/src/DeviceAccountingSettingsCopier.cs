@@ -146,7 +146,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                     {
                         case AccountModel.DeviceGenerations.Unknown:
                             return false;
-                        case AccountModel.DeviceGenerations.SFmodel:
+                        case AccountModel.DeviceGenerations.SF:
                             return model.CanBeSource;
 						case AccountModel.DeviceGenerations.WC1:
                         case AccountModel.DeviceGenerations.WC2:
@@ -513,7 +513,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                         case AccountModel.DeviceGenerations.Unknown:
                             this.isSupportedByDestination = false;
                             break;
-                        case AccountModel.DeviceGenerations.SFmodel:
+                        case AccountModel.DeviceGenerations.SF:
                             this.isSupportedByDestination = model.CanBeDestination;
                             break;
 						case AccountModel.DeviceGenerations.WC1:
@@ -556,7 +556,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                     {
                         case AccountModel.DeviceGenerations.Unknown:
                             return false;
-                        case AccountModel.DeviceGenerations.SFmodel:
+                        case AccountModel.DeviceGenerations.SF:
                             return model.CanBeDestination;
 						case AccountModel.DeviceGenerations.WC1:
                         case AccountModel.DeviceGenerations.WC2:
@@ -875,7 +875,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
             };
             eventManager.AddHandler("LOADING_WINDOW_CANCELED", exitHandler);
 
-            AccountPolling.RefreshDeviceImmediate(deviceID, AccountPolling.AccountPollingProperties.Accounting);
+            AccountPolling.RefreshDeviceImmediate(deviceID, AccountPolling.AccountPollingProperties.DeviceAccountingSettings);
 
             eventManager.RemoveHandler("ACCOUNT_POLLING_RESULT", handler);
             eventManager.RemoveHandler("LOADING_WINDOW_CANCELED", exitHandler);
@@ -1479,7 +1479,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                 LocalDeviceGeneration LDeviceGen = LocalDeviceGeneration.Unknown;
                 switch (model.DeviceGeneration)
                 {
-                    case AccountModel.DeviceGenerations.SFmodel:
+                    case AccountModel.DeviceGenerations.SF:
                         if (model.IsMFP)
                             LDeviceGen = LocalDeviceGeneration.SF_MFP;
                         else

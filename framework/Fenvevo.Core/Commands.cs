@@ -1,8 +1,10 @@
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Windows.Forms;
 using ICSharpCode.Core;
 using Fenvevo.Core.Workbench.Gui;
+using Fenvevo.Device.Applications.CommonDeviceProperties;
 
 namespace Fenvevo.Core.Workbench
 {
@@ -44,6 +46,108 @@ namespace Fenvevo.Core.Workbench
             using (FolderBrowserDialog dialog = new FolderBrowserDialog())
                 if (dialog.ShowDialog(WorkbenchForm.Instance) == DialogResult.OK)
                     Workspace.WorkspaceManager.Import(dialog.SelectedPath);
+        }
+    }
+
+    /// <summary>
+    /// File > Refresh Workspace: each refresh extension brings its data up to date with the devices, behind a progress window.
+    /// </summary>
+    public class RefreshWorkspaceCommand : AbstractKMMenuCommand
+    {
+        public override void Run()
+        {
+            using (LoadingWindow window = new LoadingWindow())
+            {
+                Workspace.Migration.RefreshBackgroundWorker worker = new Workspace.Migration.RefreshBackgroundWorker();
+                worker.DoWork += delegate { Workspace.WorkspaceManager.Refresh(worker); };
+                worker.ProgressChanged += delegate(object sender, ProgressChangedEventArgs e) { window.SendProgress(e.ProgressPercentage); };
+                worker.RunWorkerCompleted += delegate { window.CloseProgress(); };
+                window.SetWindowCaption(LocalizeManager.GetLocalized("Refresh Workspace"));
+                window.SetProgressMaximum(100);
+                window.Shown += delegate { worker.RunWorkerAsync(); };
+                window.ShowDialog(WorkbenchForm.Instance);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The active view of the main window, for the commands of the View and Edit menus.
+    /// </summary>
+    public abstract class ManagerViewCommand : AbstractKMMenuCommand
+    {
+        protected DefaultManagerView View
+        {
+            get { return WorkbenchForm.Instance.ActiveManagerView as DefaultManagerView ?? new DefaultManagerView(); }
+        }
+    }
+
+    public class RefreshViewCommand : ManagerViewCommand
+    {
+        public override void Run() { if (View.IsRefreshEnabled) View.RefreshCommand(); }
+    }
+
+    public class RefreshAllViewCommand : ManagerViewCommand
+    {
+        public override void Run() { if (View.IsRefreshAllEnabled) View.RefreshAllCommand(); }
+    }
+
+    public class RemoveFromViewMenuCommand : ManagerViewCommand
+    {
+        public override void Run() { if (View.IsRemoveFromViewEnabled) View.RemoveFromViewCommand(); }
+    }
+
+    public class DeleteQuickViewCommand : ManagerViewCommand
+    {
+        public override void Run() { WorkbenchForm.Instance.DeleteQuickView(WorkbenchForm.Instance.SelectedQuickView); }
+    }
+
+    public class CutCommand : ManagerViewCommand
+    {
+        public override void Run() { View.Cut(); }
+    }
+
+    public class CopyCommand : ManagerViewCommand
+    {
+        public override void Run() { View.Copy(); }
+    }
+
+    public class PasteCommand : ManagerViewCommand
+    {
+        public override void Run() { View.Paste(); }
+    }
+
+    public class SelectAllCommand : ManagerViewCommand
+    {
+        public override void Run() { View.SelectAll(); }
+    }
+
+    public class QuickSearchCommand : ManagerViewCommand
+    {
+        public override void Run() { View.FocusQuickSearch(); }
+    }
+
+    /// <summary>
+    /// Edit > Search: filters the active view by a criteria expression (e.g. MODEL_NAME LIKE 'FV*'),
+    /// which a dynamic quick view then keeps.
+    /// </summary>
+    public class SearchCommand : ManagerViewCommand
+    {
+        public override void Run()
+        {
+            using (Form form = new Form())
+            {
+                TextBox criteria = new TextBox { Text = View.SearchCriteria, Dock = DockStyle.Top };
+                Button ok = new Button { Text = LocalizeManager.GetLocalized("OK"), DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+                form.Text = LocalizeManager.GetLocalized("Search");
+                form.ClientSize = new System.Drawing.Size(400, 56);
+                form.FormBorderStyle = FormBorderStyle.FixedDialog;
+                form.StartPosition = FormStartPosition.CenterParent;
+                form.Controls.Add(criteria);
+                form.Controls.Add(ok);
+                form.AcceptButton = ok;
+                if (form.ShowDialog(WorkbenchForm.Instance) == DialogResult.OK)
+                    View.Search(criteria.Text.Trim());
+            }
         }
     }
 
@@ -114,6 +218,11 @@ namespace Fenvevo.Core.Workbench.Gui
 
     public class ToolbarItemDoozer : IDoozer
     {
+        public bool HandleConditions
+        {
+            get { return true; }
+        }
+
         public object BuildItem(object caller, Codon codon, ArrayList subItems)
         {
             if (codon.Properties["type"] == "Separator")

@@ -15,6 +15,7 @@ namespace Fenvevo.Core.Workbench
         string Data { get; }
         int ViewType { get; }
         string Text { get; }
+        string ViewName { get; }
         Control ContentView { get; set; }
         TreeNode TreeNodeData { get; set; }
         List<string> SelectedItemIds { get; }
@@ -26,6 +27,8 @@ namespace Fenvevo.Core.Workbench
         string QuickSearchText { get; }
         void Select(Properties quickViewProperties);
         Properties AddQuickView(int nQVType);
+        Properties UpdateQuickView(int nQVType);
+        bool DeleteQuickView(Properties quickViewProperties);
         void UpdateToolbar();
     }
 
@@ -39,6 +42,11 @@ namespace Fenvevo.Core.Workbench
         public int ViewType { get; set; }
         public string Text { get; set; }
         public TreeNode TreeNodeData { get; set; }
+
+        public string ViewName
+        {
+            get { return Text; }
+        }
 
         public virtual Control ContentView { get; set; }
 
@@ -159,6 +167,11 @@ namespace Fenvevo.Core.Workbench
         public int ViewType { get; set; }
         public Properties Properties { get; set; }
         public IManagerView ManagerView { get; set; }
+
+        public string ViewName
+        {
+            get { return Properties == null ? null : Properties["Name"]; }
+        }
     }
 
     public static class QuickViewType
@@ -169,16 +182,23 @@ namespace Fenvevo.Core.Workbench
     }
 
     /// <summary>
-    /// Builds a manager view from a ManagerView codon: class, id, group, label and data (";"-list of column ids).
+    /// Builds a manager view from a ManagerView codon: class, id, group, label, data (";"-list of column ids)
+    /// and viewtype (the kind of view, a number its part reads; 0 by default).
     /// </summary>
     public class ManagerViewDoozer : IDoozer
     {
+        public bool HandleConditions
+        {
+            get { return false; }
+        }
+
         public object BuildItem(object caller, Codon codon, ArrayList subItems)
         {
             DefaultManagerView view = (DefaultManagerView)codon.AddIn.CreateObject(codon.Properties["class"]);
             string group = codon.Properties["group"];
             view.ViewId = string.IsNullOrEmpty(group) ? codon.Id : group + "|" + codon.Id;
             view.Data = codon.Properties["data"];
+            view.ViewType = codon.Properties.Get("viewtype", 0);
             view.Text = ResourceService.Parse(codon.Properties["label"]);
             return view;
         }

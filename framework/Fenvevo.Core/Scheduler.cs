@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Specialized;
 using Quartz;
 using Quartz.Impl;
 
@@ -53,7 +54,9 @@ namespace Fenvevo.Core.Services.Scheduler
     }
 
     /// <summary>
-    /// Schedules jobs in group "default" of the Quartz scheduler, started on first use.
+    /// Schedules jobs in group "default" of the Quartz scheduler, started on first use. Its threads
+    /// are background threads, so that a job still waiting for a device does not keep the program
+    /// from ending.
     /// </summary>
     internal class SchedulerManager : ISchedulerManager
     {
@@ -66,7 +69,11 @@ namespace Fenvevo.Core.Services.Scheduler
             {
                 if (scheduler == null || scheduler.IsShutdown)
                 {
-                    scheduler = new StdSchedulerFactory().GetScheduler();
+                    NameValueCollection properties = new NameValueCollection();
+                    properties["quartz.threadPool.threadCount"] = "10";
+                    properties["quartz.threadPool.makeThreadsDaemons"] = "true";
+                    properties["quartz.scheduler.makeSchedulerThreadDaemon"] = "true";
+                    scheduler = new StdSchedulerFactory(properties).GetScheduler();
                     scheduler.Start();
                 }
                 return scheduler;

@@ -3,6 +3,7 @@ using System.IO;
 using ICSharpCode.Core;
 using log4net;
 using log4net.Config;
+using Fenvevo.Core.Common.Localization;
 using Fenvevo.Core.Extension;
 using Fenvevo.Core.Services.Configuration;
 using Fenvevo.Core.Services.DbController;
@@ -35,6 +36,7 @@ namespace Fenvevo.Core.Workbench
             PropertyService.Load(Path.Combine(workspace, SETTINGS_FILE));
             DbControllerFactory.CreateDatabase();
 
+            ResourceService.RegisterNeutralStrings(CommonStringResourceManager.StringResourceManager);
             AddInTree.Doozers["ToolbarItem"] = new ToolbarItemDoozer();
             AddInTree.Doozers["ManagerView"] = new ManagerViewDoozer();
             AddInTree.Load(Path.Combine(applicationDirectory, "AddIns"));

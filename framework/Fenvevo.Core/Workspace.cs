@@ -29,6 +29,7 @@ namespace Fenvevo.Core.Workspace
     {
         public const string LOAD_UNLOAD_PATH = "/Fenvevo/Workspace/LoadUnload";
         public const string IMPORT_EXPORT_PATH = "/Fenvevo/Workspace/ImportExport";
+        public const string REFRESH_PATH = "/Fenvevo/Workspace/Refresh";
         public const string EXPORT_FILE = "Workspace.xml";
 
         private static System.Collections.ArrayList loaded = new System.Collections.ArrayList();
@@ -45,6 +46,25 @@ namespace Fenvevo.Core.Workspace
             foreach (IWSLoadUnload extension in loaded)
                 extension.OnUnload();
             loaded.Clear();
+        }
+
+        /// <summary>
+        /// Has each refresh extension bring its data up to date with the workspace's devices, each
+        /// reporting over its share of 0..100 % (its FeatureName is its codon id).
+        /// </summary>
+        public static void Refresh(Migration.RefreshBackgroundWorker worker)
+        {
+            AddInTreeNode node = AddInTree.GetTreeNode(REFRESH_PATH, false);
+            if (node == null)
+                return;
+            for (int i = 0; i < node.Codons.Count && !worker.CancellationPending; i++)
+            {
+                ExtensionPoints.IWSRefresh extension = (ExtensionPoints.IWSRefresh)node.Codons[i].BuildItem(null, null);
+                ExtensionPoints.IWSFeature feature = extension as ExtensionPoints.IWSFeature;
+                if (feature != null)
+                    feature.FeatureName = node.Codons[i].Id;
+                extension.RefreshWSData(worker, 100 * i / node.Codons.Count, 100 * (i + 1) / node.Codons.Count);
+            }
         }
 
         /// <summary>

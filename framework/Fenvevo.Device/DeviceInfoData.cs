@@ -230,3 +230,22 @@ namespace Fenvevo.Device.Data.DeviceInfoData
         }
     }
 }
+
+namespace Fenvevo.Device.Applications.DeviceInfo
+{
+    using Fenvevo.Device.Data.DeviceInfoData;
+
+    /// <summary>
+    /// The device information application: a device's property by its column name.
+    /// </summary>
+    public class DeviceInfo
+    {
+        public static readonly DeviceInfo Instance = new DeviceInfo();
+
+        public string GetDevicePropertyByDeviceId(string deviceId, string columnName)
+        {
+            object value = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceId, columnName);
+            return value == null || value is System.DBNull ? null : value.ToString();
+        }
+    }
+}

@@ -1,18 +1,22 @@
 using System;
 using System.Windows.Forms;
+using Fenvevo.Core.Launcher;
 using Fenvevo.Core.Workbench;
 
 namespace Fenvevo
 {
     /// <summary>
-    /// Starts the workbench: the framework, the add-ins and the main window.
+    /// Starts the workbench: the framework, the add-ins and the main window; or, with --launch NAME,
+    /// runs that launcher's job without the main window.
     /// </summary>
     public static class Program
     {
         [STAThread]
-        public static void Main(string[] args)
+        public static int Main(string[] args)
         {
             Application.EnableVisualStyles();
+            if (args.Length > 0 && args[0] == LauncherManager.LAUNCH_OPTION)
+                return LauncherManager.Run(AppDomain.CurrentDomain.BaseDirectory, args);
             WorkbenchStartup.Start(AppDomain.CurrentDomain.BaseDirectory, null);
             try
             {
@@ -22,6 +26,7 @@ namespace Fenvevo
             {
                 WorkbenchStartup.Stop();
             }
+            return 0;
         }
     }
 }

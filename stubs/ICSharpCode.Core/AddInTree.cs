@@ -52,10 +52,12 @@ namespace ICSharpCode.Core
     }
 
     /// <summary>
-    /// Builds an item from a codon (menu item, toolbar item, class, ...).
+    /// Builds an item from a codon (menu item, toolbar item, class, ...). HandleConditions: the item
+    /// follows its codon's conditions itself, so it is built even while they exclude it.
     /// </summary>
     public interface IDoozer
     {
+        bool HandleConditions { get; }
         object BuildItem(object caller, Codon codon, ArrayList subItems);
     }
 
@@ -90,10 +92,18 @@ namespace ICSharpCode.Core
 
         public object BuildItem(object caller, ArrayList subItems)
         {
-            IDoozer doozer;
-            if (!AddInTree.Doozers.TryGetValue(Name, out doozer))
-                throw new InvalidOperationException("No doozer for codon " + Name);
-            return doozer.BuildItem(caller, this, subItems);
+            return Doozer.BuildItem(caller, this, subItems);
+        }
+
+        internal IDoozer Doozer
+        {
+            get
+            {
+                IDoozer doozer;
+                if (!AddInTree.Doozers.TryGetValue(Name, out doozer))
+                    throw new InvalidOperationException("No doozer for codon " + Name);
+                return doozer;
+            }
         }
 
         public ArrayList BuildSubItems(object caller)
@@ -112,20 +122,34 @@ namespace ICSharpCode.Core
         }
 
         /// <summary>
-        /// Builds the items of the codons whose conditions do not exclude them.
+        /// Builds the items of the codons whose conditions do not exclude them (or that follow their conditions themselves).
         /// </summary>
         public ArrayList BuildChildItems(object caller)
         {
             ArrayList items = new ArrayList();
-            foreach (Codon codon in codons)
+            foreach (Codon codon in Ordered())
             {
-                if (codon.GetFailedAction(caller) == ConditionFailedAction.Exclude)
+                if (!codon.Doozer.HandleConditions && codon.GetFailedAction(caller) == ConditionFailedAction.Exclude)
                     continue;
                 object item = codon.BuildItem(caller, codon.BuildSubItems(caller));
                 if (item != null)
                     items.Add(item);
             }
             return items;
+        }
+
+        /// <summary>
+        /// The codons in the order of the add-in files, each one with insertafter="id" moved after that codon.
+        /// </summary>
+        private List<Codon> Ordered()
+        {
+            List<Codon> ordered = codons.FindAll(codon => !codon.Properties.Contains("insertafter"));
+            foreach (Codon codon in codons.FindAll(c => c.Properties.Contains("insertafter")))
+            {
+                int index = ordered.FindIndex(other => other.Id == codon.Properties["insertafter"]);
+                ordered.Insert(index < 0 ? ordered.Count : index + 1, codon);
+            }
+            return ordered;
         }
     }
 
@@ -266,6 +290,11 @@ namespace ICSharpCode.Core
     /// </summary>
     public class ClassDoozer : IDoozer
     {
+        public bool HandleConditions
+        {
+            get { return false; }
+        }
+
         public object BuildItem(object caller, Codon codon, ArrayList subItems)
         {
             return codon.AddIn.CreateObject(codon.Properties["class"]);

@@ -42,7 +42,14 @@ namespace ICSharpCode.Core
             IConditionEvaluator evaluator;
             if (!AddInTree.ConditionEvaluators.TryGetValue(Name, out evaluator))
                 throw new InvalidOperationException("Condition evaluator " + Name + " not found");
-            return evaluator.IsValid(caller, this);
+            try
+            {
+                return evaluator.IsValid(caller, this);
+            }
+            catch (Exception)
+            {
+                return false;   // an evaluator that fails counts as a failed condition
+            }
         }
 
         /// <summary>

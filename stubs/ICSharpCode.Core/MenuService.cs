@@ -31,7 +31,7 @@ namespace ICSharpCode.Core
     }
 
     /// <summary>
-    /// Menu item of a codon: label, icon, tooltip, the command run on click, conditions on Enabled/Visible.
+    /// Menu item of a codon: label, icon, tooltip, shortcut (e.g. Control|A), the command run on click, conditions on Enabled/Visible.
     /// </summary>
     public class MenuCommand : ToolStripMenuItem, IStatusUpdate
     {
@@ -47,6 +47,8 @@ namespace ICSharpCode.Core
                 ToolTipText = ResourceService.Parse(codon.Properties["tooltip"]);
             if (codon.Properties.Contains("icon"))
                 Image = ResourceService.GetBitmap(codon.Properties["icon"]);
+            if (codon.Properties.Contains("shortcut"))
+                ShortcutKeys = (Keys)Enum.Parse(typeof(Keys), codon.Properties["shortcut"].Replace('|', ','));
             foreach (object item in subItems)
                 DropDownItems.Add((ToolStripItem)item);
             if (subItems.Count > 0)
@@ -80,6 +82,11 @@ namespace ICSharpCode.Core
 
     public class MenuItemDoozer : IDoozer
     {
+        public bool HandleConditions
+        {
+            get { return true; }
+        }
+
         public object BuildItem(object caller, Codon codon, ArrayList subItems)
         {
             if (codon.Properties["type"] == "Separator")

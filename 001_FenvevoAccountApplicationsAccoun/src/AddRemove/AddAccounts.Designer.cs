@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Fenvevo.Device.Applications.CommonDeviceProperties.ToolStrip;
 
 namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
 {

@@ -9,7 +9,6 @@ using Fenvevo.Account.Controllers.AccountController.Exceptions;
 using Fenvevo.Account.Controllers.AccountController.ModelHandling;
 using Fenvevo.Account.Data.AccountInfoData;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.ToolStrip;
 using Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager;
 using Fenvevo.Device.Data.DeviceInfoData;
 

@@ -11,11 +11,9 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
     using Fenvevo.Account.Controllers.AccountController.ModelHandling;
     using Fenvevo.Account.Data.AccountInfoData;
     using Fenvevo.Device.Applications.CommonDeviceProperties;
-    using Fenvevo.Device.Applications.CommonDeviceProperties.Utility;
     using Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager;
     using Fenvevo.Device.Data.DeviceInfoData;
     using log4net;
-    using ScrollableListView = Fenvevo.Account.Applications.AccountInfo.Forms.ScrollableListView;
 
     public class AddDevices : Form
     {

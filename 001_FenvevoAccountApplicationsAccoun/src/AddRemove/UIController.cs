@@ -463,7 +463,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
                     {
                         var accs = new List<string>();
 
-                        var acl = state.DeviceContent.Accounts;
+                        ICollection<AccountContent> acl = state.DeviceContent.Accounts;
                         if (acl == null)
                             acl = accountContents;
 
@@ -1574,7 +1574,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
                     }
                     else if (id == COMBINE_NONE || id == COMBINE_2_IN_1 || id == COMBINE_4_IN_1)
                     {
-                        ret = model.DeviceGeneration == AccountModel.DeviceGenerations.G4;
+                        ret = model.DeviceGeneration == AccountModel.DeviceGenerations.WC3;
                     }
                     else if (id == PS_MEDIAS)
                     {

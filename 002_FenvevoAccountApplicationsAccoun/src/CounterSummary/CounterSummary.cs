@@ -12,7 +12,7 @@ using System.Windows.Forms;
 using ICSharpCode.Core;
 using Fenvevo.Account.Applications.AccountInfo;
 using Fenvevo.Account.Applications.AccountInfoExport.Exceptions;
-using Fenvevo.Account.Applications.AccountInfoExport.Export;
+using ExportType = Fenvevo.Account.Applications.AccountInfoExport.Export.ExportType;
 using Fenvevo.Account.Data.AccountInfoData;
 using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Core.Workbench;
@@ -68,13 +68,13 @@ namespace Fenvevo.Account.Applications.AccountInfoExport.CounterSummary
             {
                 switch (AccountingType)
                 {
-                    case AccountInfo.AccountType.AccountingDevice:
+                    case AccountInfo.AccountType.AccountingDevicesView:
                         dbConstId = "DEVICE_ID";
                         break;
-                    case AccountInfo.AccountType.Account:
+                    case AccountInfo.AccountType.AccountsView:
                         dbConstId = "ACCOUNT_ID";
                         break;
-                    case AccountInfo.AccountType.Total:
+                    case AccountInfo.AccountType.All:
                         dbConstId = string.Empty;
                         break;
                     case AccountInfo.AccountType.Unknown:
@@ -94,13 +94,13 @@ namespace Fenvevo.Account.Applications.AccountInfoExport.CounterSummary
             {
                 switch (AccountingType)
                 {
-                    case AccountInfo.AccountType.AccountingDevice:
+                    case AccountInfo.AccountType.AccountingDevicesView:
                         constId = "AccountingDevices";
                         break;
-                    case AccountInfo.AccountType.Account:
+                    case AccountInfo.AccountType.AccountsView:
                         constId = "Accounts";
                         break;
-                    case AccountInfo.AccountType.Total:
+                    case AccountInfo.AccountType.All:
                         constId = string.Empty;
                         break;
                     case AccountInfo.AccountType.Unknown:
@@ -122,13 +122,13 @@ namespace Fenvevo.Account.Applications.AccountInfoExport.CounterSummary
                 {
                     switch (AccountingType)
                     {
-                        case AccountInfo.AccountType.AccountingDevice:
+                        case AccountInfo.AccountType.AccountingDevicesView:
                             statusConst = "DEVICE_STATUS";
                             break;
-                        case AccountInfo.AccountType.Account:
+                        case AccountInfo.AccountType.AccountsView:
                             statusConst = "ACCOUNT_STATUS";
                             break;
-                        case AccountInfo.AccountType.Total:
+                        case AccountInfo.AccountType.All:
                             statusConst = string.Empty;
                             break;
                         case AccountInfo.AccountType.Unknown:
@@ -149,13 +149,13 @@ namespace Fenvevo.Account.Applications.AccountInfoExport.CounterSummary
             {
                 switch (AccountingType)
                 {
-                    case AccountInfo.AccountType.AccountingDevice:
+                    case AccountInfo.AccountType.AccountingDevicesView:
                         totalConst = "DEVICE_STATUS";
                         break;
-                    case AccountInfo.AccountType.Account:
+                    case AccountInfo.AccountType.AccountsView:
                         totalConst = "ACCOUNT_STATUS";
                         break;
-                    case AccountInfo.AccountType.Total:
+                    case AccountInfo.AccountType.All:
                         totalConst = string.Empty;
                         break;
                     case AccountInfo.AccountType.Unknown:
@@ -245,9 +245,9 @@ namespace Fenvevo.Account.Applications.AccountInfoExport.CounterSummary
             prevColumn = TotalConst;
 
             var accountInfoViewName = WorkbenchForm.Instance.SelectedQuickView.ViewName;
-            if (type == AccountInfo.AccountType.Account)
+            if (type == AccountInfo.AccountType.AccountsView)
                 Text = string.Format(LocalizeManager.GetLocalized("accCount"), accountInfoViewName);
-            else if (type == AccountInfo.AccountType.AccountingDevice)
+            else if (type == AccountInfo.AccountType.AccountingDevicesView)
                 Text = string.Format(LocalizeManager.GetLocalized("accDevCount"), accountInfoViewName);
 
             dGVCounterSummary.AutoGenerateColumns = true;
@@ -276,7 +276,7 @@ namespace Fenvevo.Account.Applications.AccountInfoExport.CounterSummary
                 var view = selectedNode.Tag as QuickView;
                 if (view != null)
                 {
-                    var managerView = viewType == AccountInfo.AccountType.Account
+                    var managerView = viewType == AccountInfo.AccountType.AccountsView
                                           ? "AccountInfo_MV_Accounts"
                                           : "AccountInfo_MV_Accounting_Devices";
                     if (view.Properties["ManagerView"].Contains(managerView))
@@ -351,10 +351,10 @@ namespace Fenvevo.Account.Applications.AccountInfoExport.CounterSummary
                 counterSummaryBS.Sort = string.Empty;
                 switch (this.AccountingType)
                 {
-                    case AccountInfo.AccountType.Account:
+                    case AccountInfo.AccountType.AccountsView:
                         this.CurrentTable = this.GenerateAccountsTable();
                         break;
-                    case AccountInfo.AccountType.AccountingDevice:
+                    case AccountInfo.AccountType.AccountingDevicesView:
                         this.CurrentTable = AccountInfoMemoryDB.GetAccountingDevices();
                         break;
                 }
@@ -376,7 +376,7 @@ namespace Fenvevo.Account.Applications.AccountInfoExport.CounterSummary
                         break;
                     }
                 }
-                if (!containsStatus && AccountInfo.AccountType.Total != this.AccountingType)
+                if (!containsStatus && AccountInfo.AccountType.All != this.AccountingType)
                     temp.Insert(1, this.StatusConst);
 
                 if (this.DBConstID == "ACCOUNT_ID" && !temp.Contains(this.DBConstID)) temp.Add(this.dbConstId);
@@ -803,7 +803,7 @@ namespace Fenvevo.Account.Applications.AccountInfoExport.CounterSummary
             List<string> selItems = SelectedItems;
             btExport.Enabled = selItems.Count > 0;
             string resString = "selected_account";
-            if (AccountingType == AccountInfo.AccountType.AccountingDevice)
+            if (AccountingType == AccountInfo.AccountType.AccountingDevicesView)
                 resString = "selected_device";
             lblAccountsAllowed.Text = string.Format(LocalizeManager.GetLocalized(resString),
                                                     SelectedItems.Count.ToString("N0",
@@ -897,7 +897,7 @@ namespace Fenvevo.Account.Applications.AccountInfoExport.CounterSummary
                     var dataRows = new ArrayList();
                     var tmpList = this.SelectedItems;
 
-                    if (this.AccountingType == AccountInfo.AccountType.Account)
+                    if (this.AccountingType == AccountInfo.AccountType.AccountsView)
                     {
                         var accIdsWithSortValue = new List<KeyValuePair<long, string>>();
                         foreach (var id in tmpList)
@@ -913,7 +913,7 @@ namespace Fenvevo.Account.Applications.AccountInfoExport.CounterSummary
                     {
                         dataRows.Add(GetCompleteDataRow(item));
                     }
-                    Export.Export.Instance.ExportToFile(exp, sfd.FileName, dataRows, headerTexts);
+                    Export.Instance.ExportToFile(exp, sfd.FileName, dataRows, headerTexts);
                 }
                 catch (Exception ex)
                 {
@@ -1124,7 +1124,7 @@ namespace Fenvevo.Account.Applications.AccountInfoExport.CounterSummary
             // 
             // imageList
             // 
-            this.imageList.ImageStream = ((ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+            for (int i = 0; i < 6; i++) this.imageList.Images.Add(new Bitmap(16, 16)); // blank status images: no ImageListStreamer resource can be written under Mono
             this.imageList.TransparentColor = Color.Transparent;
             this.imageList.Images.SetKeyName(0, "device_status_ready.png");
             this.imageList.Images.SetKeyName(1, "device_status_warning.png");

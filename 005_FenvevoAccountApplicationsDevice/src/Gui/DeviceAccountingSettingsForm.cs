@@ -15,7 +15,6 @@ using Fenvevo.Account.Controllers.AccountController.Exceptions;
 using Fenvevo.Account.Controllers.AccountController.ValueObjects;
 using Fenvevo.Account.Controllers.AccountController.ModelHandling;
 
-using AccountInfo = Fenvevo.Account.Applications.AccountInfo.AccountInfo;
 using AddRemove = Fenvevo.Account.Applications.AccountInfo.AddRemove;
 using AccountInfoMemoryDB = Fenvevo.Account.Data.AccountInfoData.AccountInfoMemoryDB;
 using AccountUtilites = Fenvevo.Account.Services.AccountInfoPolling.AccountUtilites;
@@ -25,6 +24,7 @@ using log4net;
 
 namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Gui
 {
+	using AccountInfo = Fenvevo.Account.Applications.AccountInfo.AccountInfo; // inside: outside, the namespace AccountInfo hides it
 	public class DeviceAccountingSettingsForm : SectionsDialog
 	{
 		static readonly ILog logger = LogManager.GetLogger("fenvevo.log");
@@ -269,8 +269,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Gui
 						manager.AddHandler("ACCOUNT_POLLING_RESULT", handlerOperationStatus);
 						manager.AddHandler("LOADING_WINDOW_CANCELED", handlerCancel);
 
-						AccountInfoPolling.AccountPolling.RefreshDeviceImmediate(deviceId, AccountInfoPolling.AccountPolling.AccountPollingProperties.AccountSettings | AccountInfoPolling.AccountPolling.AccountPollingProperties.AccountsNicInfo |
-																							  AccountInfoPolling.AccountPolling.AccountPollingProperties.LogFromScsDevice);
+						AccountInfoPolling.AccountPolling.RefreshDeviceImmediate(deviceId, AccountInfoPolling.AccountPolling.AccountPollingProperties.DeviceAccountingSettings);
 
 						manager.RemoveHandler("ACCOUNT_POLLING_RESULT", handlerOperationStatus);
 						manager.RemoveHandler("LOADING_WINDOW_CANCELED", handlerCancel);
@@ -279,7 +278,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Gui
 					else
 					{
 						AccountModel aModel = controller.GetModelInfo();
-						bool isMfpV2 = (aModel.DeviceGeneration == AccountModel.DeviceGenerations.GenV2 && aModel.IsMFP);
+						bool isMfpV2 = (aModel.DeviceGeneration == AccountModel.DeviceGenerations.WC2 && aModel.IsMFP);
 
 						// In case of Account handling settings changed, display a new readed value for Account handling settigs
 

@@ -19,7 +19,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling.Api
     [DisallowConcurrentExecution]
     class AccountPollingJob : IJob
     {
-        public virtual void Execute(JobExecutionContext context)
+        public virtual void Execute(IJobExecutionContext context)
         {
             try
             {
@@ -33,7 +33,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling.Api
                 string deviceID = (string) context.MergedJobDataMap["device-id"];
                 AccountPolling.AccountPollingProperties pollingProperties = (AccountPolling.AccountPollingProperties) context.MergedJobDataMap["properties"];
                 IScheduler scheduler = SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
-                IList currentJobList = scheduler.GetCurrentlyExecutingJobs();
+                var currentJobList = scheduler.GetCurrentlyExecutingJobs();
                 
                 if (PollingExecutiveContext.Instance.IsExecute(deviceID, pollingProperties))
                 {

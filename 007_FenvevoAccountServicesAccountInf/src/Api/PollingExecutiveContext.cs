@@ -6,7 +6,6 @@
  * methods lock the same dictionary, so event handlers run while that lock is held.
  */
 using System.Collections.Generic;
-using Fenvevo.Core.DeviceOperateCommon.EventCommon;
 using Fenvevo.Device.Controllers.LoginController;
 
 namespace Fenvevo.Account.Services.AccountInfoPolling.Api

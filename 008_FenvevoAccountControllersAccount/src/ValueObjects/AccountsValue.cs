@@ -216,5 +216,17 @@ namespace Fenvevo.Account.Controllers.AccountController.ValueObjects
         public List<string> MediaSizeList { get; set; }
         public List<string> MediaTypeList { get; set; }
         public bool ScanInstalled { get; set; }
+        /// <summary>Kept by this program (part 005's dialog, part 011's copier); the device has no such objects.</summary>
+        public ManagementTypes ManagementType { get; set; }
+        public int PrintTotalLimit { get; set; }
+        public int PrintFullColorLimit { get; set; }
+        public int PrintSingleColorLimit { get; set; }
+        public int PrintBlackWhiteLimit { get; set; }
+        public int CopyTotalLimit { get; set; }
+        public int CopyFullColorLimit { get; set; }
+        public int CopySingleColorLimit { get; set; }
+        public int CopyBlackWhiteLimit { get; set; }
+        public int FaxReceiveLimit { get; set; }
+        public int ScanOther { get; set; }
     }
 }

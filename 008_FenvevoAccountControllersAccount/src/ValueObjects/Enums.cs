@@ -52,7 +52,12 @@ namespace Fenvevo.Account.Controllers.AccountController.ValueObjects
         Illegal_OFF_Exceed_OFF = 1,
         Illegal_ON_Exceed_OFF = 2,
         Illegal_OFF_Exceed_ON = 3,
-        Illegal_ON_Exceed_ON = 4
+        Illegal_ON_Exceed_ON = 4,
+        // The names part 005 uses (error report = Illegal, limit report = Exceed).
+        Do_Not_Report = Illegal_OFF_Exceed_OFF,
+        Report_Counters_Errors = Illegal_ON_Exceed_OFF,
+        Report_Counters_Only = Illegal_OFF_Exceed_ON,
+        Report_Errors_And_Counters = Illegal_ON_Exceed_ON
     }
 
     /// <summary>Whether jobs of unknown accounts are cancelled and how jobs over a limit are stopped.</summary>
@@ -64,7 +69,21 @@ namespace Fenvevo.Account.Controllers.AccountController.ValueObjects
         Illegal_OFF_Exceeded_Subsequently = 3,
         Illegal_ON_Exceeded_Subsequently = 4,
         Illegal_OFF_Exceeded_Immediately = 5,
-        Illegal_ON_Exceeded_Immediately = 6
+        Illegal_ON_Exceeded_Immediately = 6,
+        // The names part 005 uses (job error cancel = Illegal, job limit cancel = Exceeded).
+        Warning_only_without_job_cancel = Illegal_OFF_Exceeded_OFF,
+        Warning_plus_job_cancel_by_device = Illegal_ON_Exceeded_OFF_MFPAlert,
+        Counters_Exceeded_AlertOnly = Illegal_OFF_Exceeded_Subsequently,
+        Counters_Exceeded_JobCancel = Illegal_ON_Exceeded_Subsequently,
+        Overflow_Main_Only_Alert = Illegal_OFF_Exceeded_Immediately,
+        Overflow_MainTotal = Illegal_ON_Exceeded_Immediately
+    }
+
+    /// <summary>Where the accounting is managed (kept by this program; the device has no such object).</summary>
+    public enum ManagementTypes
+    {
+        On_Device = 0,
+        Marketing_Server = 1
     }
 
     /// <summary>Whether jobs without an account code are printed.</summary>

@@ -131,3 +131,9 @@ CREATE TABLE ACC_POLLING_ENTRY (
     "TIME" TIMESTAMP,
     WARNING_LEVEL INTEGER
 );
+
+
+/* Kept open for a minute after its last connection closes: embedded Firebird hangs when one
+   thread opens a connection while another closes the last one (the scheduler's jobs, the event
+   handlers and the windows use the database at once). */
+ALTER DATABASE SET LINGER TO 60;

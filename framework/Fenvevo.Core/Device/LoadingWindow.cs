@@ -20,6 +20,17 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         Failed
     }
 
+    public static class ProgressSenderExtensions
+    {
+        /// <summary>
+        /// A one-column details row.
+        /// </summary>
+        public static void SendMessage(this IProgressSender sender, string message, ProgressSenderIconList icon)
+        {
+            sender.AddDetailsRow(new[] { message }, icon);
+        }
+    }
+
     public delegate void ProgressRoutineDelegateParams(IProgressSender sender, object[] parameters);
 
     /// <summary>
@@ -89,6 +100,21 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         public object Result { get; set; }
 
         public void AddParameter(object parameter) { parameters.Add(parameter); }
+
+        /// <summary>
+        /// A window with the caption that runs the routine with the first parameter (more by AddParameter).
+        /// </summary>
+        public static LoadingWindow CreateProgress(string caption, bool closeOnCancel, bool disableCancel,
+                                                   ProgressRoutineDelegateParams routine, object parameter)
+        {
+            LoadingWindow wnd = new LoadingWindow();
+            wnd.Text = caption;
+            wnd.IsCloseOnCancel(closeOnCancel);
+            wnd.DisableCancelButton = disableCancel;
+            wnd.ProcessParamsDelegate = routine;
+            wnd.AddParameter(parameter);
+            return wnd;
+        }
         public void IsCloseOnCancel(bool value) { closeOnCancel = value; }
         public void IsWaitAfterCancel(bool value) { waitAfterCancel = value; }
 

@@ -201,3 +201,57 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         }
     }
 }
+
+namespace Fenvevo.Device.Applications.CommonDeviceProperties
+{
+    /// <summary>
+    /// The name rule of the SF (B1) generation: at most maxLength characters and none of the
+    /// forbidden ones (by default / : * ? " &lt; &gt; |); empty only with allowEmpty.
+    /// </summary>
+    public class B1Cheker : TextBoxValueChecker
+    {
+        public const string FORBIDDEN = "/:*?\"<>|";
+        private readonly int maxLength;
+        private readonly bool allowEmpty;
+        private readonly string forbidden;
+
+        public B1Cheker(int maxLength, bool allowEmpty) : this(maxLength, allowEmpty, null) { }
+
+        public B1Cheker(int maxLength, bool allowEmpty, string forbidden)
+        {
+            this.maxLength = maxLength;
+            this.allowEmpty = allowEmpty;
+            this.forbidden = forbidden ?? FORBIDDEN;
+        }
+
+        public override bool CheckValue(string s)
+        {
+            s = s ?? "";
+            return (s.Length > 0 || allowEmpty) && s.Length <= maxLength && s.IndexOfAny(forbidden.ToCharArray()) < 0;
+        }
+
+        public override string ValueDescription
+        {
+            get { return string.Format(Localized("B1NameRule", "Enter up to {0} characters, without any of {1}"), maxLength, string.Join(" ", forbidden.ToCharArray())); }
+        }
+    }
+
+    /// <summary>
+    /// The sub name rule of the SF (B1) generation: empty, or up to 32 characters without / : * ? " &lt; &gt; |.
+    /// </summary>
+    public class SubnameCheker : B1Cheker
+    {
+        public SubnameCheker() : base(32, true) { }
+    }
+
+    /// <summary>
+    /// What the user's language offers: account sub names (the reading of a name) are Japanese.
+    /// </summary>
+    public static class LocaleChecker
+    {
+        public static bool IsSubnameAvailable
+        {
+            get { return System.Globalization.CultureInfo.CurrentUICulture.TwoLetterISOLanguageName == "ja"; }
+        }
+    }
+}

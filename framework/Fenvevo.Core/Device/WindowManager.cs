@@ -11,6 +11,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager
         string GenerateKey(Type formType, params string[] ids);
         Form GetDialogWindow(string key);
         void SetDialogWindow(string key, Form form);
+        void RemoveDialogWindow(string key);
         bool IsMaximumWindowsOpened(Type formType);
         void CenterFormTo(Form form, Form owner);
     }
@@ -50,6 +51,11 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties.WindowManager
         {
             windows[key] = form;
             form.FormClosed += delegate { windows.Remove(key); };
+        }
+
+        public void RemoveDialogWindow(string key)
+        {
+            windows.Remove(key);
         }
 
         public bool IsMaximumWindowsOpened(Type formType)
