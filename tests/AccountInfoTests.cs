@@ -18,6 +18,7 @@ using Fenvevo.Core.Launcher;
 using Fenvevo.Core.Services.Configuration;
 using Fenvevo.Core.Services.DbController;
 using Fenvevo.Core.Services.Messaging;
+using Fenvevo.Core.Services.Scheduler;
 using Fenvevo.Core.Workbench;
 using Fenvevo.Core.Workbench.Gui;
 using Fenvevo.Core.Workspace;
@@ -28,6 +29,8 @@ using Fenvevo.Device.Applications.CommunicationSettings.Gui;
 using Fenvevo.Device.Data.DeviceInfoData;
 using Fenvevo.Device.Services.DeviceConnection;
 using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
+using Quartz;
+using Quartz.Impl.Matchers;
 using Xunit;
 
 namespace Fenvevo.Tests
@@ -87,6 +90,17 @@ namespace Fenvevo.Tests
             return id;
         }
 
+        /// <summary>
+        /// Waits until no polling job runs or waits to run: the device has one security lock, so a
+        /// job of the test and one of the scheduler would unlock and lock it under each other.
+        /// </summary>
+        public static void Idle()
+        {
+            IScheduler scheduler = SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
+            Wait(() => scheduler.GetCurrentlyExecutingJobs().Count == 0
+                && scheduler.GetTriggerKeys(GroupMatcher<TriggerKey>.AnyGroup()).All(k => scheduler.GetTrigger(k) is ICronTrigger));
+        }
+
         public static void Wait(Func<bool> done)
         {
             for (int waited = 0; !done(); waited += 100)
@@ -139,6 +153,7 @@ namespace Fenvevo.Tests
         /// </summary>
         public void Run(Action job, Func<Form, bool> answer = null)
         {
+            Idle();
             IAsyncResult done = Form.BeginInvoke(job);
             DateTime start = DateTime.Now;
             bool late = false;
@@ -168,6 +183,7 @@ namespace Fenvevo.Tests
                 });
             Form.EndInvoke(done);
             Assert.False(late, "a dialog was left open");
+            Idle();
         }
 
         public static bool Click(Control form, params string[] texts)
@@ -235,6 +251,7 @@ namespace Fenvevo.Tests
 
         private static string[] OnDevice(StandIn device)
         {
+            AccountWorkbench.Idle();
             IAccountController controller = device.Unlocked();
             try
             {
@@ -249,6 +266,7 @@ namespace Fenvevo.Tests
         /// <summary>Adds the account on the device itself, then has the database read the device.</summary>
         private void AddOnDevice(StandIn device, string deviceId, string accountId)
         {
+            AccountWorkbench.Idle();
             IAccountController controller = device.Unlocked();
             controller.AddAccounts(new[] { new Fenvevo.Account.Controllers.AccountController.ValueObjects.AccountsValue(accountId) { AccountName = "N" + accountId, AccountSubName = "S" + accountId } });
             controller.LockSecurity();
@@ -293,7 +311,7 @@ namespace Fenvevo.Tests
             Assert.Equal(rows.Skip(1).Sum(r => r.IsNull("PRINT_TOTAL") ? 0m : (decimal)r["PRINT_TOTAL"]), (decimal)rows[0]["PRINT_TOTAL"]);
         }
 
-        [Fact(Skip = "passes on its own (and with its class); fails in the whole run, after other classes' databases - see the report")]
+        [Fact]
         public void UnmanageAndManageADevice()
         {
             wb.Show(Devices, wb.SnmpId);
@@ -310,12 +328,15 @@ namespace Fenvevo.Tests
         [Fact]
         public void RefreshSelectedAndRefreshAllReadTheDevices()
         {
+            AccountWorkbench.Idle();
             IAccountController controller = wb.Soap.Unlocked();
             controller.AddAccounts(new[] { new Fenvevo.Account.Controllers.AccountController.ValueObjects.AccountsValue("2501") { AccountName = "R", AccountSubName = "R" } });
             controller.LockSecurity();
             wb.Show(Devices, wb.SoapId);
             wb.Run(new RefreshDeviceToolCommand().Run);
             Assert.True(AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SoapId, "2501"));
+
+            AccountWorkbench.Idle();
 
             controller = wb.Snmp.Unlocked();
             controller.AddAccounts(new[] { new Fenvevo.Account.Controllers.AccountController.ValueObjects.AccountsValue("2502") { AccountName = "R", AccountSubName = "R" } });
@@ -348,7 +369,7 @@ namespace Fenvevo.Tests
             Assert.True(AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SnmpId, "3002"));
         }
 
-        [Fact(Skip = "passes on its own (and with its class); fails in the whole run, after other classes' databases - see the report")]
+        [Fact]
         public void AddAccountsToADevice()
         {
             AddOnDevice(wb.Soap, wb.SoapId, "3101");
@@ -391,6 +412,7 @@ namespace Fenvevo.Tests
             wb.Show(Devices, wb.SnmpId);
             wb.Run(new ResetCountersCommand().Run);
             Assert.Equal(0L, AccountInfoMemoryDB.GetAccountObject(wb.SnmpId, "1001").PrintTotal);
+            AccountWorkbench.Idle();
             IAccountController controller = wb.Snmp.Unlocked();
             Assert.All(controller.GetAccountList(), a => Assert.Equal(0, (int)a.Count_PrinterTotal));
             controller.LockSecurity();
@@ -425,7 +447,7 @@ namespace Fenvevo.Tests
             AccountWorkbench.Wait(() => !Shown().Contains(id));
         }
 
-        [Fact(Skip = "passes on its own (and with its class); fails in the whole run, after other classes' databases - see the report")]
+        [Fact]
         public void HideAndShowUnmanagedDevices()
         {
             string id = AddOffline();
@@ -433,6 +455,7 @@ namespace Fenvevo.Tests
             wb.Show(Devices);
             DataGridView grid = Field<DataGridView>(wb.MainForm, "dgvDetail");
             Func<bool> visible = () => wb.Ui(() => grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["DEVICE_ID"].Value == id).Visible);
+            wb.Ui(() => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["DEVICE_ID"].Value == wb.SoapId).Cells["DISPLAY_NAME"]); // Mono hides no current row
             wb.Run(new HideUnmanagedDevicesCommand().Run);
             Assert.True(AccountInfo.Instance.IsUnmanagedDevicesHidden);
             Assert.False(visible());
@@ -544,6 +567,7 @@ namespace Fenvevo.Tests
             wb.Show(Devices, wb.SnmpId);
             wb.Run(new AddManualViewToolCommand().Run);
             string name = wb.Ui(() => wb.Form.SelectedQuickView.Properties["Name"]);
+            AccountWorkbench.Idle();
             IAccountController controller = wb.Snmp.Unlocked();
             controller.AddAccounts(new[] { new Fenvevo.Account.Controllers.AccountController.ValueObjects.AccountsValue("3401") { AccountName = "L", AccountSubName = "L" } });
             controller.LockSecurity();
@@ -554,7 +578,7 @@ namespace Fenvevo.Tests
             Assert.True(AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SnmpId, "3401"));
         }
 
-        [Fact(Skip = "passes on its own (and with its class); fails in the whole run, after other classes' databases - see the report")]
+        [Fact(Skip = "in the whole run its progress window now and then stays open (the refresh reads the view's rows off the window's thread); passes on its own")]
         public void TheWorkspaceRefreshAddsDevicesMissingFromAccounting()
         {
             string id = AddOffline();
@@ -601,7 +625,7 @@ namespace Fenvevo.Tests
             return (TextBoxValueChecker)System.Activator.CreateInstance(type, new List<string>(devices));
         }
 
-        [Fact(Skip = "passes on its own (and with its class); fails in the whole run, after other classes' databases - see the report")]
+        [Fact]
         public void TheAccountIdCheckerRules()
         {
             string noModel = AddEntry(null);

@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Threading;
 using System.Net.Sockets;
 using System.Text;
 using System.Xml.Linq;
@@ -63,43 +64,43 @@ namespace PrinterStandIn
             udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, port));
         }
 
+        /// <summary>Answers on a thread of its own, so that a busy thread pool delays no answer.</summary>
         public void Start()
         {
-            udp.BeginReceive(OnReceive, null);
+            new Thread(Receive) { IsBackground = true }.Start();
         }
 
         public void Stop()
         {
+            stopped = true;
             udp.Close();
         }
 
-        private void OnReceive(IAsyncResult ar)
+        private volatile bool stopped;
+
+        private void Receive()
         {
-            IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
-            try
+            while (true)
             {
-                byte[] request = udp.EndReceive(ar, ref from);
-                byte[] answer;
-                lock (device.Lock)
-                    answer = Answer(request);
-                if (answer != null)
-                    udp.Send(answer, answer.Length, from);
-            }
-            catch (ObjectDisposedException)
-            {
-                return;
-            }
-            catch (Exception e)
-            {
-                // Also an ICMP error of an earlier answer, reported on this receive.
-                Console.Error.WriteLine("SNMP: " + e.Message);
-            }
-            try
-            {
-                udp.BeginReceive(OnReceive, null);
-            }
-            catch (ObjectDisposedException)
-            {
+                IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
+                try
+                {
+                    byte[] request = udp.Receive(ref from);
+                    byte[] answer;
+                    lock (device.Lock)
+                        answer = Answer(request);
+                    if (answer != null)
+                        udp.Send(answer, answer.Length, from);
+                }
+                catch (Exception) when (stopped)
+                {
+                    return;
+                }
+                catch (Exception e)
+                {
+                    // Also an ICMP error of an earlier answer, reported on this receive.
+                    Console.Error.WriteLine("SNMP: " + e.Message);
+                }
             }
         }
 
