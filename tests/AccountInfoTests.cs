@@ -37,7 +37,8 @@ namespace Fenvevo.Tests
 {
     /// <summary>
     /// The workbench with the add-in files of the framework and of part 001, run on its own thread, with
-    /// two printer stand-ins (a SOAP and an SNMP model) added as the Add Device dialog adds them.
+    /// two printer stand-ins (a SOAP and an SNMP model; the SNMP one an SF model, whose jobs keep the
+    /// connection's timeouts where a WC2 model waits two minutes for a lost answer) added as the Add Device dialog adds them.
     /// Dialogs that the jobs open are answered from the test thread.
     /// </summary>
     public sealed class AccountWorkbench : IDisposable
@@ -63,7 +64,7 @@ namespace Fenvevo.Tests
             polling = (IActivator)System.Activator.CreateInstance(typeof(AccountPolling).Assembly.GetType("Fenvevo.Account.Services.AccountInfoPolling.Activator"));
             polling.Initialize(null);
             Soap = new StandIn(AccountControllerTests.Soap);
-            Snmp = new StandIn(AccountControllerTests.SnmpWc2);
+            Snmp = new StandIn(AccountControllerTests.SnmpSf);
             SoapId = Add(Soap);
             SnmpId = Add(Snmp);
             ManualResetEvent shown = new ManualResetEvent(false);
@@ -511,7 +512,7 @@ namespace Fenvevo.Tests
         {
             wb.Show(Devices);
             ToolStripTextBox search = Field<ToolStripTextBox>(wb.MainForm, "toolStripTextBoxSearch");
-            wb.Ui(() => search.Text = "M2530");
+            wb.Ui(() => search.Text = "C2540");
             Assert.Equal(new[] { wb.SnmpId }, Shown());
             wb.Ui(() => search.Text = "");
             Assert.Contains(wb.SoapId, Shown());
