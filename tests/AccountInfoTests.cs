@@ -38,7 +38,8 @@ namespace Fenvevo.Tests
     /// <summary>
     /// The workbench with the add-in files of the framework and of part 001, run on its own thread, with
     /// two printer stand-ins (a SOAP and an SNMP model; the SNMP one an SF model, whose jobs keep the
-    /// connection's timeouts where a WC2 model waits two minutes for a lost answer) added as the Add Device dialog adds them.
+    /// connection's timeouts where a WC2 model waits two minutes for a lost answer) added as the Add
+    /// Device dialog adds them.
     /// Dialogs that the jobs open are answered from the test thread.
     /// </summary>
     public sealed class AccountWorkbench : IDisposable
@@ -250,10 +251,16 @@ namespace Fenvevo.Tests
             return wb.Ui(() => AccountInfo.Instance.AllIds);
         }
 
-        private static string[] OnDevice(StandIn device)
+        /// <summary>The stand-in's controller, unlocked once no polling job holds the device's lock.</summary>
+        private static IAccountController Unlocked(StandIn device)
         {
             AccountWorkbench.Idle();
-            IAccountController controller = device.Unlocked();
+            return device.Unlocked();
+        }
+
+        private static string[] OnDevice(StandIn device)
+        {
+            IAccountController controller = Unlocked(device);
             try
             {
                 return controller.GetAccountList().Select(a => a.AccountID).ToArray();
@@ -267,8 +274,7 @@ namespace Fenvevo.Tests
         /// <summary>Adds the account on the device itself, then has the database read the device.</summary>
         private void AddOnDevice(StandIn device, string deviceId, string accountId)
         {
-            AccountWorkbench.Idle();
-            IAccountController controller = device.Unlocked();
+            IAccountController controller = Unlocked(device);
             controller.AddAccounts(new[] { new Fenvevo.Account.Controllers.AccountController.ValueObjects.AccountsValue(accountId) { AccountName = "N" + accountId, AccountSubName = "S" + accountId } });
             controller.LockSecurity();
             AccountPolling.RefreshDeviceImmediate(deviceId, AccountPolling.AccountPollingProperties.All);
@@ -329,17 +335,13 @@ namespace Fenvevo.Tests
         [Fact]
         public void RefreshSelectedAndRefreshAllReadTheDevices()
         {
-            AccountWorkbench.Idle();
-            IAccountController controller = wb.Soap.Unlocked();
+            IAccountController controller = Unlocked(wb.Soap);
             controller.AddAccounts(new[] { new Fenvevo.Account.Controllers.AccountController.ValueObjects.AccountsValue("2501") { AccountName = "R", AccountSubName = "R" } });
             controller.LockSecurity();
             wb.Show(Devices, wb.SoapId);
             wb.Run(new RefreshDeviceToolCommand().Run);
             Assert.True(AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SoapId, "2501"));
-
-            AccountWorkbench.Idle();
-
-            controller = wb.Snmp.Unlocked();
+            controller = Unlocked(wb.Snmp);
             controller.AddAccounts(new[] { new Fenvevo.Account.Controllers.AccountController.ValueObjects.AccountsValue("2502") { AccountName = "R", AccountSubName = "R" } });
             controller.LockSecurity();
             wb.Show(Devices);
@@ -413,8 +415,7 @@ namespace Fenvevo.Tests
             wb.Show(Devices, wb.SnmpId);
             wb.Run(new ResetCountersCommand().Run);
             Assert.Equal(0L, AccountInfoMemoryDB.GetAccountObject(wb.SnmpId, "1001").PrintTotal);
-            AccountWorkbench.Idle();
-            IAccountController controller = wb.Snmp.Unlocked();
+            IAccountController controller = Unlocked(wb.Snmp);
             Assert.All(controller.GetAccountList(), a => Assert.Equal(0, (int)a.Count_PrinterTotal));
             controller.LockSecurity();
         }
@@ -568,8 +569,7 @@ namespace Fenvevo.Tests
             wb.Show(Devices, wb.SnmpId);
             wb.Run(new AddManualViewToolCommand().Run);
             string name = wb.Ui(() => wb.Form.SelectedQuickView.Properties["Name"]);
-            AccountWorkbench.Idle();
-            IAccountController controller = wb.Snmp.Unlocked();
+            IAccountController controller = Unlocked(wb.Snmp);
             controller.AddAccounts(new[] { new Fenvevo.Account.Controllers.AccountController.ValueObjects.AccountsValue("3401") { AccountName = "L", AccountSubName = "L" } });
             controller.LockSecurity();
 

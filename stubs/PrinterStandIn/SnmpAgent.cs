@@ -10,9 +10,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Threading;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Xml.Linq;
 
 namespace PrinterStandIn
