@@ -29,7 +29,19 @@ case "${1:-test}" in
         install
         build
         runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-        xvfb-run -a mono "$runner" bin/Fenvevo.Tests.dll -noshadow -xml bin/TestResults.xml
+        rm -f bin/TestResults.xml
+        # Embedded Firebird now and then spins in its exit handler after the last test: the run is
+        # ended once its results have been written for a minute, and judged by them.
+        setsid xvfb-run -a mono "$runner" bin/Fenvevo.Tests.dll -noshadow -xml bin/TestResults.xml &
+        pid=$!
+        while kill -0 $pid 2>/dev/null; do
+            if [ -f bin/TestResults.xml ] && [ $(( $(date +%s) - $(stat -c %Y bin/TestResults.xml) )) -gt 60 ]; then
+                kill -9 -- -$pid
+            fi
+            sleep 5
+        done
+        wait $pid || true
+        python3 -c 'import sys, xml.etree.ElementTree as E; sys.exit(any(int(a.get("failed")) + int(a.get("errors")) for a in E.parse("bin/TestResults.xml").getroot().iter("assembly")))'
         ;;
     start)
         build

@@ -43,12 +43,26 @@ namespace Fenvevo.Tests
             Assert.Equal("ready", process.StandardOutput.ReadLine());
         }
 
+        private static readonly Random ports = new Random();
+
+        /// <summary>
+        /// A free port below the ephemeral range: a client socket given the stand-in's port as its own
+        /// would take the requests meant for the stand-in.
+        /// </summary>
         private static int FreePort(SocketType type, ProtocolType protocol)
         {
-            using (Socket s = new Socket(AddressFamily.InterNetwork, type, protocol))
+            while (true)
             {
-                s.Bind(new IPEndPoint(IPAddress.Loopback, 0));
-                return ((IPEndPoint)s.LocalEndPoint).Port;
+                int port = ports.Next(20000, 32000);
+                try
+                {
+                    using (Socket s = new Socket(AddressFamily.InterNetwork, type, protocol))
+                        s.Bind(new IPEndPoint(IPAddress.Loopback, port));
+                    return port;
+                }
+                catch (SocketException)
+                {
+                }
             }
         }
 

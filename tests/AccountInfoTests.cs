@@ -76,6 +76,7 @@ namespace Fenvevo.Tests
                 Application.Run(Form);
             });
             ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true; // a window left open keeps no test run from ending
             ui.Start();
             shown.WaitOne();
             foreach (string id in new[] { SoapId, SnmpId })
@@ -93,14 +94,16 @@ namespace Fenvevo.Tests
         }
 
         /// <summary>
-        /// Waits until no polling job runs or waits to run: the device has one security lock, so a
+        /// Waits until no polling job has run or waited to run for half a second (a job's own threads
+        /// schedule its refresh a moment after it ends): the device has one security lock, so a
         /// job of the test and one of the scheduler would unlock and lock it under each other.
         /// </summary>
         public static void Idle()
         {
             IScheduler scheduler = SchedulerManagerFactory.GetSchedulerManager().GetDefaultScheduler();
-            Wait(() => scheduler.GetCurrentlyExecutingJobs().Count == 0
-                && scheduler.GetTriggerKeys(GroupMatcher<TriggerKey>.AnyGroup()).All(k => scheduler.GetTrigger(k) is ICronTrigger));
+            int quiet = 0;
+            Wait(() => (quiet = scheduler.GetCurrentlyExecutingJobs().Count == 0
+                && scheduler.GetTriggerKeys(GroupMatcher<TriggerKey>.AnyGroup()).All(k => scheduler.GetTrigger(k) is ICronTrigger) ? quiet + 1 : 0) > 5);
         }
 
         public static void Wait(Func<bool> done)

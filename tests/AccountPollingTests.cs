@@ -32,7 +32,6 @@ namespace Fenvevo.Tests
 
         public AccountPollingTests()
         {
-            log4net.Config.BasicConfigurator.Configure(); // SCRATCH
             Configuration.WorkspaceDirectory = WorkbenchStartTests.TempDir();
             DbControllerFactory.CreateDatabase();
             activator = (IActivator)Activator.CreateInstance(typeof(AccountPolling).Assembly.GetType("Fenvevo.Account.Services.AccountInfoPolling.Activator"));
