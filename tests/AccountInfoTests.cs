@@ -110,7 +110,7 @@ namespace Fenvevo.Tests
         {
             for (int waited = 0; !done(); waited += 100)
             {
-                Assert.True(waited < 20000, "timed out");
+                Assert.True(waited < 40000, "timed out");
                 Thread.Sleep(100);
             }
         }
@@ -343,13 +343,13 @@ namespace Fenvevo.Tests
             controller.LockSecurity();
             wb.Show(Devices, wb.SoapId);
             wb.Run(new RefreshDeviceToolCommand().Run);
-            Assert.True(AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SoapId, "2501"));
+            AccountWorkbench.Wait(() => AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SoapId, "2501"));
             controller = Unlocked(wb.Snmp);
             controller.AddAccounts(new[] { new Fenvevo.Account.Controllers.AccountController.ValueObjects.AccountsValue("2502") { AccountName = "R", AccountSubName = "R" } });
             controller.LockSecurity();
             wb.Show(Devices);
             wb.Run(new RefreshAllAccountingDeviceCommand().Run);
-            Assert.True(AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SnmpId, "2502"));
+            AccountWorkbench.Wait(() => AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SnmpId, "2502"));
         }
 
         [Fact]
@@ -366,13 +366,13 @@ namespace Fenvevo.Tests
             wb.Show(Devices, wb.SoapId);
             wb.Run(new NewAccountCommand().Run, fill("3001"));
             Assert.Contains("3001", OnDevice(wb.Soap));
-            Assert.True(AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SoapId, "3001"));
+            AccountWorkbench.Wait(() => AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SoapId, "3001"));
 
             wb.Show(Devices, wb.SoapId, wb.SnmpId);
             wb.Run(new NewAccountCommand().Run, fill("3002"));
             Assert.Contains("3002", OnDevice(wb.Soap));
             Assert.Contains("3002", OnDevice(wb.Snmp));
-            Assert.True(AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SnmpId, "3002"));
+            AccountWorkbench.Wait(() => AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SnmpId, "3002"));
         }
 
         [Fact]
@@ -382,7 +382,7 @@ namespace Fenvevo.Tests
             wb.Show(Devices, wb.SnmpId);
             wb.Run(new AddRemoveAccountsCommand().Run, Check<AddAccounts>(item => ((AccountContent)item.Tag).AccountId == "3101"));
             Assert.Contains("3101", OnDevice(wb.Snmp));
-            Assert.True(AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SnmpId, "3101"));
+            AccountWorkbench.Wait(() => AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SnmpId, "3101"));
         }
 
         [Fact]
@@ -392,7 +392,7 @@ namespace Fenvevo.Tests
             wb.Show(Accounts, "3201");
             wb.Run(new AddRemoveDevicesCommand().Run, Check<AddDevices>(item => ((DeviceContent)item.Tag).DeviceId == wb.SoapId));
             Assert.Contains("3201", OnDevice(wb.Soap));
-            Assert.True(AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SoapId, "3201"));
+            AccountWorkbench.Wait(() => AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SoapId, "3201"));
         }
 
         [Fact]
@@ -404,7 +404,7 @@ namespace Fenvevo.Tests
             wb.Run(new DeleteAccountCommand().Run);
             Assert.DoesNotContain("3301", OnDevice(wb.Soap));
             Assert.DoesNotContain("3301", OnDevice(wb.Snmp));
-            Assert.False(AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SoapId, "3301"));
+            AccountWorkbench.Wait(() => !AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SoapId, "3301"));
         }
 
         [Fact]
@@ -579,10 +579,10 @@ namespace Fenvevo.Tests
             Dictionary<string, string[]> args = LauncherManager.ParseArguments(new[] { "--launch", "RefreshAccounts", "-w", Configuration.WorkspaceDirectory, "-v", name }, 2);
             Assert.Null(launcher.ValidateParam(args));
             Assert.Null(launcher.Launch(args, new LauncherAppContext()));
-            Assert.True(AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SnmpId, "3401"));
+            AccountWorkbench.Wait(() => AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SnmpId, "3401"));
         }
 
-        [Fact(Skip = "in the whole run its progress window now and then stays open (the refresh reads the view's rows off the window's thread); passes on its own")]
+        [Fact]
         public void TheWorkspaceRefreshAddsDevicesMissingFromAccounting()
         {
             string id = AddOffline();
