@@ -618,7 +618,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
         {
             Thread copyThread = new Thread(StartCopy);
             parameters = new Hashtable();
-            parameters["progress-sender"] = this;
+            parameters["progress-sender"] = new Fenvevo.Device.Services.MultiSetService.ServiceMessageSaver();
 
             copyThread.Start(parameters);
         }
@@ -2156,37 +2156,37 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
         {
 
             //If it's null & unlimited
-            if (account.BalItemValue.BalItem_CopyFullColor == -1 && (account.BalLimitValue.BalLim_CopyFullColor == balanceLimits.OFF || account.BalLimitValue.BalLim_CopyFullColor == balanceLimits.Auto))
+            if (account.BalItemValue.BalItem_CopyFullColor == -1 && (account.BalLimitValue.BalLim_CopyFullColor == balanceLimits.OFF || account.BalLimitValue.BalLim_CopyFullColor == balanceLimits.OFF))
                 if (generation == AccountModel.DeviceGenerations.WC3) account.BalItemValue.BalItem_CopyFullColor = 9999999; else account.BalItemValue.BalItem_CopyFullColor = 999999;
             //If it's null & unlimited            
-            if (account.BalItemValue.BalItem_CopyMonoColor == -1 && (account.BalLimitValue.BalLim_CopyMonoColor == balanceLimits.OFF || account.BalLimitValue.BalLim_CopyMonoColor == balanceLimits.Auto))
+            if (account.BalItemValue.BalItem_CopyMonoColor == -1 && (account.BalLimitValue.BalLim_CopyMonoColor == balanceLimits.OFF || account.BalLimitValue.BalLim_CopyMonoColor == balanceLimits.OFF))
                 if (generation == AccountModel.DeviceGenerations.WC3) account.BalItemValue.BalItem_CopyMonoColor = 9999999; else account.BalItemValue.BalItem_CopyMonoColor = 999999;
             //If it's null & unlimited            
-            if (account.BalItemValue.BalItem_CopyTotal == -1 && (account.BalLimitValue.BalLim_CopyTotal == balanceLimits.OFF || account.BalLimitValue.BalLim_CopyTotal == balanceLimits.Auto))
+            if (account.BalItemValue.BalItem_CopyTotal == -1 && (account.BalLimitValue.BalLim_CopyTotal == balanceLimits.OFF || account.BalLimitValue.BalLim_CopyTotal == balanceLimits.OFF))
                 if (generation == AccountModel.DeviceGenerations.WC3) account.BalItemValue.BalItem_CopyTotal = 9999999; else account.BalItemValue.BalItem_CopyTotal = 999999;
             //If it's null & unlimited            
-            if (account.BalItemValue.BalItem_FaxSend == -1 && (account.BalLimitValue.BalLim_FaxSend == balanceLimits.OFF || account.BalLimitValue.BalLim_FaxSend == balanceLimits.Auto))
+            if (account.BalItemValue.BalItem_FaxSend == -1 && (account.BalLimitValue.BalLim_FaxSend == balanceLimits.OFF || account.BalLimitValue.BalLim_FaxSend == balanceLimits.OFF))
                 if (generation == AccountModel.DeviceGenerations.WC3) account.BalItemValue.BalItem_FaxSend = 9999999; else account.BalItemValue.BalItem_FaxSend = 999999;
             //If it's null & unlimited            
-            if (account.BalItemValue.BalItem_PrinterColor == -1 && (account.BalLimitValue.BalLim_PrinterFullColor == balanceLimits.OFF || account.BalLimitValue.BalLim_PrinterFullColor == balanceLimits.Auto))
+            if (account.BalItemValue.BalItem_PrinterColor == -1 && (account.BalLimitValue.BalLim_PrinterFullColor == balanceLimits.OFF || account.BalLimitValue.BalLim_PrinterFullColor == balanceLimits.OFF))
                 if (generation == AccountModel.DeviceGenerations.WC3) account.BalItemValue.BalItem_PrinterColor = 9999999; else account.BalItemValue.BalItem_PrinterColor = 999999;
             //If it's null & unlimited            
-            if (account.BalItemValue.BalItem_PrinterTotal == -1 && (account.BalLimitValue.BalLim_PrinterTotal == balanceLimits.OFF || account.BalLimitValue.BalLim_PrinterTotal == balanceLimits.Auto))
+            if (account.BalItemValue.BalItem_PrinterTotal == -1 && (account.BalLimitValue.BalLim_PrinterTotal == balanceLimits.OFF || account.BalLimitValue.BalLim_PrinterTotal == balanceLimits.OFF))
                 if (generation == AccountModel.DeviceGenerations.WC3) account.BalItemValue.BalItem_PrinterTotal = 9999999; else account.BalItemValue.BalItem_PrinterTotal = 999999;
             //If it's null & unlimited            
-            if (account.BalItemValue.BalItem_ScanOther == -1 && (account.BalLimitValue.BalLim_ScanOther == balanceLimits.OFF || account.BalLimitValue.BalLim_ScanOther == balanceLimits.Auto))
+            if (account.BalItemValue.BalItem_ScanOther == -1 && (account.BalLimitValue.BalLim_ScanOther == balanceLimits.OFF || account.BalLimitValue.BalLim_ScanOther == balanceLimits.OFF))
                 if (generation == AccountModel.DeviceGenerations.WC3) account.BalItemValue.BalItem_ScanOther = 9999999; else account.BalItemValue.BalItem_ScanOther = 999999;
             //If it's null & unlimited            
-            if (account.BalItemValue.BalItem_ScanTotal == -1 && (account.BalLimitValue.BalLim_ScanTotal == balanceLimits.OFF || account.BalLimitValue.BalLim_ScanTotal == balanceLimits.Auto))
+            if (account.BalItemValue.BalItem_ScanTotal == -1 && (account.BalLimitValue.BalLim_ScanTotal == balanceLimits.OFF || account.BalLimitValue.BalLim_ScanTotal == balanceLimits.OFF))
                 if (generation == AccountModel.DeviceGenerations.WC3) account.BalItemValue.BalItem_ScanTotal = 9999999; else account.BalItemValue.BalItem_ScanTotal = 999999;
             //If it's null & unlimited            
-            if (account.BalItemValue.BalItem_TotalFullColorPrint == -1 && (account.BalLimitValue.BalLim_TotalFullColorPrint == balanceLimits.OFF || account.BalLimitValue.BalLim_TotalFullColorPrint == balanceLimits.Auto))
+            if (account.BalItemValue.BalItem_TotalFullColorPrint == -1 && (account.BalLimitValue.BalLim_TotalFullColorPrint == balanceLimits.OFF || account.BalLimitValue.BalLim_TotalFullColorPrint == balanceLimits.OFF))
                 if (generation == AccountModel.DeviceGenerations.WC3) account.BalItemValue.BalItem_TotalFullColorPrint = 9999999; else account.BalItemValue.BalItem_TotalFullColorPrint = 999999;
             //If it's null & unlimited            
-            if (account.BalItemValue.BalItem_TotalMonoColorPrint == -1 && (account.BalLimitValue.BalLim_TotalMonoColorPrint == balanceLimits.OFF || account.BalLimitValue.BalLim_TotalMonoColorPrint == balanceLimits.Auto))
+            if (account.BalItemValue.BalItem_TotalMonoColorPrint == -1 && (account.BalLimitValue.BalLim_TotalMonoColorPrint == balanceLimits.OFF || account.BalLimitValue.BalLim_TotalMonoColorPrint == balanceLimits.OFF))
                 if (generation == AccountModel.DeviceGenerations.WC3) account.BalItemValue.BalItem_TotalMonoColorPrint = 9999999; else account.BalItemValue.BalItem_TotalMonoColorPrint = 999999;
             //If it's null & unlimited            
-            if (account.BalItemValue.BalItem_TotalPrint == -1 && (account.BalLimitValue.BalLim_TotalPrint == balanceLimits.OFF || account.BalLimitValue.BalLim_TotalPrint == balanceLimits.Auto))
+            if (account.BalItemValue.BalItem_TotalPrint == -1 && (account.BalLimitValue.BalLim_TotalPrint == balanceLimits.OFF || account.BalLimitValue.BalLim_TotalPrint == balanceLimits.OFF))
                 if (generation == AccountModel.DeviceGenerations.WC3) account.BalItemValue.BalItem_TotalPrint = 9999999; else account.BalItemValue.BalItem_TotalPrint = 999999;
 
             //If it's too big Device can't handle it

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using Fenvevo.Account.Applications.AccountInfo;
 using Fenvevo.Account.Applications.DeviceAccountingSettings;
 using Fenvevo.Account.Applications.DeviceAccountingSettings.Gui;
+using Fenvevo.Account.Data.AccountInfoData;
 using Fenvevo.Account.Controllers.AccountController;
 using Fenvevo.Account.Controllers.AccountController.ModelHandling;
 using Fenvevo.Account.Controllers.AccountController.ValueObjects;
@@ -18,7 +19,7 @@ using Fenvevo.Account.Services.AccountInfoPolling.Api;
 using Fenvevo.Core.Adaptors;
 using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin;
+using static Fenvevo.Device.Applications.CommonDeviceProperties.GuiCheckLogin;
 using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Services.DeviceConnection;
@@ -643,7 +644,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 					if (dev.DeviceGeneration == AccountModel.DeviceGenerations.WC1 ||
 						dev.DeviceGeneration == AccountModel.DeviceGenerations.WC2 ||
                         dev.DeviceGeneration == AccountModel.DeviceGenerations.WC3 && dev.IsMFP)
-                        accountingDevice.AccountMode = accountModes.IsPrintCopyFaxScan;
+                        accountingDevice.AccountMode = accountModes.Print;
                 }
             }
             catch (Exception exc)
@@ -1509,9 +1510,9 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 				if (LDeviceGen == LocalDeviceGeneration.SF_Printer || LDeviceGen == LocalDeviceGeneration.WC3_Printer)
 				{
 					if (accountingDevice.AccountMode.ToString().Contains(IS_PRINT))
-                        accountingDevice.AccountMode = accountModes.IsPrint;
+                        accountingDevice.AccountMode = accountModes.Print;
 					else
-                        accountingDevice.AccountMode = accountModes.Default;
+                        accountingDevice.AccountMode = accountModes.OFF;
 				}
             }
 		}

@@ -109,6 +109,10 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             CancelButton = cancel;
         }
 
+        public LoginDialog() : this(string.Empty) { }
+        public string HeaderText { set { Text = value; } }
+        public string Login { get { return user.Text; } }
+
         public static DialogResult Ask(string device, ref string userName, ref string userPassword)
         {
             using (LoginDialog dialog = new LoginDialog(device))
