@@ -1709,6 +1709,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                     account = new Account();
 
                     accountRow.DEVICE_ID = "DeviceID";
+                    accountRow.ACCOUNT_SUBNAME = string.Empty;
 
                     int j = 0;
                     foreach (string strColumn in acclstColumnIds)

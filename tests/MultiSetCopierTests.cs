@@ -1,0 +1,236 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using ICSharpCode.Core;
+using Fenvevo.Account.Applications.DeviceAccountingSettings.Gui;
+using Fenvevo.Account.Applications.DeviceAccounts.Gui;
+using Fenvevo.Account.Controllers.AccountController;
+using Fenvevo.Account.Controllers.AccountController.ValueObjects;
+using Fenvevo.Account.Data.AccountInfoData;
+using Fenvevo.Account.Services.AccountInfoPolling;
+using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
+using Fenvevo.Device.Services.MultiSetService;
+using Xunit;
+
+namespace Fenvevo.Tests
+{
+    /// <summary>
+    /// The multi-set copiers of part 011, created from the add-in tree as the program creates them, against the stand-ins
+    /// of the accounting workbench (the SNMP one as source, the SOAP one as target) and the database.
+    /// </summary>
+    public class MultiSetCopierTests : IClassFixture<AccountWorkbench>
+    {
+        private const string CopiersPath = "/Fenvevo/DeviceMultiSet/Copiers/ForMste";
+        private readonly AccountWorkbench wb;
+        private readonly string dir = WorkbenchStartTests.TempDir();
+
+        public MultiSetCopierTests(AccountWorkbench workbench)
+        {
+            wb = workbench;
+            if (AddInTree.BuildItems(CopiersPath, null, false).Count == 0)
+                AddInTree.LoadFile(Path.Combine(Path.GetDirectoryName(typeof(CoperUtilites).Assembly.Location), "AddIns", "Fenvevo.Account.Applications.MultiSet.Copiers.addin"));
+        }
+
+        private static IMultiSetCopier Copier(string name)
+        {
+            return AddInTree.BuildItems(CopiersPath, null, false).Cast<IMultiSetCopier>().Single(c => c.Name == name);
+        }
+
+        private string File(string name, string text)
+        {
+            string path = Path.Combine(dir, name);
+            System.IO.File.WriteAllText(path, text);
+            return path;
+        }
+
+        private static string AccountsXml(params string[] accounts)
+        {
+            return "<?xml version=\"1.0\"?><DeviceAccountsList_v5_2>" + string.Concat(accounts.Select(a => a.Split(':')).Select(a =>
+                "<AccountValue><AccountID value=\"" + a[0] + "\"/><AccountName value=\"" + a[1] + "\"/><AccountSubName value=\"\"/></AccountValue>")) + "</DeviceAccountsList_v5_2>";
+        }
+
+        private static Dictionary<string, string> OnDevice(StandIn device)
+        {
+            IAccountController controller = Unlocked(device);
+            try
+            {
+                return controller.GetAccountList().ToDictionary(a => a.AccountID, a => a.AccountName);
+            }
+            finally
+            {
+                controller.LockSecurity();
+            }
+        }
+
+        private static IAccountController Unlocked(StandIn device)
+        {
+            AccountWorkbench.Idle();
+            return device.Unlocked();
+        }
+
+        /// <summary>The account list copier's Copy returns at once: waits until the database holds the account on the target.</summary>
+        private static void WaitInDb(string deviceId, string accountId)
+        {
+            AccountWorkbench.Wait(() => { Fenvevo.Account.Data.AccountInfoData.Account a = AccountInfoMemoryDB.GetAccountObject(deviceId, accountId); return a != null && a.AccountID != null; });
+        }
+
+        private static string ReadWhenWritten(string path, string mark)
+        {
+            string text = null;
+            AccountWorkbench.Wait(() =>
+            {
+                try { using (var s = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.None)) text = new StreamReader(s).ReadToEnd(); }
+                catch (IOException) { return false; }
+                return text.Contains(mark);
+            });
+            return text;
+        }
+
+        private void SetSource(IMultiSetCopier copier, string file)
+        {
+            wb.Run(() => copier.SetSourceFile(file));
+        }
+
+        private bool Refused(IMultiSetCopier copier, string file)
+        {
+            bool refused = false;
+            wb.Run(() => { try { copier.SetSourceFile(file); } catch (SourceCommunicationException) { refused = true; } });
+            return refused;
+        }
+
+        [Fact]
+        public void AccountListFromADeviceToAnotherDeviceAndToXmlAndCsvFiles()
+        {
+            IAccountController source = Unlocked(wb.Snmp);
+            source.AddAccounts(new[] { new AccountsValue("4001") { AccountName = "Copied", AccountSubName = "" } });
+            source.LockSecurity();
+            AccountPolling.RefreshDeviceImmediate(wb.SnmpId, AccountPolling.AccountPollingProperties.All);
+            IMultiSetCopier copier = Copier("AccountList");
+            wb.Run(() => copier.SetSourceDevice(wb.SnmpId));
+            copier.SetDestinationType(wb.Soap.Model);
+            Assert.True(copier.IsSupportedByDestination);
+            copier.AddDestinationDevice(wb.SoapId);
+            string xml = Path.Combine(dir, "accounts.xml"), csv = Path.Combine(dir, "accounts.csv");
+            copier.SetDestinationFile(xml);
+            copier.Copy();
+            WaitInDb(wb.SoapId, "4001");
+            Assert.Equal("Copied", OnDevice(wb.Soap)["4001"]);
+            Assert.Contains("<AccountID value=\"4001\" />", ReadWhenWritten(xml, "checksum"));
+            CoperUtilites.CheckChecksum(xml, null);
+            copier.ClearDestinationDevices();
+            copier.SetDestinationFile(csv);
+            copier.Copy();
+            string[] lines = ReadWhenWritten(csv, "4001").Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.StartsWith("AccountID", lines[0]);
+            Assert.Contains(lines, l => l.StartsWith("4001") && l.Contains("Copied"));
+        }
+
+        [Fact]
+        public void AccountListFromXmlKeepsTheDevicesAccountsAndAddsTheNewOnes()
+        {
+            IAccountController target = Unlocked(wb.Soap);
+            target.AddAccounts(new[] { new AccountsValue("5001") { AccountName = "Old", AccountSubName = "" } });
+            target.LockSecurity();
+            IMultiSetCopier copier = Copier("AccountList");
+            SetSource(copier, File("keep.xml", AccountsXml("5001:New", "5002:Added")));
+            copier.SetDestinationType(wb.Soap.Model);
+            copier.SetDestinationDevices(new[] { wb.SoapId });
+            copier.Copy();
+            WaitInDb(wb.SoapId, "5002");
+            Dictionary<string, string> accounts = OnDevice(wb.Soap);
+            Assert.Equal("Old", accounts["5001"]);
+            Assert.Equal("Added", accounts["5002"]);
+        }
+
+        [Fact]
+        public void AccountListFromCsvWithDeletePreviousSettingsReplacesTheDevicesAccounts()
+        {
+            IMultiSetCopier copier = Copier("AccountList");
+            string separator = Thread.CurrentThread.CurrentCulture.TextInfo.ListSeparator;
+            SetSource(copier, File("replace.csv", "AccountID" + separator + "AccountName\n6001" + separator + "Six\n6002" + separator + "Seven\n"));
+            ((IAddableSettingsCopier)copier).DeletePreviousSettings = true;
+            copier.SetDestinationType(wb.Soap.Model);
+            copier.AddDestinationDevice(wb.SoapId);
+            copier.Copy();
+            WaitInDb(wb.SoapId, "6002");
+            Assert.Equal(new[] { "6001", "6002" }, OnDevice(wb.Soap).Keys.Where(k => k != "OTHER").OrderBy(k => k));
+        }
+
+        [Fact]
+        public void CsvFilesNeedTheIdAndNameColumnsAndNumericIds()
+        {
+            IMultiSetCopier copier = Copier("AccountList");
+            Assert.True(Refused(copier, File("noname.csv", "AccountID\n7001\n")));
+            Assert.True(Refused(copier, File("badid.csv", "AccountID,AccountName\nx7,Name\n".Replace(",", Thread.CurrentThread.CurrentCulture.TextInfo.ListSeparator))));
+            Assert.Equal(2, ((IMapper)copier).GetMappedContent(new List<List<string>> { new List<string> { "AccountID", "7001" } }).Count);
+        }
+
+        [Fact]
+        public void TemplatesWithAWrongRootASchemaFailureOrAWrongChecksumAreRefused()
+        {
+            IMultiSetCopier copier = Copier("AccountList");
+            Assert.True(Refused(copier, File("root.xml", "<?xml version=\"1.0\"?><Accounts/>")));
+            Assert.True(Refused(copier, File("schema.xml", AccountsXml("8001:A").Replace("<AccountSubName", "<Unknown value=\"\"/><AccountSubName"))));
+            string summed = File("summed.xml", AccountsXml("8001:A"));
+            CoperUtilites.AddChecksum(summed);
+            System.IO.File.WriteAllText(summed, System.IO.File.ReadAllText(summed).Replace("8001", "8002"));
+            Assert.True(Refused(copier, summed));
+            Assert.False(Refused(copier, File("plain.xml", AccountsXml("8001:A"))));
+            Assert.Same(copier.GetType(), CoperUtilites.GetTemplateType(Path.Combine(dir, "plain.xml")).GetType());
+        }
+
+        [Fact]
+        public void DeviceAccountingSettingsFromADeviceToAFileAndFromAFileToADevice()
+        {
+            IMultiSetCopier copier = Copier("DeviceAccountingSettings");
+            wb.Run(() => copier.SetSourceDevice(wb.SnmpId));
+            string xml = Path.Combine(dir, "settings.xml");
+            copier.SetDestinationType(wb.Soap.Model);
+            copier.SetDestinationFile(xml);
+            wb.Run(copier.Copy);
+            Assert.Contains("AccountingDeviceValue_v5.2", System.IO.File.ReadAllText(xml));
+            CoperUtilites.CheckChecksum(xml, null);
+
+            IAccountController target = Unlocked(wb.Soap);
+            balancePatterns before = target.GetDeviceAccountSettings().BalancePattern;
+            target.LockSecurity();
+            balancePatterns wanted = before == balancePatterns.Total ? balancePatterns.Spilit : balancePatterns.Total;
+            string text = System.IO.File.ReadAllText(xml);
+            text = text.Substring(0, text.IndexOf("<!--checksum", StringComparison.Ordinal));
+            text = System.Text.RegularExpressions.Regex.Replace(text, "<BalancePattern value=\"-?\\d+\"", "<BalancePattern value=\"" + (int)wanted + "\"");
+            IMultiSetCopier fromFile = Copier("DeviceAccountingSettings");
+            SetSource(fromFile, File("edited.xml", text));
+            fromFile.SetDestinationType(wb.Soap.Model);
+            fromFile.AddDestinationDevice(wb.SoapId);
+            wb.Run(fromFile.Copy);
+            target = Unlocked(wb.Soap);
+            Assert.Equal(wanted, target.GetDeviceAccountSettings().BalancePattern);
+            target.LockSecurity();
+        }
+
+        [Fact]
+        public void ViewAndEditOpensTheDeviceAccountsAndTheSettingsDialogsInMultiSetMode()
+        {
+            List<Type> opened = new List<Type>();
+            Func<Form, bool> close = dialog =>
+            {
+                if (!(dialog is DeviceAccounts) && !(dialog is DeviceAccountingSettingsForm))
+                    return false;
+                if (!opened.Contains(dialog.GetType()))
+                    opened.Add(dialog.GetType());
+                dialog.BeginInvoke(new Action(dialog.Close));
+                return true;
+            };
+            foreach (string name in new[] { "AccountList", "DeviceAccountingSettings" })
+            {
+                IMultiSetCopier copier = Copier(name);
+                copier.SetDestinationType(wb.Soap.Model);
+                wb.Run(copier.ViewAndEdit, close);
+            }
+            Assert.Equal(new[] { typeof(DeviceAccounts), typeof(DeviceAccountingSettingsForm) }, opened);
+        }
+    }
+}
