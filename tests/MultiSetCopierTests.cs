@@ -9,6 +9,7 @@ using Fenvevo.Account.Applications.DeviceAccountingSettings.Gui;
 using Fenvevo.Account.Applications.DeviceAccounts.Gui;
 using Fenvevo.Account.Controllers.AccountController;
 using Fenvevo.Account.Controllers.AccountController.ValueObjects;
+using Fenvevo.Account.Applications.MultiSet.Copiers;
 using Fenvevo.Account.Data.AccountInfoData;
 using Fenvevo.Account.Services.AccountInfoPolling;
 using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
@@ -231,6 +232,26 @@ namespace Fenvevo.Tests
                 wb.Run(copier.ViewAndEdit, close);
             }
             Assert.Equal(new[] { typeof(DeviceAccounts), typeof(DeviceAccountingSettingsForm) }, opened);
+        }
+        [Fact]
+        public void TheMultiSetCommandCopiesTheChosenFeatureFromATemplateToTheSelectedDevices()
+        {
+            string xml = File("command.xml", AccountsXml("9001:ByCommand"));
+            wb.Show(AccountWorkbench.DevicesView, wb.SoapId);
+            wb.Run(new MultiSetCommand().Run, dialog =>
+            {
+                if (dialog is DeviceAccounts)
+                    dialog.BeginInvoke(new Action(dialog.Close));
+                if (!(dialog is MultiSetDialog))
+                    return dialog is DeviceAccounts;
+                ComboBox features = DeviceFaxSettingsTests.Get<ComboBox>(dialog, "features");
+                features.SelectedIndex = features.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "AccountList");
+                DeviceFaxSettingsTests.Get<RadioButton>(dialog, "fromFile").Checked = true;
+                DeviceFaxSettingsTests.Get<TextBox>(dialog, "file").Text = xml;
+                return AccountWorkbench.Click(dialog, "OK");
+            });
+            WaitInDb(wb.SoapId, "9001");
+            Assert.Equal("ByCommand", OnDevice(wb.Soap)["9001"]);
         }
     }
 }
