@@ -22,7 +22,8 @@ namespace Fenvevo.Tests
     /// The multi-set copiers of part 011, created from the add-in tree as the program creates them, against the stand-ins
     /// of the accounting workbench (the SNMP one as source, the SOAP one as target) and the database.
     /// </summary>
-    public class MultiSetCopierTests : IClassFixture<AccountWorkbench>
+    [Collection(AccountWorkbench.Collection)]
+    public class MultiSetCopierTests
     {
         private const string CopiersPath = "/Fenvevo/DeviceMultiSet/Copiers/ForMste";
         private readonly AccountWorkbench wb;
