@@ -374,13 +374,13 @@ namespace Fenvevo.Tests
             };
             wb.Show(Devices, wb.SoapId);
             wb.Run(new NewAccountCommand().Run, fill("3001"));
-            Assert.Contains("3001", OnDevice(wb.Soap));
+            AccountWorkbench.Wait(() => OnDevice(wb.Soap).Contains("3001"));
             AccountWorkbench.Wait(() => AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SoapId, "3001"));
 
             wb.Show(Devices, wb.SoapId, wb.SnmpId);
             wb.Run(new NewAccountCommand().Run, fill("3002"));
-            Assert.Contains("3002", OnDevice(wb.Soap));
-            Assert.Contains("3002", OnDevice(wb.Snmp));
+            AccountWorkbench.Wait(() => OnDevice(wb.Soap).Contains("3002"));
+            AccountWorkbench.Wait(() => OnDevice(wb.Snmp).Contains("3002"));
             AccountWorkbench.Wait(() => AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SnmpId, "3002"));
         }
 
@@ -390,7 +390,7 @@ namespace Fenvevo.Tests
             AddOnDevice(wb.Soap, wb.SoapId, "3101");
             wb.Show(Devices, wb.SnmpId);
             wb.Run(new AddRemoveAccountsCommand().Run, Check<AddAccounts>(item => ((AccountContent)item.Tag).AccountId == "3101"));
-            Assert.Contains("3101", OnDevice(wb.Snmp));
+            AccountWorkbench.Wait(() => OnDevice(wb.Snmp).Contains("3101"));
             AccountWorkbench.Wait(() => AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SnmpId, "3101"));
         }
 
@@ -400,7 +400,7 @@ namespace Fenvevo.Tests
             AddOnDevice(wb.Snmp, wb.SnmpId, "3201");
             wb.Show(Accounts, "3201");
             wb.Run(new AddRemoveDevicesCommand().Run, Check<AddDevices>(item => ((DeviceContent)item.Tag).DeviceId == wb.SoapId));
-            Assert.Contains("3201", OnDevice(wb.Soap));
+            AccountWorkbench.Wait(() => OnDevice(wb.Soap).Contains("3201"));
             AccountWorkbench.Wait(() => AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SoapId, "3201"));
         }
 
@@ -411,8 +411,8 @@ namespace Fenvevo.Tests
             AddOnDevice(wb.Snmp, wb.SnmpId, "3301");
             wb.Show(Accounts, "3301");
             wb.Run(new DeleteAccountCommand().Run);
-            Assert.DoesNotContain("3301", OnDevice(wb.Soap));
-            Assert.DoesNotContain("3301", OnDevice(wb.Snmp));
+            AccountWorkbench.Wait(() => !OnDevice(wb.Soap).Contains("3301"));
+            AccountWorkbench.Wait(() => !OnDevice(wb.Snmp).Contains("3301"));
             AccountWorkbench.Wait(() => !AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SoapId, "3301"));
         }
 
