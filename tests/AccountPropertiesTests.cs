@@ -1,11 +1,75 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
 using Fenvevo.Account.Applications.AccountProperties;
 using Fenvevo.Account.Applications.AccountProperties.Data;
+using Fenvevo.Account.Applications.AccountProperties.Gui;
+using Fenvevo.Account.Controllers.AccountController;
+using Fenvevo.Account.Controllers.AccountController.ValueObjects;
+using Fenvevo.Account.Data.AccountInfoData;
+using Fenvevo.Device.Services.DeviceSettings;
 using Xunit;
+using C = Fenvevo.Account.Applications.AccountProperties.AccountPropertyController;
 
 namespace Fenvevo.Tests
 {
-    public class AccountPropertiesTests
+    /// <summary>Part 003's dialog for one account of a stand-in, opened as the device accounts list opens it.</summary>
+    public class AccountPropertiesTests : IClassFixture<AccountWorkbench>
     {
+        private readonly AccountWorkbench wb;
+
+        public AccountPropertiesTests(AccountWorkbench workbench)
+        {
+            wb = workbench;
+            DeviceAccountingSettingsTests.LoadAddIns();
+        }
+
+        private static T Control<T>(Control form, string name) where T : Control
+        {
+            return AccountWorkbench.All(form).OfType<T>().First(c => c.Name == name);
+        }
+
+        private static object Load(IPropertyController controller, int id)
+        {
+            PropertyEntity property = new PropertyEntity(id);
+            controller.LoadSingleProperty(property);
+            return property.Value;
+        }
+
+        /// <summary>Opens the dialog for the account; step gets it until it returns true (it has been closed).</summary>
+        private void RunDialog(string accountId, Func<AccountProperties, bool> step)
+        {
+            bool closed = false;
+            wb.Run(() => AccountProperties.ShowDialogForDeviceAccount(wb.SoapId, accountId), dialog =>
+            {
+                AccountProperties form = dialog as AccountProperties;
+                if (form != null && !closed)
+                    closed = step(form);
+                return form != null;
+            });
+            Assert.True(closed);
+        }
+
+        [Fact]
+        public void DialogShowsTheAccountsNamesCountersAndRestrictions()
+        {
+            AccountWorkbench.Idle();
+            var account = AccountInfoMemoryDB.GetAccountObject(wb.SoapId, "1002");
+            RunDialog("1002", form =>
+            {
+                IPropertyController shown = form.FlowController;
+                Assert.Equal("1002", Control<TextBox>(form, "tbID").Text);
+                Assert.Equal(account.AccountName, Control<TextBox>(form, "tbName").Text);
+                Assert.Equal(account.AccountSubName, Load(shown, C.ACCOUNT_SUBNAME));
+                Assert.Equal(account.PrintTotal, Convert.ToInt64(Load(shown, C.PRINT_TOTAL)));
+                Assert.NotNull(Load(shown, C.FAX_TRANSMISSION_PAGES));
+                Assert.NotNull(Load(shown, C.PS_1));
+                Assert.NotNull(Load(shown, C.TIMESTAMP));
+                Assert.NotNull(Load(shown, C.FAX_TRANSMISSION_ITEM));
+                return AccountWorkbench.Click(form, "Cancel");
+            });
+        }
+
         [Fact]
         public void MediaCounterIdsAreTheControllersOnes()
         {

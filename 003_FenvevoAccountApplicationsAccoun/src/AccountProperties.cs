@@ -141,7 +141,7 @@ namespace Fenvevo.Account.Applications.AccountProperties.Gui {
                 var modelName = AccountInfo.AccountInfo.Instance.GetPropertyById(deviceId, "MODEL_NAME");
                 var displayName = AccountInfo.AccountInfo.Instance.GetPropertyById(deviceId, "DISPLAY_NAME");
                 var ipAddress = AccountInfo.AccountInfo.Instance.GetPropertyById(deviceId, "IP_ADDRESS");
-                var model = ModelHandler.GetModelHandler().GetAccountModelGroupHandler().GetAcconutModel(baseModel);
+                var model = ModelHandler.GetModelHandler().GetAccountModelGroupHandler().GetAcconutModel(baseModel ?? modelName);
                 var faxSupported = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceId, "SUPPORT_FAX");
                 var scannerSupported = DeviceInfoMemoryDB.GetPropertyByColumnName(deviceId, "SUPPORT_SCANNER");
                 var mainController = new AccountPropertyController(model, accountObj, false,
