@@ -51,7 +51,7 @@ namespace Fenvevo.Tests
         }
 
         [Fact]
-        public void DialogShowsTheAccountsNamesCountersAndRestrictions()
+        public void DialogShowsTheAccountAndSavesNameAndLimitToTheDevice()
         {
             AccountWorkbench.Idle();
             var account = AccountInfoMemoryDB.GetAccountObject(wb.SoapId, "1002");
@@ -66,8 +66,19 @@ namespace Fenvevo.Tests
                 Assert.NotNull(Load(shown, C.PS_1));
                 Assert.NotNull(Load(shown, C.TIMESTAMP));
                 Assert.NotNull(Load(shown, C.FAX_TRANSMISSION_ITEM));
-                return AccountWorkbench.Click(form, "Cancel");
+                Control<TextBox>(form, "tbName").Text = "Design";
+                Control<TextBox>(form, "tbSubName").Text = "Design sub";
+                Control<RadioButton>(form, "rbCounterLimitPT").Checked = true;
+                Control<NumericUpDown>(form, "numPrintTotalLimit").Value = 500;
+                return AccountWorkbench.Click(form, "OK");
             });
+            AccountWorkbench.Idle();
+            IAccountController device = wb.Soap.Unlocked();
+            AccountsValue saved = device.GetAccount("1002");
+            device.LockSecurity();
+            Assert.Equal("Design", saved.AccountName);
+            Assert.Contains(500, new[] { saved.BalItemValue.BalItem_TotalPrint, saved.BalItemValue.BalItem_PrinterTotal });
+            Assert.Equal("Design", AccountInfoMemoryDB.GetAccountObject(wb.SoapId, "1002").AccountName);
         }
 
         [Fact]
