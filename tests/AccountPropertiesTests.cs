@@ -82,6 +82,16 @@ namespace Fenvevo.Tests
         }
 
         [Fact]
+        public void ARestrictionIsReadFromItsModeAndCountString()
+        {
+            var model = Fenvevo.Account.Controllers.AccountController.ModelHandling.ModelHandler.GetModelHandler().GetAccountModelGroupHandler().GetAcconutModel(AccountControllerTests.Soap);
+            C controller = new C(model, new Fenvevo.Account.Data.AccountInfoData.Account { AccountID = "1002", PrintTotalR = "1(500)" }, false, true, true);
+            Assert.Equal("1", Load(controller, C.PRINT_TOTAL_ITEM));
+            Assert.Equal(500, Convert.ToInt32(Load(controller, C.PRINT_TOTAL_LIMIT)));
+            Assert.Contains(500, new[] { controller.ValueToSave.BalItemValue.BalItem_TotalPrint, controller.ValueToSave.BalItemValue.BalItem_PrinterTotal });
+        }
+
+        [Fact]
         public void MediaCounterIdsAreTheControllersOnes()
         {
             Assert.Equal(AccountPropertyController.PS_1, (int)PropertyID.Media1CI);
