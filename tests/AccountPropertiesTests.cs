@@ -14,7 +14,8 @@ using C = Fenvevo.Account.Applications.AccountProperties.AccountPropertyControll
 namespace Fenvevo.Tests
 {
     /// <summary>Part 003's dialog for one account of a stand-in, opened as the device accounts list opens it.</summary>
-    public class AccountPropertiesTests : IClassFixture<AccountWorkbench>
+    [Collection(AccountWorkbench.Collection)]
+    public class AccountPropertiesTests
     {
         private readonly AccountWorkbench wb;
 

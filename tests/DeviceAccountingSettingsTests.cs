@@ -19,7 +19,8 @@ using C = Fenvevo.Account.Applications.DeviceAccountingSettings.DeviceAccounting
 namespace Fenvevo.Tests
 {
     /// <summary>Part 005's dialog run from the accounting view's command against the stand-ins.</summary>
-    public class DeviceAccountingSettingsTests : IClassFixture<AccountWorkbench>
+    [Collection(AccountWorkbench.Collection)]
+    public class DeviceAccountingSettingsTests
     {
         private readonly AccountWorkbench wb;
 
