@@ -956,7 +956,7 @@ namespace Fenvevo.Account.Applications.AccountInfoExport.CounterSummary
                 // Ignore to perform evaluate header cell
                 if (e.ColumnIndex < 0)
                     return;
-                if (dGVCounterSummary.Rows[e.RowIndex].Cells[StatusConst].Value.ToString() == "Total")
+                if (GetCompleteDataRowByIndex(e.RowIndex)[StatusConst].ToString() == "Total") // the row, not the grid: under Mono the status is bound only by the icon column, no status column is generated
                     e.CellStyle.BackColor = AccountInfo.AccountInfo.TotalRowBackColor;
 
                 if (dGVCounterSummary.Columns[e.ColumnIndex] is DataGridViewImageColumn &&
