@@ -123,6 +123,9 @@ namespace Fenvevo.Tests
             Assert.True(device.UnlockSecurity());
             device.ChangeAdministratorCode("5678", "1234");
             device.LockSecurity();
+            var stored = DeviceConnection.Instance.GetPrimaryConnection(wb.SnmpId);
+            stored.Login.AccountingAdministratorCode = "1234";
+            DeviceConnection.Instance.UpdateConnection(stored);
         }
 
         [Fact]
