@@ -106,15 +106,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
             fileRow.Controls.Add(file);
             fileRow.Controls.Add(browse);
             fields.Controls.Add(fileRow, 1, 3);
-            Button ok = new Button { Text = LocalizeManager.GetLocalized("OK"), DialogResult = DialogResult.OK };
-            Button cancel = new Button { Text = LocalizeManager.GetLocalized("Cancel"), DialogResult = DialogResult.Cancel };
-            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
-            buttons.Controls.Add(cancel);
-            buttons.Controls.Add(ok);
-            Controls.Add(fields);
-            Controls.Add(buttons);
-            AcceptButton = ok;
-            CancelButton = cancel;
+            DialogButtons.Add(this, fields, null);
         }
 
         public IMultiSetCopier Copier { get { return (IMultiSetCopier)((Item)features.SelectedItem).Value; } }

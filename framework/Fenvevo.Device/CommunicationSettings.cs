@@ -64,15 +64,7 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
         /// </summary>
         public static void Layout(Form form, CommunicationSettingsPanel panel, EventHandler onOk)
         {
-            Button ok = new Button { Text = LocalizeManager.GetLocalized("OK") }, cancel = new Button { Text = LocalizeManager.GetLocalized("Cancel"), DialogResult = DialogResult.Cancel };
-            ok.Click += onOk;
-            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
-            buttons.Controls.Add(cancel);
-            buttons.Controls.Add(ok);
-            form.Controls.Add(panel);
-            form.Controls.Add(buttons);
-            form.AcceptButton = ok;
-            form.CancelButton = cancel;
+            DialogButtons.Add(form, panel, onOk);
             form.FormBorderStyle = FormBorderStyle.FixedDialog;
             form.MaximizeBox = form.MinimizeBox = false;
             form.StartPosition = FormStartPosition.CenterParent;

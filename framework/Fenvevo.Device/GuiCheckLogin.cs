@@ -9,6 +9,29 @@ using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 namespace Fenvevo.Device.Applications.CommonDeviceProperties
 {
     /// <summary>
+    /// The framework dialogs' OK / Cancel row below their content, the form's accept and cancel buttons.
+    /// </summary>
+    public static class DialogButtons
+    {
+        /// <summary>Adds the content and the row; OK runs onOk, or without one closes the dialog with OK.</summary>
+        public static void Add(Form form, Control content, EventHandler onOk)
+        {
+            Button ok = new Button { Text = LocalizeManager.GetLocalized("OK") }, cancel = new Button { Text = LocalizeManager.GetLocalized("Cancel"), DialogResult = DialogResult.Cancel };
+            if (onOk == null)
+                ok.DialogResult = DialogResult.OK;
+            else
+                ok.Click += onOk;
+            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
+            buttons.Controls.Add(cancel);
+            buttons.Controls.Add(ok);
+            form.Controls.Add(content);
+            form.Controls.Add(buttons);
+            form.AcceptButton = ok;
+            form.CancelButton = cancel;
+        }
+    }
+
+    /// <summary>
     /// Makes sure the device takes the stored login before a job of a level starts: when it refuses, the user is asked
     /// for a user name and password until the device takes them (they are then saved) or the user cancels.
     /// </summary>
@@ -98,15 +121,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
             fields.Controls.Add(user, 1, 1);
             fields.Controls.Add(new Label { Text = LocalizeManager.GetLocalized("Login Password"), AutoSize = true }, 0, 2);
             fields.Controls.Add(password, 1, 2);
-            Button ok = new Button { Text = LocalizeManager.GetLocalized("OK"), DialogResult = DialogResult.OK };
-            Button cancel = new Button { Text = LocalizeManager.GetLocalized("Cancel"), DialogResult = DialogResult.Cancel };
-            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
-            buttons.Controls.Add(cancel);
-            buttons.Controls.Add(ok);
-            Controls.Add(fields);
-            Controls.Add(buttons);
-            AcceptButton = ok;
-            CancelButton = cancel;
+            DialogButtons.Add(this, fields, null);
         }
 
         public LoginDialog() : this(string.Empty) { }
