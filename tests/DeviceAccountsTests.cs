@@ -29,7 +29,6 @@ namespace Fenvevo.Tests
     [Collection(AccountWorkbench.Collection)]
     public class DeviceAccountsTests
     {
-        private const string Unfinished = "not yet passing: with the accounts window open the workbench's thread dies painting an image cell whose value is DBNull (Mono converts it to Image)";
         private readonly AccountWorkbench wb;
 
         public DeviceAccountsTests(AccountWorkbench workbench)
@@ -106,7 +105,7 @@ namespace Fenvevo.Tests
             controller.LockSecurity();
         }
 
-        [Fact(Skip = Unfinished)]
+        [Fact]
         public void ADoubleClickedDeviceListsItsAccountsWithFilterSortAndTotalRow()
         {
             Test(form =>
@@ -130,7 +129,7 @@ namespace Fenvevo.Tests
             });
         }
 
-        [Fact(Skip = Unfinished)]
+        [Fact]
         public void NewAccountIsCreatedOnTheDevice()
         {
             Test(form => Job(form, "tSBNew_Click", dialog =>
@@ -145,7 +144,7 @@ namespace Fenvevo.Tests
             Assert.True(AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SoapId, "5001"));
         }
 
-        [Fact(Skip = Unfinished)]
+        [Fact]
         public void AddRemoveAccountsAddsAnAccountOfAnotherDevice()
         {
             IAccountController controller = wb.Snmp.Unlocked();
@@ -164,22 +163,28 @@ namespace Fenvevo.Tests
             Assert.True(AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SoapId, "5101"));
         }
 
-        [Fact(Skip = Unfinished)]
+        [Fact]
         public void AccountPropertiesRenameTheAccountOnTheDevice()
         {
-            Test(form => Job(form, "tSBAccProp_Click", dialog =>
+            Test(form =>
             {
-                if (!(dialog is AccountProperties))
-                    return false;
-                GeneralSection general = AccountWorkbench.All(dialog).OfType<GeneralSection>().Single();
-                DeviceFaxSettingsTests.Get<TextBox>(general, "tbName").Text = "Renamed";
-                return AccountWorkbench.Click(dialog, "OK");
-            }, "1003"));
+                DataGridView grid = DeviceFaxSettingsTests.Get<DataGridView>(form, "dataGridViewAccounts");
+                wb.Ui(() => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => "1003".Equals(r.Cells["ACCOUNT_ID"].Value)).Cells["ACCOUNT_ID"]);
+                Job(form, "tSBAccProp_Click", dialog =>
+                {
+                    if (!(dialog is AccountProperties))
+                        return false;
+                    GeneralSection general = AccountWorkbench.All(dialog).OfType<GeneralSection>().Single();
+                    DeviceFaxSettingsTests.Get<TextBox>(general, "tbName").Text = "Renamed";
+                    DeviceFaxSettingsTests.Get<TextBox>(general, "tbSubName").Text = "Renamed sub";
+                    return AccountWorkbench.Click(dialog, "OK");
+                }, "1003");
+            });
             Assert.Contains(OnDevice(), a => a.AccountID == "1003" && a.AccountName == "Renamed");
             Assert.Equal("Renamed", AccountInfoMemoryDB.GetAccountObject(wb.SoapId, "1003").AccountName);
         }
 
-        [Fact(Skip = Unfinished)]
+        [Fact]
         public void RefreshReadsTheDevicesAccounts()
         {
             AddOnDevice("5201");
@@ -191,7 +196,7 @@ namespace Fenvevo.Tests
             Assert.True(AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SoapId, "5201"));
         }
 
-        [Fact(Skip = Unfinished)]
+        [Fact]
         public void ResetCountersResetsTheSelectedAccountsOnly()
         {
             Test(form => Job(form, "tSMIResCoun_Click", null, "1002"));
@@ -201,7 +206,7 @@ namespace Fenvevo.Tests
             Assert.Equal(0L, AccountInfoMemoryDB.GetAccountObject(wb.SoapId, "1002").PrintTotal);
         }
 
-        [Fact(Skip = Unfinished)]
+        [Fact]
         public void DeviceAccountingSettingsAreSavedToTheDevice()
         {
             List<string> results = new List<string>();
@@ -218,7 +223,7 @@ namespace Fenvevo.Tests
             Assert.DoesNotContain(LocalizeManager.GetLocalized("Failed"), results);
         }
 
-        [Fact(Skip = Unfinished)]
+        [Fact]
         public void TheThreeExportsWriteTheSelectedAccounts()
         {
             string info = AccountExportTests.TempFile("info.csv"), counters = AccountExportTests.TempFile("counters.xml"), ids = AccountExportTests.TempFile("ids.csv");

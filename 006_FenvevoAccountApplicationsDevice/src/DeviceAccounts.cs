@@ -545,7 +545,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
             try
             {
                 string sColName = dataGridViewAccounts.Columns[e.ColumnIndex].Name;
-                if (e.ColumnIndex <= 0) return;
+                if (e.ColumnIndex < 0) return;
 
                 if (dataGridViewAccounts.Rows[e.RowIndex].Cells["ACCOUNT_ID"].Value.ToString() == "Total") e.CellStyle.BackColor = AccountInfo.AccountInfo.TotalRowBackColor;
 
@@ -555,6 +555,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
                     if (e.Value is DBNull)
                     {
                         // value is null, used default to fill the null
+                        e.Value = null;
                         e.CellStyle.NullValue = null;
                         logger.Error("DeviceAccounts.dataGridViewAccounts_CellFormatting() AccountInfoDBConstant.ACC_STATUS is null in datatable");
 
