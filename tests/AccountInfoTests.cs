@@ -591,7 +591,7 @@ namespace Fenvevo.Tests
             AccountWorkbench.Wait(() => AccountInfoMemoryDB.IsAccountExistOnDevice(wb.SnmpId, "3401"));
         }
 
-        [Fact(Skip = "in the whole run its progress window now and then stays open (the refresh reads the view's rows off the window's thread); passes on its own")]
+        [Fact]
         public void TheWorkspaceRefreshAddsDevicesMissingFromAccounting()
         {
             string id = AddOffline();

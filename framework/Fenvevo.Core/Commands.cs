@@ -59,9 +59,14 @@ namespace Fenvevo.Core.Workbench
             using (LoadingWindow window = new LoadingWindow())
             {
                 Workspace.Migration.RefreshBackgroundWorker worker = new Workspace.Migration.RefreshBackgroundWorker();
-                worker.DoWork += delegate { Workspace.WorkspaceManager.Refresh(worker); };
+                // closed from the worker itself: its completion is posted to a synchronization context
+                // that Mono shares between the threads of a process, which can be one that has ended
+                worker.DoWork += delegate
+                {
+                    try { Workspace.WorkspaceManager.Refresh(worker); }
+                    finally { window.CloseProgress(); }
+                };
                 worker.ProgressChanged += delegate(object sender, ProgressChangedEventArgs e) { window.SendProgress(e.ProgressPercentage); };
-                worker.RunWorkerCompleted += delegate { window.CloseProgress(); };
                 window.SetWindowCaption(LocalizeManager.GetLocalized("Refresh Workspace"));
                 window.SetProgressMaximum(100);
                 window.Shown += delegate { worker.RunWorkerAsync(); };
