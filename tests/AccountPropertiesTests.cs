@@ -83,6 +83,30 @@ namespace Fenvevo.Tests
         }
 
         [Fact]
+        public void ResetCounterButtonResetsTheAccountsCountersOnTheDevice()
+        {
+            bool clicked = false, done = false;
+            RunDialog("1003", form =>
+            {
+                if (done)
+                    return AccountWorkbench.Click(form, "Cancel");
+                if (!clicked)
+                {
+                    Button reset = Control<Button>(form, "btResetCounters");
+                    form.BeginInvoke(new Action(() => { reset.PerformClick(); done = true; }));
+                    clicked = true;
+                }
+                return false;
+            });
+            AccountWorkbench.Idle();
+            IAccountController device = wb.Soap.Unlocked();
+            AccountsValue reset = device.GetAccount("1003");
+            device.LockSecurity();
+            Assert.Equal(0, (int)reset.Count_PrinterTotal);
+            Assert.Equal(0L, AccountInfoMemoryDB.GetAccountObject(wb.SoapId, "1003").PrintTotal);
+        }
+
+        [Fact]
         public void ARestrictionIsReadFromItsModeAndCountString()
         {
             var model = Fenvevo.Account.Controllers.AccountController.ModelHandling.ModelHandler.GetModelHandler().GetAccountModelGroupHandler().GetAcconutModel(AccountControllerTests.Soap);

@@ -110,6 +110,23 @@ namespace Fenvevo.Tests
         }
     
         [Fact]
+        public void AMediaSlotsPaperSizeChosenInTheDialogGoesToTheDevice()
+        {
+            object chosen = null;
+            RunDialog(wb.SoapId, form =>
+            {
+                ComboBox paper = AccountWorkbench.All(form).OfType<MediaTypePanel>().Single(p => p.ConterIndex == 1).Controls.OfType<ComboBox>().Single(c => c.Name == MediaTypePanel.PaperSizeControlName);
+                paper.SelectedIndex = (paper.SelectedIndex + 1) % paper.Items.Count;
+                AccountWorkbench.Invoke(paper, "OnSelectionChangeCommitted", EventArgs.Empty);
+                chosen = paper.SelectedValue;
+            });
+            IAccountController device = Unlocked(wb.Soap);
+            AccountsDeviceValue after = device.GetDeviceAccountSettings();
+            device.LockSecurity();
+            Assert.Equal(chosen, after.MediaSize[0]);
+        }
+
+        [Fact]
         public void ANewAdministratorCodeOfAnSfModelGoesToTheDeviceAndTheStoredConnection()
         {
             RunDialog(wb.SnmpId, form =>
