@@ -17,9 +17,9 @@ using ICSharpCode.Core;
 
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
-using Fenvevo.Device.Applications.CommonMultiSet.Copiers.MultipleDestinations;
 using Fenvevo.Device.Services.MultiSetService;
 using log4net;
+using WELMEVIO.SetupToolUtilites;
 
 namespace MSTE.MultisetTemplateEditorUtilites
 {
@@ -245,17 +245,18 @@ namespace MSTE.MultisetTemplateEditorUtilites
         /// only feature. In that case supportedFeatureList must hold at least one entry or indexing
         /// throws.
         /// </summary>
-        public MainTemplateInformation(List<MultiSetUIService> copiers, string filePath, string deviceGroup, string selectedModelName, List<IMultiSetCopier> supportedFeatureList, MainForm.TemplateListDataSource page)
+        public MainTemplateInformation(IEnumerable<IMultiSetCopier> copierList, string filePath, string deviceGroup, string selectedModelName, List<IMultiSetCopier> supportedFeatureList, MainForm.TemplateListDataSource page, string xmlTempPath, string binPath)
 		{
 
 			InitializeComponent();
 			
 			bool isNewFileCreated = false;
+			List<IMultiSetCopier> copiers = copierList == null ? null : new List<IMultiSetCopier>(copierList);
 			
 			if (copiers == null)
 			{
-				copiers = new List<MultiSetUIService>();
-				copiers.Add(supportedFeatureList[0] as MultiSetUIService);
+				copiers = new List<IMultiSetCopier>();
+				copiers.Add(supportedFeatureList[0]);
 				isNewFileCreated = true;
 			}
 			
@@ -276,7 +277,7 @@ namespace MSTE.MultisetTemplateEditorUtilites
 			
 			foreach (IMultiSetCopier copier in copiers)
 			{
-				FeatureValue feature = new FeatureValue(LocalizeManager.GetLocalized(copier.Name), copier);
+				FeatureValue feature = new FeatureValue(LocalizeManager.GetLocalized(copier.Name), copier, null);
 				editedFeatures.Add(feature);
 			}
 			
@@ -284,7 +285,7 @@ namespace MSTE.MultisetTemplateEditorUtilites
 			
 			foreach (IMultiSetCopier copier in supportedFeatureList)
 			{
-				FeatureValue feature = new FeatureValue(LocalizeManager.GetLocalized(copier.Name), copier);
+				FeatureValue feature = new FeatureValue(LocalizeManager.GetLocalized(copier.Name), copier, null);
 				supportedFeatures.Add(feature);
 			}
 			
@@ -300,6 +301,9 @@ namespace MSTE.MultisetTemplateEditorUtilites
 			this.filePath = filePath;
 
 			tbxDeviceGroup.Text = deviceGroup;
+			this.deviceGroup = deviceGroup;
+			this.binPath = binPath;
+			copier = editedFeatures[0].Value;
 			
 			this.page = page;
 			
@@ -345,7 +349,23 @@ namespace MSTE.MultisetTemplateEditorUtilites
 		internal bool WasModified
 		{
 			get { return wasModified; }
+			set { wasModified = value; }
 		}
+
+		/// <summary>The device settings file the template was opened from or last saved to ("" when none).</summary>
+		internal string BinPath
+		{
+			get { return binPath; }
+			set { binPath = value; }
+		}
+
+		internal string DeviceGroup
+		{
+			get { return deviceGroup; }
+		}
+
+		private string binPath;
+		private string deviceGroup;
 		
 		internal string SelectedDevice
 		{
@@ -468,7 +488,7 @@ namespace MSTE.MultisetTemplateEditorUtilites
 				// constructor. It goes into a one-group map keyed by the selected device, which
 				// the composite service uses to read the file.
 				Type type = uiService.MultiSetService.GetType();
-                IMultiSetService multisetService = Activator.CreateInstance(type) as IMultiSetService;
+                IMultiSetService multisetService = System.Activator.CreateInstance(type) as IMultiSetService;
 				
 				CompositeSettingsService css = new CompositeSettingsService();
 				
@@ -516,7 +536,7 @@ namespace MSTE.MultisetTemplateEditorUtilites
 					Application.DoEvents();
 					
 					wasModified = true;
-					editedFeatures.Add(new FeatureValue(LocalizeManager.GetLocalized(copier.Name), copier));
+					editedFeatures.Add(new FeatureValue(LocalizeManager.GetLocalized(copier.Name), copier, null));
 				}
 				else
 					MessageBox.Show(LocalizeManager.GetLocalized("msNotSupportedFeature"), Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);

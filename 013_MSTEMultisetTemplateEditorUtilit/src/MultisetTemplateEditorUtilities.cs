@@ -53,7 +53,7 @@ namespace MSTE.MultisetTemplateEditorUtilites
 				{
 					MultiSetUIService cppr = multiSetCopier as MultiSetUIService;
 					Type type = cppr.MultiSetService.GetType();
-					IMultiSetService service = Activator.CreateInstance(type) as IMultiSetService;
+					IMultiSetService service = System.Activator.CreateInstance(type) as IMultiSetService;
 					if (service != null)
 						_copiersAndServices.Add(cppr.MultiSetService, multiSetCopier);
 				}

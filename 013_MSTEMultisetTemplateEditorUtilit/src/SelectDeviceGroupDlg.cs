@@ -20,11 +20,9 @@ using log4net;
 
 using Fenvevo.Device.Controllers.DeviceController;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.CommonMultiSet.Constants;
 using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
 using Fenvevo.Device.Services.MultiSetService;
-using Fenvevo.Device.Services.MultiSetService.Constants;
-using Fenvevo.Core.About;
+using WELMEVIO.SetupToolUtilites;
 
 namespace MSTE.MultisetTemplateEditorUtilites
 {
@@ -35,107 +33,6 @@ namespace MSTE.MultisetTemplateEditorUtilites
     /// </summary>
     public class SelectDeviceGroupDlg : Form
     {
-        /// <summary>
-        /// Contains all information for a device group specifically mapping the Display to the value
-        /// </summary>
-        private class DeviceGroupsValue
-        {
-            #region Variable members
-            /// <summary>
-            /// display is the short combo text, allDevice the full group list shown in the text box
-            /// and tooltip, and value the model name handed back through SelectedModelName.
-            /// </summary>
-            string display;
-            string allDevice;
-            string value;
-
-            #endregion
-
-            #region Constants
-            /// <summary>
-            /// Binding member names for cbxGroups; they must match the Display and Value property
-            /// names exactly, or the combo shows the type name and SelectedValue stops being a
-            /// string.
-            /// </summary>
-            public const string DisplayProperty = "Display";
-            public const string ValueProperty = "Value";
-
-            #endregion
-            #region Constructors
-
-            /// <summary>
-            /// Constructor that shows up to three models as the display value and lists all models three per line
-            /// </summary>
-            public DeviceGroupsValue(string display, string value)
-            {
-                // Example for "A, B, C, D, E": display becomes "A, B, C..." and allDevice becomes
-                // "A, B, C, " then a line break then "D, E". Each name is trimmed, so spaces after
-                // commas in the input do not matter.
-                this.value = value;
-                string[] names = display.Split(new char[] { ',' });
-                allDevice = String.Empty;
-                int count = 0;
-                foreach (string name in names)
-                {
-                    if (count == 3)
-                    {
-                        break;
-                    }
-                    this.display += name.Trim() + ", ";
-                    count++;
-                }
-                // Drops the trailing ", " left by the last name that was added.
-                this.display = this.display.Remove(this.display.Length - 2);
-                if (count == 3)
-                    this.display += "..."; // '...' is indicating that we have more devices in that group
-
-                count = 0;
-                foreach (string name in names)
-                {
-                    if (count == 3)
-                    {
-                        allDevice += Environment.NewLine; // We have three devices per line.
-                        count = 0;
-                    }
-                    allDevice += name.Trim() + ", ";
-                    count++;
-                }
-                allDevice = allDevice.Remove(allDevice.Length - 2); // remove extra ", " at end.
-            }
-
-            /// <summary>
-            /// Used by FillModelGroups, where display is a single model name and allDevice is
-            /// already the comma-joined group, so no splitting happens here.
-            /// </summary>
-            public DeviceGroupsValue(string display, string value, string allDevice)
-            {
-                this.value = value;
-                this.display = display;
-                this.allDevice = allDevice;
-            }
-
-            #endregion
-
-            #region Properties
-
-            public string Display
-            {
-                get { return display; }
-            }
-
-            public string Value
-            {
-                get { return value; }
-            }
-
-            public string AllDevices
-            {
-                get { return allDevice; }
-            }
-
-            #endregion
-        }
-
         // This static dictionary stores key value pair with device group and list of devices. 
         // This dictionary will be filled by all the Models having the similar device file.
         // Key = DevFile, or BrandName;DevFile for OEM models, value = Model list
@@ -165,7 +62,7 @@ namespace MSTE.MultisetTemplateEditorUtilites
             ArrayList featureToAdd = AddInTree.BuildItems("/Fenvevo/DeviceMultiSet/Copiers/ForMste", new object(), false);
             foreach (IMultiSetCopier copier in featureToAdd)
             {
-                FeatureValue f = new FeatureValue(LocalizeManager.GetLocalized(copier.Name), copier);
+                FeatureValue f = new FeatureValue(LocalizeManager.GetLocalized(copier.Name), copier, null);
                 featureList.Add(f);
             }
             helpProvider.SetHelpKeyword(this, "76401.html");
@@ -179,6 +76,7 @@ namespace MSTE.MultisetTemplateEditorUtilites
         {
             InitializeComponent();
             this.copier = copier;
+            featureList = new List<FeatureValue> { new FeatureValue(LocalizeManager.GetLocalized(copier.Name), copier, null) };
             HideFeatureList();
             helpProvider.SetHelpKeyword(this, "76404.html");
         }
@@ -370,7 +268,7 @@ namespace MSTE.MultisetTemplateEditorUtilites
         /// <summary>
         /// Fills the combo box that contains device group information it uses value and display from DeviceGroupsValue
         /// </summary>
-        private void FillModelGroups()
+        public void FillModelGroups()
         {
             // Each model becomes its own entry, not each group. Every entry carries the whole
             // comma-joined group, so choosing any member shows the full group.
@@ -566,6 +464,23 @@ namespace MSTE.MultisetTemplateEditorUtilites
             clbSettings.Visible = !(sender as RadioButton).Checked;
             isMultiplieMode = !(sender as RadioButton).Checked;
         }
+
+        /// <summary>
+        /// Batch conversion: the dialog offers "overwrite existing files" (checked: files of the same name in the save
+        /// folder are replaced without asking).
+        /// </summary>
+        public void cbOverwriteFilesShow()
+        {
+            cbOverwriteFiles = new CheckBox { Text = LocalizeManager.GetLocalized("overwrite_files"), AutoSize = true, Location = new Point(12, btnOk.Top + 4) };
+            Controls.Add(cbOverwriteFiles);
+        }
+
+        public bool getcbOverwriteFilesState
+        {
+            get { return cbOverwriteFiles != null && cbOverwriteFiles.Checked; }
+        }
+
+        private CheckBox cbOverwriteFiles;
 
         internal void HideFeatureList()
         {

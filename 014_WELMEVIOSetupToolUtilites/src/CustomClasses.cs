@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
 using Fenvevo.Device.Applications.CommonMultiSet;
-using WELMEVIO.SetupToolUtilites.XMLFileHandling;
 
 namespace WELMEVIO.SetupToolUtilites
 {

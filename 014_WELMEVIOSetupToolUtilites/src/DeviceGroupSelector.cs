@@ -7,27 +7,11 @@ using System.Reflection;
 using System.Windows.Forms;
 using Fenvevo.Core.Adaptors;
 using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
-using Fenvevo.Device.Applications.CommonMultiSet.Copiers.Features;
-using Fenvevo.Device.Applications.CommonMultiSet.Copiers.FuncInfo;
-using Fenvevo.Device.Applications.CommonMultiSet.Copiers.Task.FilterFactory;
-using Fenvevo.Device.Applications.CommonMultiSet.Protocol;
-using Fenvevo.Device.Applications.CommonMultiSet.Protocol.Ipprint.Ippf;
-using Fenvevo.Device.Applications.CommonMultiSet.Protocol.Ipprint.Ppd;
-using Fenvevo.Device.Applications.CommonMultiSet.Utility;
-using Fenvevo.Device.Applications.CommonMultiSet.Values;
-using Fenvevo.Device.Applications.CommonMultiSet.Values.Items;
-using Fenvevo.Device.Applications.CommonMultiSet.Values.Outputs;
-using Fenvevo.Device.Applications.CommonMultiSet.Values.Restrictions;
-using Fenvevo.Device.Applications.CommonMultiSet.Values.Workflows;
-using Fenvevo.Device.Applications.MultiSetService;
-using Fenvevo.Device.Applications.MultiSetTemplateConvertController;
 using Fenvevo.Device.Controllers.DeviceController;
 using log4net;
 using ICSharpCode.Core;
-using Fenvevo.Device.Applications.CommonDeviceProperties.Template;
 using Fenvevo.Device.Applications.CommonMultiSet;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.InportExportDataController.Template;
 using System.Xml;
 using System.IO;
 using System.Xml.XPath;
@@ -69,7 +53,7 @@ namespace WELMEVIO.SetupToolUtilites
                 if (Utilites.IsUseAllOemBrands)
                 {
                     ModelHandler.OemModelHandler oemModelHandler = ModelHandler.OemModelHandler.Instance;
-                    foreach (KeyValuePair<string, Dictionary<string, string>> pair in oemModelHandler.OemToKyoceraModelNameMapping)
+                    foreach (KeyValuePair<string, Dictionary<string, string>> pair in oemModelHandler.OemToJalrovikModelNameMapping)
                     {
                         if (pair.Key != "KYOCERA")
                         {
@@ -86,7 +70,7 @@ namespace WELMEVIO.SetupToolUtilites
                     }
                 }
 
-                if (Utilites.IsAddKyoceraModelInOem)
+                if (Utilites.IsAddJalrovikModelInOem)
                 {
                     // add the kyocera model list to the model list
                     FillKyoceraModels(models);
@@ -123,7 +107,7 @@ namespace WELMEVIO.SetupToolUtilites
                 if (Utilites.IsUseAllOemBrands)
                 {
                     ModelHandler.OemModelHandler oemModelHandler = ModelHandler.OemModelHandler.Instance;
-                    foreach (KeyValuePair<string, Dictionary<string, string>> pair in oemModelHandler.OemToKyoceraModelNameMapping)
+                    foreach (KeyValuePair<string, Dictionary<string, string>> pair in oemModelHandler.OemToJalrovikModelNameMapping)
                     {
                         if (pair.Key != "KYOCERA")
                         {
@@ -140,7 +124,7 @@ namespace WELMEVIO.SetupToolUtilites
                     }
                 }
 
-                if (Utilites.IsAddKyoceraModelInOem)
+                if (Utilites.IsAddJalrovikModelInOem)
                 {
                     // add the kyocera model list to the model list
                     FillKyoceraModels(models);
@@ -176,7 +160,7 @@ namespace WELMEVIO.SetupToolUtilites
                         // for OEM brand, find modelname for kyocera
                         ModelHandler.OemModelHandler oemModelHandler = ModelHandler.OemModelHandler.Instance;
                         string brandname = pair.Key.Split(new char[] { ';' })[0];
-                        destinationType = oemModelHandler.OemToKyoceraModelNameMapping[brandname][s];
+                        destinationType = oemModelHandler.OemToJalrovikModelNameMapping[brandname][s];
                     }
                     else
                     {
@@ -264,13 +248,13 @@ namespace WELMEVIO.SetupToolUtilites
         {
             // get OEM brand 
             ModelHandler.OemModelHandler oemModelHandler = ModelHandler.OemModelHandler.Instance;
-            if (!oemModelHandler.OemToKyoceraModelNameMapping.ContainsKey(brandName))
+            if (!oemModelHandler.OemToJalrovikModelNameMapping.ContainsKey(brandName))
             {
                 logger.Error(String.Format("MultisetTemplateEditorUtilites.SelectDeviceGroupDlg.FillOemModels(): Cannot find brand {0}", brandName));
                 return;
             }
 
-            Dictionary<string, string> oemBrandModels = oemModelHandler.OemToKyoceraModelNameMapping[brandName];
+            Dictionary<string, string> oemBrandModels = oemModelHandler.OemToJalrovikModelNameMapping[brandName];
             foreach (KeyValuePair<string, string> pair in oemBrandModels)
             {
                 string name = pair.Key;

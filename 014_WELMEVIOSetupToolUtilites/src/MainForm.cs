@@ -19,6 +19,7 @@ using WELMEVIO.SetupToolUtilites.Gui;
 using WELMEVIO.SetupToolUtilites.Gui.WizardSteps;
 using ObjectConverter;
 using InportExportDataController;
+using MSTE.MultisetTemplateEditorUtilites;
 
 namespace WELMEVIO.SetupToolUtilites
 {
@@ -313,7 +314,7 @@ namespace WELMEVIO.SetupToolUtilites
 		/// <param name="key">生成された共通キー</param>
 		/// <param name="blockSize">IVのサイズ(ビット)</param>
 		/// <param name="iv">生成されたIV</param>
-		private static void GenerateKeyFromPassword(string password, int keySize, out byte[] key, int blockSize, out byte[] iv)
+		internal static void GenerateKeyFromPassword(string password, int keySize, out byte[] key, int blockSize, out byte[] iv)
 		{
 		    //Salt
 		    byte[] salt = System.Text.Encoding.UTF8.GetBytes("SALT_PLACEHOLDER");
@@ -1701,16 +1702,16 @@ namespace WELMEVIO.SetupToolUtilites
 			}
 			else{
 			logger.Debug("WELMEVIO.SetupToolUtilites.MainForm: ConvertFiles called");
-			FolderBrowserDialog dlg = new FolderBrowserDialog();
+			FolderBrowserDialog folderDlg = new FolderBrowserDialog();
 			
-            dlg.ShowNewFolderButton = false;
-            dlg.Description = LocalizeManager.GetLocalized("selectConvertDirectoryInfo");
+            folderDlg.ShowNewFolderButton = false;
+            folderDlg.Description = LocalizeManager.GetLocalized("selectConvertDirectoryInfo");
             
-		if (dlg.ShowDialog() != DialogResult.OK)
+		if (folderDlg.ShowDialog() != DialogResult.OK)
 			{
 				return;
 			}
-			openFolderPath = dlg.SelectedPath;
+			openFolderPath = folderDlg.SelectedPath;
     	 	DirectoryInfo dirs = new DirectoryInfo(openFolderPath);
 			FileInfo[] sfiles = dirs.GetFiles();
 			if (sfiles.Length == 0)

@@ -8,6 +8,9 @@ namespace Fenvevo.Device.Controllers.DeviceController
     /// </summary>
     public static class DeviceProperty
     {
+        /// <summary>The model can select the inbox of its embedded system (a model list value, see ModelHandler).</summary>
+        public const int CanSelectInboxES = 0x201DAE;
+
         private static readonly Dictionary<int, string> columns = new Dictionary<int, string>
         {
             { 5003, "MODEL_NAME" }, { 5012, "SERIAL_NUMBER" }, { 5016, "MAC_ADDRESS" }, { 5021, "HOST_NAME" }, { 5070, "IP_ADDRESS" }

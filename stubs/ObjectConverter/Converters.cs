@@ -137,3 +137,16 @@ namespace ObjectConverter.FaxSetting
         }
     }
 }
+
+namespace ObjectConverter.AddressBook
+{
+    /// <summary>IEP_AD_S1: the personal addresses (read by the setup tool only to check a file's password).</summary>
+    public class PersonalAddress : EntryConverter<PersonalAddress.Entry[]>
+    {
+        public class Entry
+        {
+            public int id;
+            public string name;
+        }
+    }
+}

@@ -9,9 +9,6 @@
  * output folder in Explorer.
  */
 using Fenvevo.Device.Applications.CommonDeviceProperties;
-using Fenvevo.Device.Applications.MultiSetService;
-using WELMEVIO.Core.CoreServices;
-using WELMEVIO.Core.FormTool;
 using WELMEVIO.SetupToolUtilites.Resources;
 using System;
 using System.ComponentModel;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -252,6 +253,16 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         public static bool IsSubnameAvailable
         {
             get { return System.Globalization.CultureInfo.CurrentUICulture.TwoLetterISOLanguageName == "ja"; }
+        }
+
+        public static bool IsJapan
+        {
+            get { return System.Globalization.CultureInfo.CurrentUICulture.TwoLetterISOLanguageName == "ja"; }
+        }
+
+        public static bool IsJapanChineseKorean
+        {
+            get { return new[] { "ja", "zh", "ko" }.Contains(System.Globalization.CultureInfo.CurrentUICulture.TwoLetterISOLanguageName); }
         }
     }
 }

@@ -26,10 +26,12 @@ using Fenvevo.Device.Controllers.DeviceAddressBookController.ValueObjects;
 using Fenvevo.Device.Services.DeviceMultiSetService.Services ;
 
 using Fenvevo.Device.Applications.CommonDeviceProperties;
+using MSTE.MultisetTemplateEditorUtilites;
 
 
 namespace WELMEVIO.SetupToolUtilites.Gui.WizardSteps
 {
+    using UserValue = Fenvevo.Device.Controllers.UserController.ValueObjects.UserValue;
     /// <summary>
     /// Confirmation Step Class
     /// </summary>

@@ -21,6 +21,7 @@ using Fenvevo.Device.Applications.MultiSet.Gui.WizardSteps;
 using Fenvevo.Device.Services.MultiSetService;
 
 using ICSharpCode.Core;
+using MSTE.MultisetTemplateEditorUtilites;
 
 namespace WELMEVIO.SetupToolUtilites.Gui.WizardSteps
 {
