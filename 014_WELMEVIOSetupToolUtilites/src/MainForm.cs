@@ -78,7 +78,7 @@ namespace WELMEVIO.SetupToolUtilites
 		public string password;
 		public string criptPassword;
 		public string zipPassword;
-		private List<TemplateListDataSource> dataSource = new List<TemplateListDataSource>();
+		private BindingList<TemplateListDataSource> dataSource = new BindingList<TemplateListDataSource>(); // a BindingList: under Mono the list box kept a closed page's position of a List (index out of range)
 		private bool convertProcess = false;
 		private bool overwriteFiles = false;
 		System.Threading.Mutex mutex;
