@@ -2,6 +2,7 @@
 # Installs what is missing, builds, and runs the tests or a program.
 #   ./build.sh test    install, build, run every test (result in bin/TestResults.xml)
 #   ./build.sh start   build and start the workbench
+#   ./build.sh setup   build and start the setup tool
 set -euo pipefail
 cd "$(dirname "$0")"
 
@@ -47,8 +48,12 @@ case "${1:-test}" in
         build
         mono bin/Fenvevo.exe
         ;;
+    setup)
+        build
+        mono bin/SetupTool.exe
+        ;;
     *)
-        echo "usage: $0 [test|start]" >&2
+        echo "usage: $0 [test|start|setup]" >&2
         exit 2
         ;;
 esac
