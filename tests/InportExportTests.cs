@@ -31,7 +31,7 @@ namespace Fenvevo.Tests
 
         public void Dispose()
         {
-            Mode(null);
+            Mode("SetupToolConf"); // the profile shipped beside the setup tool
         }
 
         /// <summary>The tool's mode: the flag file in the application folder (SetupToolConf, IDRConf or none).</summary>

@@ -35,6 +35,8 @@ namespace Fenvevo.Tests
         {
             Mode("SetupToolConf");
             AccountExportTests.EntryAssembly();
+            if (!log4net.LogManager.GetRepository().Configured)
+                Fenvevo.Core.Services.Configuration.Configuration.WorkspaceDirectory = WorkbenchStartTests.TempDir();
             WELMEVIO.SetupTool.Program.Start(Bin);
             ManualResetEvent shown = new ManualResetEvent(false);
             Thread ui = new Thread(() =>
