@@ -11,6 +11,7 @@ using InportExportDataController;
 using MSTE.MultisetTemplateEditorUtilites;
 using ObjectConverter;
 using ObjectConverter.JobAccount;
+using ObjectConverter.User;
 using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
 using Fenvevo.Device.Applications.MultiSet.Gui.WizardSteps;
 using Fenvevo.Device.Services.DeviceMultiSetService.Services;
@@ -349,7 +350,7 @@ namespace Fenvevo.Tests
         }
 
         [Fact]
-        public void ImportReadsACsvFileThroughTheWizardIntoANewTemplate()
+        public void ImportReadsACsvFileThroughTheWizardIntoANewTemplateThatSavesToDeviceFiles()
         {
             string csv = Path.Combine(dir, "addresses.csv");
             File.WriteAllText(csv, "Id,DisplayName,MailAddress\r\n2,Bob,bob@example.com\r\n1,Alice,alice@example.com\r\n");
@@ -362,11 +363,20 @@ namespace Fenvevo.Tests
             MultiSetAddressBookController book = ((AddressBookService)copier.MultiSetService).SourceController;
             Assert.Equal(new[] { "Bob", "Alice" }, Enumerable.Range(1, book.GetPersonalRecordsCountFromDevice()).Select(i => book.GetPersonalTOCRecord(i).DisplayName));
 
+            File.WriteAllText(csv, "UserLogin,UserName,UserEmail\r\nuser1,User One,user1@example.com\r\n");
+            Assert.True(Import(csv, true, "FV-M1810 MFP"));
+            string folder = Folder("imported");
+            tool.Call("SaveCurrentToFile", null, folder, true);
+            UserInformation users = new UserInformation();
+            HeaderInfo header = new HeaderInfo();
+            Assert.Equal(CONVERT_RESULT.SUCCESS, users.deserialize(Path.Combine(folder, "IEP_UA_S1"), ref header, "", true));
+            Assert.Contains(users.getUserInformation(), u => u.login_user_name == "user1" && u.user_name == "User One" && u.email_address == "user1@example.com");
+
             File.WriteAllText(csv, "Id,MailAddress\r\n1,alice@example.com\r\n");
             Assert.False(Import(csv, false, "FV-M1810 MFP"));
             File.WriteAllText(csv, "UserLogin,UserEmail\r\nuser1,user1@example.com\r\n");
             Assert.False(Import(csv, true, "FV-M1810 MFP"));
-            Assert.Equal(pages + 1, tool.Pages.Length);
+            Assert.Equal(pages + 2, tool.Pages.Length);
         }
 
         [Fact]

@@ -201,11 +201,61 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
         {
             List<UserValue> values = Path.GetExtension(fileName).ToLowerInvariant() == ".csv"
                 ? CsvValues.Read<UserValue>(CsvValues.Rows(fileName), Required)
-                : ReadXml<List<UserValue>>(fileName, UserListCopier.ROOT);
+                : ReadUserList(fileName);
             if (values == null)
                 throw new SourceCommunicationException();
             FakeUserController.GetUserList().Users.Clear();
             FakeUserController.GetUserList().Users.AddRange(values);
+        }
+
+        /// <summary>The user list document of the setup tool's converter: Item elements of Type User, the values as attributes (authority "1": administrator).</summary>
+        internal static void WriteUserList(string fileName, List<UserValue> users)
+        {
+            using (XmlWriter writer = XmlWriter.Create(fileName, new XmlWriterSettings { Indent = true }))
+            {
+                writer.WriteStartElement(UserListCopier.ROOT);
+                foreach (UserValue user in users)
+                {
+                    writer.WriteStartElement("Item");
+                    writer.WriteAttributeString("Type", "User");
+                    foreach (PropertyInfo property in typeof(UserValue).GetProperties())
+                    {
+                        object value = property.GetValue(user, null);
+                        if (property.Name == "UserAuthority")
+                            writer.WriteAttributeString(property.Name, user.UserAuthority ? "1" : "0");
+                        else if (value != null && property.Name.StartsWith("User"))
+                            writer.WriteAttributeString(property.Name, value.ToString());
+                    }
+                    writer.WriteEndElement();
+                }
+                writer.WriteEndElement();
+            }
+        }
+
+        private static List<UserValue> ReadUserList(string fileName)
+        {
+            try
+            {
+                XmlDocument doc = new XmlDocument();
+                doc.XmlResolver = null;
+                doc.Load(fileName);
+                if (doc.DocumentElement.Name != UserListCopier.ROOT)
+                    return null;
+                List<UserValue> users = new List<UserValue>();
+                foreach (XmlElement item in doc.DocumentElement.SelectNodes("Item[@Type='User']"))
+                {
+                    UserValue user = new UserValue();
+                    foreach (PropertyInfo property in typeof(UserValue).GetProperties())
+                        if (item.HasAttribute(property.Name))
+                            property.SetValue(user, property.PropertyType == typeof(bool) ? (object)(item.GetAttribute(property.Name) == "1") : item.GetAttribute(property.Name), null);
+                    users.Add(user);
+                }
+                return users;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
         }
 
         internal static T ReadXml<T>(string fileName, string root) where T : class
@@ -323,12 +373,18 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Copiers
     /// </summary>
     public class UserListCopier : CsvImportCopier<UserValue>
     {
-        public const string ROOT = "DeviceUserList";
+        public const string ROOT = "DeviceUserList_v5_2_SimpleLogins";
 
         public UserListCopier() { SetMultiSetService(new UserListService()); }
 
         public override string Name { get { return "DeviceUserList"; } }
         protected override string Root { get { return ROOT; } }
         protected override List<UserValue> Values { get { return ((UserListService)MultiSetService).FakeUserController.GetUserList().Users; } }
+
+        /// <summary>Writes the users as the setup tool's converter reads a user list (its save makes the device files of it).</summary>
+        public override void Copy()
+        {
+            UserListService.WriteUserList(destinationFile, Values);
+        }
     }
 }
