@@ -39,8 +39,9 @@ namespace Fenvevo.Tests
                 return;
             loaded = true;
             string addIns = Path.Combine(Path.GetDirectoryName(typeof(AccountInfo).Assembly.Location), "AddIns");
-            AddInTree.LoadFile(Path.Combine(addIns, "Fenvevo.Account.Applications.DeviceAccountingSettings.addin"));
-            AddInTree.LoadFile(Path.Combine(addIns, "Fenvevo.Account.Applications.AccountProperties.addin"));
+            foreach (string name in new[] { "Fenvevo.Account.Applications.DeviceAccountingSettings", "Fenvevo.Account.Applications.AccountProperties" })
+                if (!AddInTree.AddIns.Any(a => Path.GetFileNameWithoutExtension(a.FileName) == name)) // the setup tool's start may have read it
+                    AddInTree.LoadFile(Path.Combine(addIns, name + ".addin"));
             ((Fenvevo.Core.Extension.IActivator)System.Activator.CreateInstance(typeof(C).Assembly.GetType("Fenvevo.Account.Applications.DeviceAccountingSettings.Activator"))).Initialize(null);
         }
 

@@ -65,9 +65,10 @@ namespace WELMEVIO.SetupTool
                     XmlConfigurator.Configure(new FileInfo(logConfig));
             }
             if (PropertyService.ConfigFile == null)
+            {
                 PropertyService.Load(Path.Combine(applicationDirectory, SETTINGS_FILE));
-            if (PluginManager.Activators.Count == 0)
                 ResourceService.RegisterNeutralStrings(CommonStringResourceManager.StringResourceManager);
+            }
             foreach (string file in AddInFiles)
             {
                 string path = Path.GetFullPath(Path.Combine(applicationDirectory, file.Replace('\\', Path.DirectorySeparatorChar)));
