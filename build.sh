@@ -30,18 +30,25 @@ case "${1:-test}" in
         install
         build
         runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-        rm -f bin/TestResults.xml
-        # Embedded Firebird now and then spins in its exit handler after the last test: the run is
-        # ended once its results have been written for a minute, and judged by them.
-        setsid xvfb-run -a mono "$runner" bin/Fenvevo.Tests.dll -noshadow -xml bin/TestResults.xml &
-        pid=$!
-        while kill -0 $pid 2>/dev/null; do
-            if [ -f bin/TestResults.xml ] && [ $(( $(date +%s) - $(stat -c %Y bin/TestResults.xml) )) -gt 60 ]; then
-                kill -9 -- -$pid
-            fi
-            sleep 5
-        done
-        wait $pid || true
+        # The setup tool is a program of its own: its tests run in a process of their own. Embedded
+        # Firebird now and then spins in its exit handler after the last test: a run is ended once its
+        # results have been written for a minute, and judged by them.
+        run() {
+            rm -f "$1"
+            setsid xvfb-run -a mono "$runner" bin/Fenvevo.Tests.dll -noshadow "${@:2}" -xml "$1" &
+            local pid=$!
+            while kill -0 $pid 2>/dev/null; do
+                if [ -f "$1" ] && [ $(( $(date +%s) - $(stat -c %Y "$1") )) -gt 60 ]; then
+                    kill -9 -- -$pid
+                fi
+                sleep 5
+            done
+            wait $pid || true
+        }
+        run bin/TestResults.xml -noclass Fenvevo.Tests.SetupToolTests
+        run bin/SetupToolResults.xml -class Fenvevo.Tests.SetupToolTests
+        # one result file: the setup tool's tests join the others
+        python3 -c 'import xml.etree.ElementTree as E; t = E.parse("bin/TestResults.xml"); t.getroot().extend(E.parse("bin/SetupToolResults.xml").getroot().findall("assembly")); t.write("bin/TestResults.xml")'
         python3 -c 'import sys, xml.etree.ElementTree as E; sys.exit(any(int(a.get("failed")) + int(a.get("errors")) for a in E.parse("bin/TestResults.xml").getroot().iter("assembly")))'
         ;;
     start)
