@@ -32,13 +32,14 @@ case "${1:-test}" in
         runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
         # The setup tool is a program of its own: its tests run in a process of their own. Embedded
         # Firebird now and then spins in its exit handler after the last test: a run is ended once its
-        # results have been written for a minute, and judged by them.
+        # results have been written for a minute, and judged by them; a run that crashed in native code
+        # and hangs in Mono's crash reporter is ended after 20 minutes, without results.
         run() {
             rm -f "$1"
             setsid xvfb-run -a mono "$runner" bin/Fenvevo.Tests.dll -noshadow "${@:2}" -xml "$1" &
-            local pid=$!
+            local pid=$! start=$(date +%s)
             while kill -0 $pid 2>/dev/null; do
-                if [ -f "$1" ] && [ $(( $(date +%s) - $(stat -c %Y "$1") )) -gt 60 ]; then
+                if [ -f "$1" ] && [ $(( $(date +%s) - $(stat -c %Y "$1") )) -gt 60 ] || [ $(( $(date +%s) - start )) -gt 1200 ]; then
                     kill -9 -- -$pid
                 fi
                 sleep 5
