@@ -406,7 +406,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
             // 
             // imageList
             // 
-            this.imageList.Images.AddRange(imglstStatusImages.ConvertAll(image => (System.Drawing.Image)image.Clone()).ToArray()); // copies of the status images (the list disposes its own): no ImageListStreamer resource can be written under Mono
+            this.imageList.Images.AddRange(imglstStatusImages.ToArray()); // the status images: no ImageListStreamer resource can be written under Mono
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList.Images.SetKeyName(0, "device_status_ready.png");
             this.imageList.Images.SetKeyName(1, "device_status_warning.png");
