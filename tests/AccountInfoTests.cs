@@ -155,21 +155,28 @@ namespace Fenvevo.Tests
             Ui(() => { Invoke(MainForm, "SelectDetailview", new List<string>(ids)); return 0; });
         }
 
-        /// <summary>
-        /// Runs the job on the workbench's thread; each dialog it opens goes to answer (which returns true
-        /// when it took the dialog), else a message box gets Yes (or OK) and a progress window is closed once done.
-        /// </summary>
+        /// <summary>Runs the job on the workbench's thread (see the static Run), once no polling job runs.</summary>
         public void Run(Action job, Func<Form, bool> answer = null)
         {
             Idle();
-            IAsyncResult done = Form.BeginInvoke(job);
+            Run(Form, job, answer);
+            Idle();
+        }
+
+        /// <summary>
+        /// Runs the job on the thread of the main window; each dialog it opens goes to answer (which returns true
+        /// when it took the dialog), else a message box gets Yes (or OK) and a progress window is closed once done.
+        /// </summary>
+        public static void Run(Form main, Action job, Func<Form, bool> answer)
+        {
+            IAsyncResult done = main.BeginInvoke(job);
             DateTime start = DateTime.Now;
             bool late = false;
             while (!done.AsyncWaitHandle.WaitOne(300))
-                Ui(() =>
+                main.Invoke(new Action(() =>
                 {
                     late = DateTime.Now - start > TimeSpan.FromSeconds(60);
-                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != Form && f.Visible).ToList())
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != main && f.Visible).ToList())
                     {
                         if (late)
                         {
@@ -184,14 +191,12 @@ namespace Fenvevo.Tests
                                 Console.WriteLine(string.Join(" | ", row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(i => i.Text)));
                             dialog.BeginInvoke(new Action(dialog.Close));
                         }
-                        else if (dialog.GetType().Name == "MessageBoxForm")
-                            Click(dialog, "Yes", "OK");
+                        else if (dialog.GetType().Name == "MessageBoxForm" && Click(dialog, "Yes", "OK"))
+                            Console.WriteLine("message: " + string.Join(" ", All(dialog).Select(c => c.Text)) + DeviceFaxSettingsTests.Get<string>(dialog, "msgbox_text"));
                     }
-                    return 0;
-                });
-            Form.EndInvoke(done);
+                }));
+            main.EndInvoke(done);
             Assert.False(late, "a dialog was left open");
-            Idle();
         }
 
         public static bool Click(Control form, params string[] texts)

@@ -76,34 +76,12 @@ namespace Fenvevo.Tests
         }
 
         /// <summary>
-        /// Runs the job on the window's thread; each dialog it opens goes to answer (true: taken), else a message box
-        /// gets Yes or OK.
+        /// Runs the job on the window's thread as the workbench tests run theirs: each dialog it opens goes to answer
+        /// (true: taken), else a message box gets Yes or OK.
         /// </summary>
         public void Run(Action job, Func<Form, bool> answer = null)
         {
-            IAsyncResult done = Form.BeginInvoke(job);
-            DateTime start = DateTime.Now;
-            bool late = false;
-            while (!done.AsyncWaitHandle.WaitOne(300))
-                Ui(() =>
-                {
-                    late = DateTime.Now - start > TimeSpan.FromSeconds(60);
-                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != Form && f.Visible).ToList())
-                    {
-                        if (late)
-                        {
-                            Console.WriteLine("left open: " + dialog.GetType().Name + " " + string.Join(" ", AccountWorkbench.All(dialog).Select(c => c.Text)));
-                            dialog.BeginInvoke(new Action(dialog.Close));
-                        }
-                        else if (answer != null && answer(dialog))
-                            continue;
-                        else if (dialog.GetType().Name == "MessageBoxForm" && AccountWorkbench.Click(dialog, "Yes", "OK"))
-                            Console.WriteLine("message: " + string.Join(" ", AccountWorkbench.All(dialog).Select(c => c.Text)) + DeviceFaxSettingsTests.Get<string>(dialog, "msgbox_text"));
-                    }
-                    return 0;
-                });
-            Form.EndInvoke(done);
-            Assert.False(late, "a dialog was left open");
+            AccountWorkbench.Run(Form, job, answer);
         }
 
         /// <summary>The pages (header and page control) of the template list.</summary>
