@@ -88,10 +88,7 @@ namespace Fenvevo.Tests
 
         private static string Add(StandIn device)
         {
-            string id = AddDeviceWizard.AddDevice("127.0.0.1", device.Snmp, device.Http, device.Tcp, "public", "Admin", "Admin");
-            ConnectionInfo info = DeviceConnection.Instance.GetPrimaryConnection(id);
-            info.Login.AccountingAdministratorCode = "1234";
-            DeviceConnection.Instance.UpdateConnection(info);
+            string id = AddDeviceWizard.AddDevice("127.0.0.1", device.Snmp, device.Http, device.Tcp, "public", "Admin", "Admin", "1234");
             Wait(() => AccountInfoMemoryDB.GetDeviceAccountObject(id, true, false) != null);
             return id;
         }

@@ -3,6 +3,8 @@ using System.Data;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Fenvevo.Account.Controllers.AccountController;
+using Fenvevo.Account.Controllers.AccountController.Exceptions;
 using Fenvevo.Account.Data.AccountInfoData;
 using Fenvevo.Account.Services.AccountInfoPolling;
 using Fenvevo.Core.Adaptors;
@@ -10,6 +12,7 @@ using Fenvevo.Core.Services.Configuration;
 using Fenvevo.Core.Services.DbController;
 using Fenvevo.Core.Services.Messaging;
 using Fenvevo.Device.Applications.AddDeviceWizard;
+using Fenvevo.Device.Applications.AddDeviceWizard.Gui;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Applications.CommunicationSettings.Gui;
 using Fenvevo.Device.Data.DeviceInfoData;
@@ -80,6 +83,44 @@ namespace Fenvevo.Tests
             finally
             {
                 EventManagerFactory.GetEventManager().RemoveHandler(DeviceInfoMemoryDB.EVENT_NEW_DEVICE, onNewDevice);
+            }
+        }
+
+        /// <summary>Fills a communication settings dialog as a user does and presses OK.</summary>
+        private static void Fill(Form dialog, Action<CommunicationSettingsPanel> fill)
+        {
+            using (dialog)
+            {
+                fill(dialog.Controls.OfType<CommunicationSettingsPanel>().Single());
+                dialog.Show();
+                ((Button)dialog.AcceptButton).PerformClick();
+            }
+        }
+
+        private static string AddInDialog(StandIn standIn, string adminCode)
+        {
+            Fill(new DiscoveryProgressDlg(), panel =>
+            {
+                panel.Address = "127.0.0.1";
+                panel.SnmpPort = standIn.Snmp;
+                panel.HttpPort = standIn.Http;
+                panel.TcpPort = standIn.Tcp;
+                panel.User = panel.Password = "Admin";
+                panel.AdminCode = adminCode;
+            });
+            return DeviceConnection.Instance.GetDeviceIDByIP("127.0.0.1");
+        }
+
+        [Fact]
+        public void TheAdministratorCodeOfAddDeviceAndOfTheSettingsDialogIsWhatUnlocksTheDevice()
+        {
+            using (StandIn standIn = new StandIn(AccountControllerTests.SnmpSf))
+            {
+                string id = AddInDialog(standIn, "9999");
+                Func<bool> unlock = () => AccountController.GetController(DeviceConnection.Instance.GetPrimaryConnection(id).GetAdaptorParams(), standIn.Model, id).UnlockSecurity();
+                Assert.Throws<AccountAuthenticationException>(() => unlock());
+                Fill(new DeviceCommunicationSettingsDlg(id), panel => panel.AdminCode = "1234");
+                Assert.True(unlock());
             }
         }
 

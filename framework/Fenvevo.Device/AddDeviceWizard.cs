@@ -29,10 +29,10 @@ namespace Fenvevo.Device.Applications.AddDeviceWizard
 
         /// <summary>
         /// Reads the device's model, serial number, MAC address and host name and saves it with its communication
-        /// settings; returns its new ID. Throws InvalidOperationException with a message key when the address is
+        /// settings and accounting administrator code; returns its new ID. Throws InvalidOperationException with a message key when the address is
         /// already known or does not answer.
         /// </summary>
-        public static string AddDevice(string address, int snmpPort, int httpPort, int tcpPort, string community, string user, string password)
+        public static string AddDevice(string address, int snmpPort, int httpPort, int tcpPort, string community, string user, string password, string adminCode = null)
         {
             foreach (DataRow row in DeviceInfoMemoryDB.CacheDataSet.Tables[DeviceInfoDBConstant.TBL_DEVICE_INFO].Select())
                 if (string.Equals(row["IP_ADDRESS"] as string, address, StringComparison.OrdinalIgnoreCase)
@@ -63,6 +63,7 @@ namespace Fenvevo.Device.Applications.AddDeviceWizard
             set("SNMP_COMMUNITY", community);
             set("LOGIN_USER", user);
             set("LOGIN_PASSWORD", password);
+            set("ADMIN_CODE", adminCode);
             DeviceInfoMemoryDB.InsertUpdateDeviceInfo(entry);
             return entry.ID;
         }
@@ -103,7 +104,7 @@ namespace Fenvevo.Device.Applications.AddDeviceWizard.Gui
             {
                 Cursor = Cursors.WaitCursor;
                 AddDeviceWizard.AddDevice(settings.Address, settings.SnmpPort, settings.HttpPort, settings.TcpPort,
-                    settings.Community, settings.User, settings.Password);
+                    settings.Community, settings.User, settings.Password, settings.AdminCode);
                 DialogResult = DialogResult.OK;
             }
             catch (Exception ex)

@@ -9,19 +9,20 @@ using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
 {
     /// <summary>
-    /// The fields of a device's communication settings: address (optional), ports, SNMP community, login.
+    /// The fields of a device's communication settings: address (optional), ports, SNMP community, login,
+    /// accounting administrator code.
     /// </summary>
     public class CommunicationSettingsPanel : TableLayoutPanel
     {
         private readonly TextBox address = new TextBox(), snmpPort = new TextBox(), httpPort = new TextBox(), tcpPort = new TextBox(),
-            community = new TextBox(), user = new TextBox(), password = new TextBox();
+            community = new TextBox(), user = new TextBox(), password = new TextBox(), adminCode = new TextBox();
 
         public CommunicationSettingsPanel(bool withAddress)
         {
             ColumnCount = 2;
             AutoSize = true;
             Dock = DockStyle.Top;
-            password.UseSystemPasswordChar = true;
+            password.UseSystemPasswordChar = adminCode.UseSystemPasswordChar = true;
             if (withAddress)
                 AddRow("IP Address", address);
             AddRow("SNMP Port", snmpPort);
@@ -30,6 +31,7 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
             AddRow("SNMP Community", community);
             AddRow("Login User Name", user);
             AddRow("Login Password", password);
+            AddRow("Administrator Code", adminCode);
             SnmpPort = ConnectionInfo.DEFAULT_SNMP_PORT;
             HttpPort = ConnectionInfo.DEFAULT_HTTP_PORT;
             TcpPort = ConnectionInfo.DEFAULT_TCP_PORT;
@@ -58,6 +60,7 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
         public string Community { get { return community.Text; } set { community.Text = value; } }
         public string User { get { return user.Text; } set { user.Text = value; } }
         public string Password { get { return password.Text; } set { password.Text = value; } }
+        public string AdminCode { get { return adminCode.Text; } set { adminCode.Text = value; } }
 
         /// <summary>
         /// Lays a settings dialog out: the panel, then OK (running onOk) and Cancel.
@@ -84,6 +87,7 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
             info.SnmpCommunity = Community;
             info.Login.GetLogin = info.Login.UserAccessLogin = User;
             info.Login.GetPassword = info.Login.UserAccessPassword = Password;
+            info.Login.AccountingAdministratorCode = AdminCode;
             DeviceConnection.Instance.UpdateConnection(info);
         }
 
@@ -96,6 +100,7 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
             Community = info.SnmpCommunity;
             User = info.Login.GetLogin;
             Password = info.Login.GetPassword;
+            AdminCode = info.Login.AccountingAdministratorCode;
         }
     }
 
