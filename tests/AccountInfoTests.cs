@@ -571,6 +571,8 @@ namespace Fenvevo.Tests
             wb.Run(new CommunicationMenuCommand().Run, dialog => { tcpPort(dialog, "2222"); return AccountWorkbench.Click(dialog, "OK"); });
             Assert.Equal(2222, DeviceConnection.Instance.GetPrimaryConnection(wb.SoapId).TcpPort);
             Assert.Equal(2222, DeviceConnection.Instance.GetPrimaryConnection(wb.SnmpId).TcpPort);
+            foreach (ConnectionInfo own in new[] { soap, snmp }) // the fields left alone stay each device's own
+                Assert.Equal(own.HttpPort, DeviceConnection.Instance.GetPrimaryConnection(own.DeviceId).HttpPort);
             DeviceConnection.Instance.UpdateConnection(soap);
             DeviceConnection.Instance.UpdateConnection(snmp);
         }

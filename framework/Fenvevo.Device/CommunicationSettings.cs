@@ -16,6 +16,7 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
     {
         private readonly TextBox address = new TextBox(), snmpPort = new TextBox(), httpPort = new TextBox(), tcpPort = new TextBox(),
             community = new TextBox(), user = new TextBox(), password = new TextBox(), adminCode = new TextBox();
+        private readonly Dictionary<TextBox, string> shown = new Dictionary<TextBox, string>();
 
         public CommunicationSettingsPanel(bool withAddress)
         {
@@ -75,20 +76,34 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
         }
 
         /// <summary>
-        /// Writes the panel's values into a connection and saves it; the address only where the panel shows it.
+        /// Writes the values the user changed since Show into a connection and saves it (the connection keeps its
+        /// own values for the others); the address only where the panel shows it.
         /// </summary>
         public void Save(ConnectionInfo info)
         {
-            if (address.Parent != null)
+            if (Changed(address))
                 info.IpAddress = Address;
-            info.SnmpPort = SnmpPort;
-            info.HttpPort = HttpPort;
-            info.TcpPort = TcpPort;
-            info.SnmpCommunity = Community;
-            info.Login.GetLogin = info.Login.UserAccessLogin = User;
-            info.Login.GetPassword = info.Login.UserAccessPassword = Password;
-            info.Login.AccountingAdministratorCode = AdminCode;
+            if (Changed(snmpPort))
+                info.SnmpPort = SnmpPort;
+            if (Changed(httpPort))
+                info.HttpPort = HttpPort;
+            if (Changed(tcpPort))
+                info.TcpPort = TcpPort;
+            if (Changed(community))
+                info.SnmpCommunity = Community;
+            if (Changed(user))
+                info.Login.GetLogin = info.Login.UserAccessLogin = User;
+            if (Changed(password))
+                info.Login.GetPassword = info.Login.UserAccessPassword = Password;
+            if (Changed(adminCode))
+                info.Login.AccountingAdministratorCode = AdminCode;
             DeviceConnection.Instance.UpdateConnection(info);
+        }
+
+        private bool Changed(TextBox box)
+        {
+            string text;
+            return box.Parent != null && (!shown.TryGetValue(box, out text) || text != box.Text);
         }
 
         public void Show(ConnectionInfo info)
@@ -101,6 +116,8 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
             User = info.Login.GetLogin;
             Password = info.Login.GetPassword;
             AdminCode = info.Login.AccountingAdministratorCode;
+            foreach (TextBox box in new[] { address, snmpPort, httpPort, tcpPort, community, user, password, adminCode })
+                shown[box] = box.Text;
         }
     }
 
@@ -135,7 +152,8 @@ namespace Fenvevo.Device.Applications.CommunicationSettings.Gui
     }
 
     /// <summary>
-    /// Shows the communication settings of the first of several devices and saves them (all but the address) to each.
+    /// Shows the communication settings of the first of several devices and saves the ones the user changed (never
+    /// the address) to each.
     /// </summary>
     public class MultiDeviceCommunicationSettingsDlg : Form
     {
