@@ -125,6 +125,17 @@ namespace Fenvevo.Tests
         }
 
         [Fact]
+        public void AddDeviceStoresTheFeaturesOfTheDevicesModel()
+        {
+            using (StandIn standIn = new StandIn(AccountControllerTests.SnmpWc2))
+            {
+                string id = AddInDialog(standIn, "1234");
+                Assert.Equal(new object[] { "yes", "yes", "Monochrome" },
+                    new[] { "SUPPORT_SCANNER", "SUPPORT_FAX", "COLOR_MONO" }.Select(column => DeviceInfoMemoryDB.GetPropertyByColumnName(id, column)));
+            }
+        }
+
+        [Fact]
         public void AnAddressWhereNothingAnswersIsRefused()
         {
             InvalidOperationException refused = Assert.Throws<InvalidOperationException>(

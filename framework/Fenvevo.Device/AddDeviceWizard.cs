@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
+using Fenvevo.Account.Controllers.AccountController.ModelHandling;
 using Fenvevo.Core.Adaptors;
 using Fenvevo.Core.Adaptors.Snmp;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
@@ -29,7 +30,8 @@ namespace Fenvevo.Device.Applications.AddDeviceWizard
 
         /// <summary>
         /// Reads the device's model, serial number, MAC address and host name and saves it with its communication
-        /// settings and accounting administrator code; returns its new ID. Throws InvalidOperationException with a message key when the address is
+        /// settings, accounting administrator code and its model's features (MFP, FAX, color) in Conf/AccountModelGroup.xml;
+        /// returns its new ID. Throws InvalidOperationException with a message key when the address is
         /// already known or does not answer.
         /// </summary>
         public static string AddDevice(string address, int snmpPort, int httpPort, int tcpPort, string community, string user, string password, string adminCode = null)
@@ -54,6 +56,10 @@ namespace Fenvevo.Device.Applications.AddDeviceWizard
             set("HOST_NAME", hostName);
             set("DISPLAY_NAME", hostName);
             set("MODEL_NAME", Text(data.ToValue(1)));
+            AccountModel model = ModelHandler.GetModelHandler().GetAccountModelGroupHandler().GetAcconutModel(Text(data.ToValue(1)) ?? "");
+            set("SUPPORT_SCANNER", model.IsMFP ? "yes" : "no");
+            set("SUPPORT_FAX", model.MaxFaxPortNum > 0 ? "yes" : "no");
+            set("COLOR_MONO", model.IsColor ? "Color" : "Monochrome");
             set("SERIAL_NUMBER", Text(data.ToValue(2)));
             set("MAC_ADDRESS", BitConverter.ToString(data.ToValue(3).Octet ?? new byte[0]).Replace('-', ':'));
             set("IP_ADDRESS", address);
