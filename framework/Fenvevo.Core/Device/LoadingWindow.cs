@@ -56,7 +56,8 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
     }
 
     /// <summary>
-    /// A progress window that runs its work on another thread: a header, a progress bar, a details list and Cancel.
+    /// A progress window that runs its work on another thread: a header, a progress bar, a details list (shown once
+    /// a row is added) and Cancel.
     /// The work is ProcessParamsDelegate with the added parameters, or ProcessTread started with a Hashtable
     /// holding "progress-sender". Cancel fires LOADING_WINDOW_CANCELED.
     /// </summary>
@@ -220,7 +221,13 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         public void AddDetailsRow(string[] columns, ProgressSenderIconList icon)
         {
             bool error = icon == ProgressSenderIconList.Error || icon == ProgressSenderIconList.IconError || icon == ProgressSenderIconList.Failed;
-            OnUi(() => details.Items.Add(new ListViewItem(columns, error ? 1 : 0)));
+            OnUi(() =>
+            {
+                details.Items.Add(new ListViewItem(columns, error ? 1 : 0));
+                if (details.Columns.Count > 0) // the last column (a failure's reason) as wide as its text
+                    details.AutoResizeColumn(details.Columns.Count - 1, ColumnHeaderAutoResizeStyle.ColumnContent);
+            });
+            OpenDetails();
         }
     }
 }
