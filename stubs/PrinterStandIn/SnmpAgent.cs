@@ -24,6 +24,12 @@ namespace PrinterStandIn
         /// <summary>The private arc of the stand-in's objects (RFC 5612's documentation number).</summary>
         private const string PrivateArc = "1.3.6.1.4.1.32473.1";
 
+        /// <summary>
+        /// The number of standard media types (PLAIN to HIGH_QUALITY) of each media type list (the model's mediatype,
+        /// 1-8), whose names the device answers before its eight custom ones: part 008 puts its own names in their place.
+        /// </summary>
+        private static readonly int[] StandardMediaTypes = { 0, 16, 15, 15, 14, 17, 16, 12, 11 };
+
         private readonly Device device;
         private readonly UdpClient udp;
         private readonly string community;
@@ -241,7 +247,9 @@ namespace PrinterStandIn
             {
                 case "kmGroupMediaSizeIndex": return m.MediaSize > 0 && i >= 1 && i <= 5 ? (object)device.MediaSizeIndex[i - 1] : null;
                 case "kmGroupMediaTypeIndex": return m.MediaType > 0 && i >= 1 && i <= 5 ? (object)device.MediaTypeIndex[i - 1] : null;
-                case "kcprtMediaName": return m.MediaType > 0 && i >= 1 && i <= 8 ? "Custom " + i : null;
+                case "kcprtMediaName":
+                    int standardMedia = m.MediaType > 0 && m.MediaType < StandardMediaTypes.Length ? StandardMediaTypes[m.MediaType] : 0;
+                    return m.MediaType > 0 && i >= 1 && i <= standardMedia + 8 ? (i <= standardMedia ? "Media " + i : "Custom " + (i - standardMedia)) : null;
             }
             Account a = device.At(i);
             if (a == null)
