@@ -1,8 +1,10 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using ICSharpCode.Core;
 using Fenvevo.Account.Controllers.AccountController;
 using Fenvevo.Account.Controllers.AccountController.Exceptions;
 using Fenvevo.Account.Data.AccountInfoData;
@@ -11,6 +13,7 @@ using Fenvevo.Core.Adaptors;
 using Fenvevo.Core.Services.Configuration;
 using Fenvevo.Core.Services.DbController;
 using Fenvevo.Core.Services.Messaging;
+using Fenvevo.Core.Workspace;
 using Fenvevo.Device.Applications.AddDeviceWizard;
 using Fenvevo.Device.Applications.AddDeviceWizard.Gui;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
@@ -132,6 +135,26 @@ namespace Fenvevo.Tests
                 string id = AddInDialog(standIn, "1234");
                 Assert.Equal(new object[] { "yes", "yes", "Monochrome" },
                     new[] { "SUPPORT_SCANNER", "SUPPORT_FAX", "COLOR_MONO" }.Select(column => DeviceInfoMemoryDB.GetPropertyByColumnName(id, column)));
+            }
+        }
+
+        [Fact]
+        public void AnExportedWorkspaceBringsItsDevicesIntoAnEmptyOne()
+        {
+            string addIns = Path.Combine(Path.GetDirectoryName(typeof(DeviceInfoMemoryDB).Assembly.Location), "AddIns");
+            foreach (string name in new[] { "Fenvevo.Account.Data.AccountInfoData", "Fenvevo.Device" }) // as the program reads all
+                if (!AddInTree.AddIns.Any(a => Path.GetFileNameWithoutExtension(a.FileName) == name))
+                    AddInTree.LoadFile(Path.Combine(addIns, name + ".addin"));
+            using (StandIn standIn = new StandIn(AccountControllerTests.SnmpSf))
+            {
+                string id = AddInDialog(standIn, "1234"), exportDir = WorkbenchStartTests.TempDir();
+                WorkspaceManager.Export(exportDir);
+                Configuration.WorkspaceDirectory = WorkbenchStartTests.TempDir();
+                DbControllerFactory.CreateDatabase();
+                WorkspaceManager.Import(exportDir);
+                Assert.Equal(new object[] { "printer-standin", "127.0.0.1", standIn.Model },
+                    new[] { "DISPLAY_NAME", "IP_ADDRESS", "MODEL_NAME" }.Select(column => DeviceInfoMemoryDB.GetPropertyByColumnName(id, column)));
+                Assert.True(AccountController.GetController(DeviceConnection.Instance.GetPrimaryConnection(id).GetAdaptorParams(), standIn.Model, id).UnlockSecurity());
             }
         }
 

@@ -37,7 +37,8 @@ namespace Fenvevo.Core.Workbench
     }
 
     /// <summary>
-    /// File > Import Workspace: each import/export extension reads its data back from the chosen folder.
+    /// File > Import Workspace: each import/export extension reads its data back from the chosen folder; the open
+    /// view then shows it.
     /// </summary>
     public class ImportWorkspaceCommand : AbstractKMMenuCommand
     {
@@ -45,7 +46,10 @@ namespace Fenvevo.Core.Workbench
         {
             using (FolderBrowserDialog dialog = new FolderBrowserDialog())
                 if (dialog.ShowDialog(WorkbenchForm.Instance) == DialogResult.OK)
+                {
                     Workspace.WorkspaceManager.Import(dialog.SelectedPath);
+                    WorkbenchForm.Instance.ShowSelectedNode();
+                }
         }
     }
 

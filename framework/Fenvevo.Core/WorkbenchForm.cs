@@ -311,7 +311,7 @@ namespace Fenvevo.Core.Workbench
             SaveQuickViews();
         }
 
-        private void ShowSelectedNode()
+        internal void ShowSelectedNode()
         {
             if (highlightOnly)
             {
