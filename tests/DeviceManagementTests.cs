@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -155,6 +156,22 @@ namespace Fenvevo.Tests
                 Assert.Equal(new object[] { "printer-standin", "127.0.0.1", standIn.Model },
                     new[] { "DISPLAY_NAME", "IP_ADDRESS", "MODEL_NAME" }.Select(column => DeviceInfoMemoryDB.GetPropertyByColumnName(id, column)));
                 Assert.True(AccountController.GetController(DeviceConnection.Instance.GetPrimaryConnection(id).GetAdaptorParams(), standIn.Model, id).UnlockSecurity());
+            }
+        }
+
+        [Fact]
+        public void TheRefreshAccountsLauncherRunsWithoutADisplay()
+        {
+            string program = Path.Combine(Path.GetDirectoryName(typeof(DeviceInfoMemoryDB).Assembly.Location), "Fenvevo.exe");
+            ProcessStartInfo start = new ProcessStartInfo("mono", string.Format("\"{0}\" --launch RefreshAccounts -w \"{1}\"", program, WorkbenchStartTests.TempDir()))
+            {
+                UseShellExecute = false
+            };
+            start.EnvironmentVariables.Remove("DISPLAY");
+            using (Process launcher = Process.Start(start))
+            {
+                Assert.True(launcher.WaitForExit(120000));
+                Assert.Equal(0, launcher.ExitCode);
             }
         }
 

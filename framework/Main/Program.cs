@@ -14,9 +14,10 @@ namespace Fenvevo
         [STAThread]
         public static int Main(string[] args)
         {
-            Application.EnableVisualStyles();
+            // first: a launcher runs where no display is (a scheduled refresh); only its -sp progress window needs one
             if (args.Length > 0 && args[0] == LauncherManager.LAUNCH_OPTION)
                 return LauncherManager.Run(AppDomain.CurrentDomain.BaseDirectory, args);
+            Application.EnableVisualStyles();
             WorkbenchStartup.Start(AppDomain.CurrentDomain.BaseDirectory, null);
             try
             {
