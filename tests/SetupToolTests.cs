@@ -265,6 +265,27 @@ namespace Fenvevo.Tests
         }
 
         [Fact]
+        public void PropertiesOfAnAccountShowItsSections()
+        {
+            string file = Accounts("properties");
+            tool.Call("OpenTemlateFile", SetupToolWindow.All(AccountExportTests.SaveAs(file), SetupToolWindow.Model("FV-M1810 MFP")));
+            string name = null;
+            bool opened = false;
+            tool.Run(tool.Pages.Last().Control.ViewAndEdit, dialog =>
+            {
+                if (dialog is DeviceAccounts && !opened)
+                    dialog.BeginInvoke(new Action(() => { opened = true; AccountWorkbench.Invoke(dialog, "ShowAccountProperties"); dialog.Close(); }));
+                else if (dialog is Fenvevo.Account.Applications.AccountProperties.Gui.AccountProperties)
+                {
+                    name = AccountWorkbench.All(dialog).OfType<TextBox>().Where(t => t.Name == "tbName").Select(t => t.Text).FirstOrDefault();
+                    AccountWorkbench.Click(dialog, "Cancel");
+                }
+                return true;
+            });
+            Assert.Equal("Sales", name);
+        }
+
+        [Fact]
         public void CloseAndExitAskToSaveAChangedTemplate()
         {
             IMultiSetCopier copier = AddInTree.BuildItems("/Fenvevo/DeviceMultiSet/Copiers/ForMste", null, false).Cast<IMultiSetCopier>().Single(c => c.Name == "AccountList");

@@ -28,6 +28,7 @@ namespace WELMEVIO.SetupTool
             @"SetupToolAddIns\WELMEVIO.SetupToolUtilites.addin",
             @"AddIns\Fenvevo.Account.Applications.DeviceAccountingSettings.addin",
             @"AddIns\Fenvevo.Account.Applications.DeviceAccounts.addin",
+            @"AddIns\Fenvevo.Account.Applications.AccountProperties.addin",
             @"AddIns\Fenvevo.Account.Applications.MultiSet.Copiers.addin",
         };
 
