@@ -24,6 +24,7 @@ build() {
 }
 
 export MONO_IOMAP=all
+export PATH="$PWD/stubs/Explorer:$PATH" # the Windows Explorer stand-in (Elemental conversion's end)
 
 case "${1:-test}" in
     test)
