@@ -580,7 +580,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
                 else
                 {
                     if (e.Value is DBNull) e.Value = string.Empty;
-                    else
+                    else if (AccountInfo.AccountInfo.Inited) // the accounting view (part 001) runs in the workbench only: its window needs the workbench's (none in the setup tool)
                     {
                         string sVal = AccountInfo.AccountInfo.Instance.GetFormatedDataString(sColName, DeviceId, e.Value.ToString());
                         if (sVal != null && sVal.Length > 0)  e.Value = sVal;

@@ -8,6 +8,7 @@ using log4net.Config;
 using Fenvevo.Core.Common.Localization;
 using Fenvevo.Core.Extension;
 using Fenvevo.Core.Services.Configuration;
+using Fenvevo.Core.Workbench.Gui;
 using WELMEVIO.SetupToolUtilites;
 
 namespace WELMEVIO.SetupTool
@@ -69,6 +70,7 @@ namespace WELMEVIO.SetupTool
             {
                 PropertyService.Load(Path.Combine(applicationDirectory, SETTINGS_FILE));
                 ResourceService.RegisterNeutralStrings(CommonStringResourceManager.StringResourceManager);
+                AddInTree.Doozers["ToolbarItem"] = new ToolbarItemDoozer();
             }
             foreach (string file in AddInFiles)
             {
