@@ -51,7 +51,12 @@ namespace Fenvevo.Tests
         /// <summary>An older model's settings file as the device writes it.</summary>
         private string OldFile(string name, string header, int model, params string[] rows)
         {
-            string csv = Path.Combine(Folder("device"), name + ".csv");
+            return OldFile(Folder("device"), name, header, model, rows);
+        }
+
+        internal static string OldFile(string folder, string name, string header, int model, params string[] rows)
+        {
+            string csv = Path.Combine(folder, name + ".csv");
             File.WriteAllText(csv, string.Join("\r\n", rows) + "\r\n");
             ZipFileClr zip = new ZipFileClr(csv);
             zip.Header = header;
@@ -70,7 +75,7 @@ namespace Fenvevo.Tests
         }
 
         /// <summary>The header and the sorted rows of a settings file of an older model.</summary>
-        private static string Rows(string path)
+        internal static string Rows(string path)
         {
             string[] rows = new ZipFileClr(path).Unzip().Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
             return rows[0] + "|" + string.Join("|", rows.Skip(1).OrderBy(r => r));
@@ -102,19 +107,25 @@ namespace Fenvevo.Tests
             AssertSavedAsOpened(saved, ad1, ad2, ot);
         }
 
-        [Fact]
-        public void AccountsOfOlderModelRoundTrip()
+        /// <summary>An older model's account list and accounting settings (2GR_AC1_S1, 2GR_AC2_S1) in the folder.</summary>
+        internal static string[] OldAccounts(string folder)
         {
-            string ac1 = OldFile("2GR_AC1_S1", "02GRv100", 1,
+            return new[] { OldFile(folder, "2GR_AC1_S1", "02GRv100", 1,
                 "account_id,account_name,furigana,print_total_mode,print_total_max,print_color_mode,print_color_max,print_single_mode,print_single_max,copy_total_mode,copy_total_max,copy_color_mode,copy_color_max,copy_single_mode,copy_single_max,scan_total_mode,scan_total_max,scan_other_mode,scan_other_max,fax_tx_mode,fax_tx_max,fax_port",
                 "100,Sales,SALES,1,500,0,9999999,0,9999999,2,300,0,9999999,0,9999999,0,9999999,1,50,0,9999999,2",
-                "200,Lab,LAB,0,9999999,1,20,0,9999999,0,9999999,0,9999999,0,9999999,0,9999999,0,9999999,1,10,0");
-            string ac2 = OldFile("2GR_AC2_S1", "02GRv100", 1,
+                "200,Lab,LAB,0,9999999,1,20,0,9999999,0,9999999,0,9999999,0,9999999,0,9999999,0,9999999,1,10,0"),
+                OldFile(folder, "2GR_AC2_S1", "02GRv100", 1,
                 "account_mode,management,error_report,error_cancel,print_permission,balance_pattern,total_printer_max,color_printer_max,total_allprint_max,fullcolor_allprint_max,copy_total_max,copy_color_max,copy_single_max,fax_max,scan_max," +
                 "paper_sum_total_1_set,paper_sum_total_1_size,paper_sum_total_2_set,paper_sum_total_2_size,paper_sum_total_3_set,paper_sum_total_3_size,paper_sum_total_4_set,paper_sum_total_4_size,paper_sum_total_5_set,paper_sum_total_5_size," +
                 "paper_sum_total_1_type,paper_sum_total_2_type,paper_sum_total_3_type,paper_sum_total_4_type,paper_sum_total_5_type",
-                "0,0,1,3,1,2,50000,20000,50000,20000,30000,10000,5000,100,200,1,8,0,0,1,9,0,0,1,13,1,2,0,0,0");
+                "0,0,1,3,1,2,50000,20000,50000,20000,30000,10000,5000,100,200,1,8,0,0,1,9,0,0,1,13,1,2,0,0,0") };
+        }
 
+        [Fact]
+        public void AccountsOfOlderModelRoundTrip()
+        {
+            string[] files = OldAccounts(Folder("device"));
+            string ac1 = files[0], ac2 = files[1];
             ArrayList list = OpenAndSave(ac1, "");
             Assert.Equal(5, info.TypeInfo);
             Assert.Contains("<PrintTotalR value=\"1(500)\" />", File.ReadAllText(info.XMLTempFilePath));

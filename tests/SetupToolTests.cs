@@ -265,6 +265,21 @@ namespace Fenvevo.Tests
         }
 
         [Fact]
+        public void AnOlderModelsAccountListIsSavedBackAsThatModelsFile()
+        {
+            string file = InportExportTests.OldAccounts(Folder("older"))[0];
+            string rows = InportExportTests.Rows(file);
+            tool.Call("OpenTemlateFile", SetupToolWindow.All(AccountExportTests.SaveAs(file), SetupToolWindow.Model("KM-5050")));
+            File.SetLastWriteTime(file, new DateTime(2000, 1, 1));
+            tool.Call("SaveCurrentToCurrentFile");
+            Assert.True(File.GetLastWriteTime(file).Year > 2000);
+            Assert.Equal(rows, InportExportTests.Rows(file));
+            Fenvevo.Core.Xml.ZipFileClr saved = new Fenvevo.Core.Xml.ZipFileClr(file);
+            saved.Unzip();
+            Assert.Equal("02GRv100", saved.Header);
+        }
+
+        [Fact]
         public void PropertiesOfAnAccountShowItsSections()
         {
             string file = Accounts("properties");
