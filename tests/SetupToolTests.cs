@@ -280,6 +280,28 @@ namespace Fenvevo.Tests
         }
 
         [Fact]
+        public void AUserListOpensAndIsSavedBackWithItsUsersAndSimpleLogins()
+        {
+            string folder = Folder("users");
+            string users = InportExportTests.OldFile(folder, "2K3_UA1_S1", "02K3v103", 12, "login_name,user_name,furigana,password,mail_addr,account_id,authority,group_id,language,print_permit,copy_permit,send_permit",
+                "Admin,Administrator,ADMIN,admin00,,100000000,1,,0,1,1,1", "user1,User One,USERONE,pass1,user1@example.com,200,0,3,1,0,1,1");
+            string logins = InportExportTests.OldFile(folder, "2K3_UA7_S1", "02K3v103", 12, "number,name,icon,auth_mode,simple_local_user_name,simple_login_name,simple_login_password,domain_name,password_login",
+                "1,Quick,5,0,user1,user1,,,0", "2,Net,6,1,netuser,netuser,netpass,CORP,1");
+            string[] rows = { InportExportTests.Rows(users).Replace("User One", "User 1"), InportExportTests.Rows(logins) };
+            tool.Call("OpenTemlateFile", SetupToolWindow.All(AccountExportTests.SaveAs(users), SetupToolWindow.Model("FS-6030MFP")));
+            tool.Run(tool.Pages.Last().Control.ViewAndEdit, dialog =>
+            {
+                DataGridView grid = AccountWorkbench.All(dialog).OfType<DataGridView>().FirstOrDefault();
+                if (grid == null)
+                    return false;
+                grid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<Fenvevo.Device.Controllers.UserController.ValueObjects.UserValue>().Single(u => u.UserLogin == "user1").UserName = "User 1";
+                return AccountWorkbench.Click(dialog, "OK");
+            });
+            tool.Call("SaveCurrentToCurrentFile");
+            Assert.Equal(rows, new[] { InportExportTests.Rows(users), InportExportTests.Rows(logins) });
+        }
+
+        [Fact]
         public void PropertiesOfAnAccountShowItsSections()
         {
             string file = Accounts("properties");

@@ -93,16 +93,17 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Copiers
         }
 
         /// <summary>
-        /// The template editor's copier that takes the XML file, or null.
+        /// The template editor's copier that takes the XML file (those of its CSV import too: the user list's), or null.
         /// </summary>
         public static IMultiSetCopier GetTemplateType(string xmlPath)
         {
-            foreach (object item in AddInTree.BuildItems("/Fenvevo/DeviceMultiSet/Copiers/ForMste", null, false))
-            {
-                IMultiSetCopier copier = item as IMultiSetCopier;
-                if (copier != null && copier.IsCorrectFileType(xmlPath))
-                    return copier;
-            }
+            foreach (string path in new[] { "/Fenvevo/DeviceMultiSet/Copiers/ForMste", "/Fenvevo/DeviceMultiSet/Copiers/ForMste/CSVImport" })
+                foreach (object item in AddInTree.BuildItems(path, null, false))
+                {
+                    IMultiSetCopier copier = item as IMultiSetCopier;
+                    if (copier != null && copier.IsCorrectFileType(xmlPath))
+                        return copier;
+                }
             return null;
         }
     }

@@ -70,6 +70,9 @@ namespace Fenvevo.Device.Controllers.UserController.ValueObjects
         public string UserAccountCode { get; set; }
         public bool UserAuthority { get; set; }
         public string AccountCode { get; set; }
+
+        /// <summary>The user's item of the setup tool's user list document, read with it (its other values are kept).</summary>
+        internal XmlElement Item;
     }
 }
 
@@ -194,45 +197,62 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
         public FakeUserController FakeUserController { get; private set; }
         public string ModelName { get; private set; }
 
+        /// <summary>The items of the user list document that are no users (the simple logins), kept as read.</summary>
+        internal readonly List<XmlElement> OtherItems = new List<XmlElement>();
+
         public void SetDestinationType(string modelName) { ModelName = modelName; }
 
         /// <summary>A CSV file (first line: the value's property names, UserLogin and UserName required) or the XML this service writes.</summary>
         public void SetSourceFile(string fileName)
         {
+            List<XmlElement> others = new List<XmlElement>();
             List<UserValue> values = Path.GetExtension(fileName).ToLowerInvariant() == ".csv"
                 ? CsvValues.Read<UserValue>(CsvValues.Rows(fileName), Required)
-                : ReadUserList(fileName);
+                : ReadUserList(fileName, others);
             if (values == null)
                 throw new SourceCommunicationException();
             FakeUserController.GetUserList().Users.Clear();
             FakeUserController.GetUserList().Users.AddRange(values);
+            OtherItems.Clear();
+            OtherItems.AddRange(others);
         }
 
-        /// <summary>The user list document of the setup tool's converter: Item elements of Type User, the values as attributes (authority "1": administrator).</summary>
-        internal static void WriteUserList(string fileName, List<UserValue> users)
+        /// <summary>The attribute of the user list document (as part 012 reads and writes it) that holds a property.</summary>
+        private static string Attribute(string property)
         {
-            using (XmlWriter writer = XmlWriter.Create(fileName, new XmlWriterSettings { Indent = true }))
-            {
-                writer.WriteStartElement(UserListCopier.ROOT);
-                foreach (UserValue user in users)
-                {
-                    writer.WriteStartElement("Item");
-                    writer.WriteAttributeString("Type", "User");
-                    foreach (PropertyInfo property in typeof(UserValue).GetProperties())
-                    {
-                        object value = property.GetValue(user, null);
-                        if (property.Name == "UserAuthority")
-                            writer.WriteAttributeString(property.Name, user.UserAuthority ? "1" : "0");
-                        else if (value != null && property.Name.StartsWith("User"))
-                            writer.WriteAttributeString(property.Name, value.ToString());
-                    }
-                    writer.WriteEndElement();
-                }
-                writer.WriteEndElement();
-            }
+            return property == "UserAccountCode" ? "UserAccountID" : property;
         }
 
-        private static List<UserValue> ReadUserList(string fileName)
+        /// <summary>
+        /// The user list document of the setup tool's converter: Item elements of Type User, the values as attributes
+        /// (authority "1": administrator), then the other items. A user read from such a document keeps its item: only
+        /// the values changed since are written anew.
+        /// </summary>
+        internal static void WriteUserList(string fileName, List<UserValue> users, List<XmlElement> others)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.AppendChild(doc.CreateElement(UserListCopier.ROOT));
+            foreach (UserValue user in users)
+            {
+                XmlElement item = user.Item != null ? (XmlElement)doc.ImportNode(user.Item, false) : doc.CreateElement("Item");
+                item.SetAttribute("Type", "User");
+                foreach (PropertyInfo property in typeof(UserValue).GetProperties())
+                {
+                    object value = property.GetValue(user, null);
+                    string name = Attribute(property.Name), read = item.HasAttribute(name) ? item.GetAttribute(name) : null;
+                    string text = value is bool ? ((bool)value ? "1" : "0") : (string)value;
+                    bool changed = value is bool ? (read == "1") != (bool)value : (read ?? "") != (text ?? "");
+                    if (property.Name.StartsWith("User") && (changed || user.Item == null && text != null))
+                        item.SetAttribute(name, text ?? "");
+                }
+                doc.DocumentElement.AppendChild(item);
+            }
+            foreach (XmlElement other in others)
+                doc.DocumentElement.AppendChild(doc.ImportNode(other, true));
+            doc.Save(fileName);
+        }
+
+        private static List<UserValue> ReadUserList(string fileName, List<XmlElement> others)
         {
             try
             {
@@ -242,12 +262,17 @@ namespace Fenvevo.Device.Services.DeviceMultiSetService.Services
                 if (doc.DocumentElement.Name != UserListCopier.ROOT)
                     return null;
                 List<UserValue> users = new List<UserValue>();
-                foreach (XmlElement item in doc.DocumentElement.SelectNodes("Item[@Type='User']"))
+                foreach (XmlElement item in doc.DocumentElement.SelectNodes("Item"))
                 {
-                    UserValue user = new UserValue();
+                    if (item.GetAttribute("Type") != "User")
+                    {
+                        others.Add(item);
+                        continue;
+                    }
+                    UserValue user = new UserValue { Item = item };
                     foreach (PropertyInfo property in typeof(UserValue).GetProperties())
-                        if (item.HasAttribute(property.Name))
-                            property.SetValue(user, property.PropertyType == typeof(bool) ? (object)(item.GetAttribute(property.Name) == "1") : item.GetAttribute(property.Name), null);
+                        if (item.HasAttribute(Attribute(property.Name)))
+                            property.SetValue(user, property.PropertyType == typeof(bool) ? (object)(item.GetAttribute(Attribute(property.Name)) == "1") : item.GetAttribute(Attribute(property.Name)), null);
                     users.Add(user);
                 }
                 return users;
@@ -384,7 +409,7 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Copiers
         /// <summary>Writes the users as the setup tool's converter reads a user list (its save makes the device files of it).</summary>
         public override void Copy()
         {
-            UserListService.WriteUserList(destinationFile, Values);
+            UserListService.WriteUserList(destinationFile, Values, ((UserListService)MultiSetService).OtherItems);
         }
     }
 }
