@@ -302,6 +302,26 @@ namespace Fenvevo.Tests
         }
 
         [Fact]
+        public void IdRegisterSaveAsAndSaveWriteTheFileChosen()
+        {
+            string file = Accounts("idr"), chosen = Path.Combine(Folder("idr-saved"), "accounts.xc");
+            SetupToolWindow.Mode("IDRConf", "<IDRConf />");
+            try
+            {
+                tool.Call("OpenTemlateFile", SetupToolWindow.All(AccountExportTests.SaveAs(file), SetupToolWindow.Model("FV-M1810 MFP")));
+                tool.Call("SaveCurrentToFile", AccountExportTests.SaveAs(chosen));
+                Assert.Equal("Sales", AccountName(chosen));
+                File.Delete(chosen);
+                tool.Call("SaveCurrentToCurrentFile");
+                Assert.Equal("Sales", AccountName(chosen));
+            }
+            finally
+            {
+                SetupToolWindow.Mode("SetupToolConf");
+            }
+        }
+
+        [Fact]
         public void PropertiesOfAnAccountShowItsSections()
         {
             string file = Accounts("properties");

@@ -163,7 +163,39 @@ namespace InportExportDataController
             throw new Exception("binFileIsInvalid");
         }
 
+        /// <summary>
+        /// In the ID Register mode SaveFolderPath is the file chosen: the user list's writer writes it as it is, the
+        /// others write into a folder. The account list, the accounting settings and the network groups (Open reads
+        /// them from the path given) are written into a new folder and take the chosen name; the other files are
+        /// written beside it under their own names (Open reads them so).
+        /// </summary>
         public override ArrayList onSave(string xmlFilePath, string password)
+        {
+            FileInfomation info = FileInfomation.getInstance();
+            string chosen = info.SaveFolderPath;
+            if (info.TypeInfo == 2 || Directory.Exists(chosen))
+                return Save(xmlFilePath, password);
+            bool named = info.TypeInfo == 3 || info.TypeInfo == 5 || info.TypeInfo == 6;
+            info.SaveFolderPath = named ? Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName : Path.GetDirectoryName(chosen);
+            try
+            {
+                ArrayList saved = Save(xmlFilePath, password);
+                if (named && saved.Count == 1)
+                {
+                    File.Copy((string)saved[0], chosen, true);
+                    saved[0] = chosen;
+                }
+                return saved;
+            }
+            finally
+            {
+                if (named)
+                    Directory.Delete(info.SaveFolderPath, true);
+                info.SaveFolderPath = chosen;
+            }
+        }
+
+        private static ArrayList Save(string xmlFilePath, string password)
         {
             switch (FileInfomation.getInstance().TypeInfo)
             {
