@@ -265,6 +265,84 @@ namespace Fenvevo.Tests
         }
 
         [Fact]
+        public void AnOlderModelsAccountListIsSavedBackAsThatModelsFile()
+        {
+            string file = InportExportTests.OldAccounts(Folder("older"))[0];
+            string rows = InportExportTests.Rows(file);
+            tool.Call("OpenTemlateFile", SetupToolWindow.All(AccountExportTests.SaveAs(file), SetupToolWindow.Model("KM-5050")));
+            File.SetLastWriteTime(file, new DateTime(2000, 1, 1));
+            tool.Call("SaveCurrentToCurrentFile");
+            Assert.True(File.GetLastWriteTime(file).Year > 2000);
+            Assert.Equal(rows, InportExportTests.Rows(file));
+            Fenvevo.Core.Xml.ZipFileClr saved = new Fenvevo.Core.Xml.ZipFileClr(file);
+            saved.Unzip();
+            Assert.Equal("02GRv100", saved.Header);
+        }
+
+        [Fact]
+        public void AUserListOpensAndIsSavedBackWithItsUsersAndSimpleLogins()
+        {
+            string folder = Folder("users");
+            string users = InportExportTests.OldFile(folder, "2K3_UA1_S1", "02K3v103", 12, "login_name,user_name,furigana,password,mail_addr,account_id,authority,group_id,language,print_permit,copy_permit,send_permit",
+                "Admin,Administrator,ADMIN,admin00,,100000000,1,,0,1,1,1", "user1,User One,USERONE,pass1,user1@example.com,200,0,3,1,0,1,1");
+            string logins = InportExportTests.OldFile(folder, "2K3_UA7_S1", "02K3v103", 12, "number,name,icon,auth_mode,simple_local_user_name,simple_login_name,simple_login_password,domain_name,password_login",
+                "1,Quick,5,0,user1,user1,,,0", "2,Net,6,1,netuser,netuser,netpass,CORP,1");
+            string[] rows = { InportExportTests.Rows(users).Replace("User One", "User 1"), InportExportTests.Rows(logins) };
+            tool.Call("OpenTemlateFile", SetupToolWindow.All(AccountExportTests.SaveAs(users), SetupToolWindow.Model("FS-6030MFP")));
+            tool.Run(tool.Pages.Last().Control.ViewAndEdit, dialog =>
+            {
+                DataGridView grid = AccountWorkbench.All(dialog).OfType<DataGridView>().FirstOrDefault();
+                if (grid == null)
+                    return false;
+                grid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<Fenvevo.Device.Controllers.UserController.ValueObjects.UserValue>().Single(u => u.UserLogin == "user1").UserName = "User 1";
+                return AccountWorkbench.Click(dialog, "OK");
+            });
+            tool.Call("SaveCurrentToCurrentFile");
+            Assert.Equal(rows, new[] { InportExportTests.Rows(users), InportExportTests.Rows(logins) });
+        }
+
+        [Fact]
+        public void IdRegisterSaveAsAndSaveWriteTheFileChosen()
+        {
+            string file = Accounts("idr"), chosen = Path.Combine(Folder("idr-saved"), "accounts.xc");
+            SetupToolWindow.Mode("IDRConf", "<IDRConf />");
+            try
+            {
+                tool.Call("OpenTemlateFile", SetupToolWindow.All(AccountExportTests.SaveAs(file), SetupToolWindow.Model("FV-M1810 MFP")));
+                tool.Call("SaveCurrentToFile", AccountExportTests.SaveAs(chosen));
+                Assert.Equal("Sales", AccountName(chosen));
+                File.Delete(chosen);
+                tool.Call("SaveCurrentToCurrentFile");
+                Assert.Equal("Sales", AccountName(chosen));
+            }
+            finally
+            {
+                SetupToolWindow.Mode("SetupToolConf");
+            }
+        }
+
+        [Fact]
+        public void PropertiesOfAnAccountShowItsSections()
+        {
+            string file = Accounts("properties");
+            tool.Call("OpenTemlateFile", SetupToolWindow.All(AccountExportTests.SaveAs(file), SetupToolWindow.Model("FV-M1810 MFP")));
+            string name = null;
+            bool opened = false;
+            tool.Run(tool.Pages.Last().Control.ViewAndEdit, dialog =>
+            {
+                if (dialog is DeviceAccounts && !opened)
+                    dialog.BeginInvoke(new Action(() => { opened = true; AccountWorkbench.Invoke(dialog, "ShowAccountProperties"); dialog.Close(); }));
+                else if (dialog is Fenvevo.Account.Applications.AccountProperties.Gui.AccountProperties)
+                {
+                    name = AccountWorkbench.All(dialog).OfType<TextBox>().Where(t => t.Name == "tbName").Select(t => t.Text).FirstOrDefault();
+                    AccountWorkbench.Click(dialog, "Cancel");
+                }
+                return true;
+            });
+            Assert.Equal("Sales", name);
+        }
+
+        [Fact]
         public void CloseAndExitAskToSaveAChangedTemplate()
         {
             IMultiSetCopier copier = AddInTree.BuildItems("/Fenvevo/DeviceMultiSet/Copiers/ForMste", null, false).Cast<IMultiSetCopier>().Single(c => c.Name == "AccountList");
