@@ -336,6 +336,20 @@ namespace Fenvevo.Tests
         }
 
         [Fact]
+        public void SwitchingViewsLeavesEachItsOwnStatusColumnAndFormatting()
+        {
+            DataGridView grid = Field<DataGridView>(wb.MainForm, "dgvDetail");
+            for (int i = 0; i < 2; i++)
+            {
+                wb.Show(Accounts);
+                Assert.Equal(new[] { "ACCOUNT_STATUS_ICON" }, wb.Ui(() => grid.Columns.OfType<DataGridViewImageColumn>().Select(c => c.Name).ToArray()));
+                wb.Show(Devices);
+                Assert.Equal(new[] { "DEVICE_STATUS_ICON" }, wb.Ui(() => grid.Columns.OfType<DataGridViewImageColumn>().Select(c => c.Name).ToArray()));
+            }
+            Assert.Equal("127.0.0.1", wb.Ui(() => grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["DEVICE_ID"].Value == wb.SoapId).Cells["IP_ADDRESS_FOR_SORTING"].FormattedValue));
+        }
+
+        [Fact]
         public void UnmanageAndManageADevice()
         {
             wb.Show(Devices, wb.SnmpId);

@@ -1258,6 +1258,9 @@ namespace Fenvevo.Account.Applications.AccountInfo
         internal void ResetDetailViewDataSource()
         {
             dgvDetail.DataSource = null;
+            // The status icon column of the view left goes too: bound to that view's status field, under Mono it
+            // keeps the next view from getting a column for the field.
+            dgvDetail.Columns.Clear();
         }
 
         internal void SetColumnWidth(string[] arrColumnWidth)
