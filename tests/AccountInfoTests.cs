@@ -488,7 +488,7 @@ namespace Fenvevo.Tests
             wb.Show(Devices);
             DataGridView grid = Field<DataGridView>(wb.MainForm, "dgvDetail");
             Func<bool> visible = () => wb.Ui(() => grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["DEVICE_ID"].Value == id).Visible);
-            wb.Ui(() => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["DEVICE_ID"].Value == wb.SoapId).Cells["DISPLAY_NAME"]); // Mono hides no current row
+            wb.Ui(() => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["DEVICE_ID"].Value == id).Cells["DISPLAY_NAME"]); // as after a start
             wb.Run(new HideUnmanagedDevicesCommand().Run);
             Assert.True(AccountInfo.Instance.IsUnmanagedDevicesHidden);
             Assert.False(visible());

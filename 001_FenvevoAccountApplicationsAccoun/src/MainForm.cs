@@ -1730,6 +1730,11 @@ namespace Fenvevo.Account.Applications.AccountInfo
         {
             if (!dgvDetail.Columns.Contains("MANAGE"))
                 return;
+            // The Total row, never hidden, takes the position (Mono hides no row at it), unselected as ever.
+            dgvDetail.SelectionChanged -= dgvDetail_SelectionChanged;
+            flowController.ViewingAccounts.Position = 0;
+            dgvDetail.SelectionChanged += dgvDetail_SelectionChanged;
+            dgvDetail.ClearSelection();
             flowController.ViewingAccounts.SuspendBinding();
             bool bRowContainUnmanagedAccount = false;
             DataGridViewCell c;
