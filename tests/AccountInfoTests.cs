@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -197,6 +198,18 @@ namespace Fenvevo.Tests
                 }));
             main.EndInvoke(done);
             Assert.False(late, "a dialog was left open");
+        }
+
+        /// <summary>A right click on the list's cell (row -1: the column's header) as Mono's grid takes it.</summary>
+        public void RightClick(string column, int row)
+        {
+            DataGridView grid = DeviceFaxSettingsTests.Get<DataGridView>(MainForm, "dgvDetail");
+            Ui(() =>
+            {
+                Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+                Cursor.Position = grid.PointToScreen(new Point(cell.X + 5, cell.Y + 5));
+                return Invoke(grid, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, cell.X + 5, cell.Y + 5, 0));
+            });
         }
 
         public static bool Click(Control form, params string[] texts)
@@ -552,14 +565,21 @@ namespace Fenvevo.Tests
             ContextMenuStrip chooser = Field<ContextMenuStrip>(wb.MainForm, "cmenuDVHeader");
             DataGridView grid = Field<DataGridView>(wb.MainForm, "dgvDetail");
             Func<bool> shown = () => wb.Ui(() => grid.Columns.Contains("HOST_NAME") && grid.Columns["HOST_NAME"].Visible);
-            Func<string, ToolStripMenuItem> item = id => wb.Ui(() => { AccountWorkbench.Invoke(wb.MainForm, "CheckAvailableColumns", chooser); return (ToolStripMenuItem)chooser.Items[id]; });
+            Func<string, ToolStripMenuItem> item = id =>
+            {
+                wb.RightClick("DISPLAY_NAME", -1);
+                Assert.True(wb.Ui(() => chooser.Visible));
+                return wb.Ui(() => (ToolStripMenuItem)chooser.Items[id]);
+            };
             Assert.False(item("DISPLAY_NAME").Enabled);
             Assert.True(shown());
             wb.Ui(() => { item("HOST_NAME").PerformClick(); return 0; });
             Assert.False(shown());
             Assert.DoesNotContain("HOST_NAME", AccountInfo.Instance.Columns);
+            Assert.Equal(wb.Soap.Model, wb.Ui(() => grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["DEVICE_ID"].Value == wb.SoapId).Cells["MODEL_NAME"].Value));
             wb.Ui(() => { item("HOST_NAME").PerformClick(); return 0; });
             Assert.True(shown());
+            wb.Ui(() => { chooser.Close(); return 0; });
         }
 
         [Fact]

@@ -660,9 +660,14 @@ namespace Fenvevo.Account.Applications.AccountInfo
                 if (dgvColSelected.Name == "DEVICE_ID" ||
                     dgvColSelected.Name == (flowController.StatusConst + "_ICON"))
                     return;
-                // To avoid sorting by right mouse click
+                // To avoid sorting by right mouse click; the right button opens the column chooser at the pointer
+                // (Mono raises no CellMouseClick on a header)
                 if (e.Button != MouseButtons.Left)
+                {
+                    if (e.Button == MouseButtons.Right)
+                        cmenuDVHeader.Show(Cursor.Position);
                     return;
+                }
 
                 flowController.SortColumn = dgvColSelected.Name;                
                 if (dgvColSelected.Name.Equals(flowController.PrevColumn))
@@ -990,7 +995,9 @@ namespace Fenvevo.Account.Applications.AccountInfo
                     flowController.UpdateDisplayAccounts(AccountInfo.TypeListView);
                 }
 
-                ResetListViewColumn();
+                // Bound anew: Mono's grid would go on reading the columns of the table it was bound to by their places.
+                ResetDetailViewDataSource();
+                RefreshDetailView();
                 AddColumnHeaderContextMenuRef();
 
                 dgvDetail.AutoResizeColumnHeadersHeight();
@@ -1580,6 +1587,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
             colLv.Name = sColId;
             colLv.HeaderText = sHeaderText;
             colLv.Frozen = bFrozen;
+            colLv.SortMode = DataGridViewColumnSortMode.Programmatic; // sorted by the header click's handler (Mono's grid sorts on any button)
             if (bHidden)
             {
                 colLv.Width = 20;
