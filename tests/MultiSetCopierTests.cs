@@ -12,6 +12,7 @@ using Fenvevo.Account.Controllers.AccountController.ValueObjects;
 using Fenvevo.Account.Applications.MultiSet.Copiers;
 using Fenvevo.Account.Data.AccountInfoData;
 using Fenvevo.Account.Services.AccountInfoPolling;
+using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
 using Fenvevo.Device.Services.MultiSetService;
 using Xunit;
@@ -234,6 +235,22 @@ namespace Fenvevo.Tests
             }
             Assert.Equal(new[] { typeof(DeviceAccounts), typeof(DeviceAccountingSettingsForm) }, opened);
         }
+        [Fact]
+        public void ARightClickOnAManagedDeviceOpensItsContextMenuAndMultiSetCanBeChosen()
+        {
+            wb.Show(AccountWorkbench.DevicesView, wb.SoapId);
+            DataGridView grid = DeviceFaxSettingsTests.Get<DataGridView>(wb.MainForm, "dgvDetail");
+            wb.RightClick("DISPLAY_NAME", wb.Ui(() => grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["DEVICE_ID"].Value == wb.SoapId).Index));
+            ContextMenuStrip menu = DeviceFaxSettingsTests.Get<ContextMenuStrip>(wb.MainForm, "cmenuDV");
+            Assert.True(wb.Ui(() => menu.Visible));
+            Assert.Equal(new[] { LocalizeManager.GetLocalized("cmenu_remove_from_view") }, wb.Ui(() => menu.Items.Cast<ToolStripItem>().Where(i => !i.Enabled).Select(i => i.Text).ToArray()));
+            ToolStripItem multiSet = wb.Ui(() => menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "Multi-Set..."));
+            bool opened = false;
+            wb.Run(multiSet.PerformClick, dialog => opened |= dialog is MultiSetDialog && AccountWorkbench.Click(dialog, "Cancel"));
+            Assert.True(opened);
+            wb.Ui(() => { menu.Close(); return 0; });
+        }
+
         [Fact]
         public void TheMultiSetCommandCopiesTheChosenFeatureFromATemplateToTheSelectedDevices()
         {

@@ -1150,6 +1150,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
             this.dgvDetail.DefaultCellStyle = dataGridViewCellStyle3;
             resources.ApplyResources(this.dgvDetail, "dgvDetail");
             this.dgvDetail.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
+            this.dgvDetail.ReadOnly = true; // Mono's grid edits a cell clicked again whatever the edit mode
             this.dgvDetail.GridColor = System.Drawing.Color.LightGray;
             this.dgvDetail.MinimumSize = new System.Drawing.Size(160, 20);
             this.dgvDetail.Name = "dgvDetail";
