@@ -32,6 +32,8 @@ namespace Fenvevo.Tests
         {
             wb = workbench;
             ((Fenvevo.Core.Extension.IActivator)System.Activator.CreateInstance(typeof(Export).Assembly.GetType("Fenvevo.Account.Applications.AccountInfoExport.Activator"))).Initialize(null);
+            if (!AddInTree.AddIns.Any(a => Path.GetFileName(a.FileName) == "Fenvevo.Account.Applications.AccountInfoExport.addin"))
+                AddInTree.LoadFile(Path.Combine(Path.GetDirectoryName(typeof(Export).Assembly.Location), "AddIns", "Fenvevo.Account.Applications.AccountInfoExport.addin"));
         }
 
         /// <summary>
@@ -135,6 +137,17 @@ namespace Fenvevo.Tests
             Assert.Equal("Management Codes:," + (lines.Length - 6), lines[4]);
             Assert.Contains("\"'" + AccountInfoMemoryDB.GetAccountObject(wb.SoapId, "1001").AccountName + "\",\"'1001\"", lines);
             Assert.DoesNotContain(lines, l => l.Contains("'Other\""));
+        }
+
+        [Fact]
+        public void CounterSummaryIsOfferedForAQuickViewOnly()
+        {
+            ToolStrip toolbar = wb.Ui(() => new ToolStrip(ToolbarService.CreateToolStripItems(wb.MainForm, AddInTree.GetTreeNode("/Fenvevo/AccountInfo/Toolbar"))));
+            Func<bool> offered = () => wb.Ui(() => { ToolbarService.UpdateToolbar(toolbar); return toolbar.Items["CounterSummary"].Enabled; });
+            wb.Show(AccountWorkbench.DevicesView, wb.SoapId);
+            Assert.False(offered());
+            wb.Run(new AddManualViewToolCommand().Run);
+            Assert.True(offered());
         }
 
         [Fact]
