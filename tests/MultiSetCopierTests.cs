@@ -235,6 +235,38 @@ namespace Fenvevo.Tests
             }
             Assert.Equal(new[] { typeof(DeviceAccounts), typeof(DeviceAccountingSettingsForm) }, opened);
         }
+
+        [Fact]
+        public void TheMultiSetDialogSavesATemplateAndCopiesItBackReplacingTheAccounts()
+        {
+            Action<string, string, bool> multiSet = (source, target, deletePrevious) => wb.Run(new MultiSetCommand().Run, dialog =>
+            {
+                if (dialog is DeviceAccounts)
+                    dialog.BeginInvoke(new Action(dialog.Close));
+                if (!(dialog is MultiSetDialog))
+                    return dialog is DeviceAccounts;
+                ComboBox devices = DeviceFaxSettingsTests.Get<ComboBox>(dialog, "devices");
+                devices.SelectedIndex = devices.Items.Cast<object>().ToList().FindIndex(i => source.Equals(i.GetType().GetField("Value").GetValue(i)));
+                DeviceFaxSettingsTests.Get<RadioButton>(dialog, devices.SelectedIndex < 0 ? "fromFile" : "fromDevice").Checked = true;
+                DeviceFaxSettingsTests.Get<TextBox>(dialog, "file").Text = source;
+                DeviceFaxSettingsTests.Get<RadioButton>(dialog, target == null ? "toDevices" : "toFile").Checked = true;
+                DeviceFaxSettingsTests.Get<TextBox>(dialog, "targetFile").Text = target;
+                DeviceFaxSettingsTests.Get<CheckBox>(dialog, "deletePrevious").Checked = deletePrevious;
+                return AccountWorkbench.Click(dialog, "OK");
+            });
+            IAccountController soap = Unlocked(wb.Soap);
+            soap.AddAccounts(new[] { new AccountsValue("9101") { AccountName = "Replaced", AccountSubName = "" } });
+            soap.LockSecurity();
+            wb.Show(AccountWorkbench.DevicesView, wb.SoapId);
+            string xml = Path.Combine(dir, "saved.xml");
+            multiSet(wb.SnmpId, xml, false);
+            string[] saved = System.Text.RegularExpressions.Regex.Matches(ReadWhenWritten(xml, "checksum"), "<AccountID value=\"(\\w+)\"")
+                .Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value).OrderBy(i => i).ToArray();
+            Assert.Contains("1001", saved);
+            multiSet(xml, null, true);
+            AccountWorkbench.Wait(() => OnDevice(wb.Soap).Keys.Where(k => k != "OTHER").OrderBy(k => k).SequenceEqual(saved));
+        }
+
         [Fact]
         public void ARightClickOnAManagedDeviceOpensItsContextMenuAndMultiSetCanBeChosen()
         {

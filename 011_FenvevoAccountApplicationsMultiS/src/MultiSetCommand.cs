@@ -14,7 +14,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 
     /// <summary>
     /// Multi-Set on the accounting devices' context menu: copies the chosen feature from a device, a template file or
-    /// a new setting to the selected devices, after the feature's own dialog.
+    /// a new setting to the selected devices or to a template file, after the feature's own dialog.
     /// </summary>
     public class MultiSetCommand : AbstractKMMenuCommand
     {
@@ -25,14 +25,14 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
             List<string> targets = AccountInfo.Instance.SelectedIds;
             using (MultiSetDialog dialog = new MultiSetDialog(AccountInfo.Instance.AllIds))
                 if (dialog.ShowDialog() == DialogResult.OK)
-                    Copy(dialog.Copier, dialog.SourceDevice, dialog.SourceFile, targets);
+                    Copy(dialog.Copier, dialog.SourceDevice, dialog.SourceFile, targets, dialog.TargetFile, dialog.DeletePreviousSettings);
         }
 
         /// <summary>
-        /// Hands the source and the target devices (of the first one's model) to the copier, then runs its dialog and the copy.
-        /// False when the source cannot be read or the devices do not take the feature.
+        /// Hands the source and the target devices (of the first one's model), or the target file for their model, to the
+        /// copier, then runs its dialog and the copy. False when the source cannot be read or the devices do not take the feature.
         /// </summary>
-        public static bool Copy(IMultiSetCopier copier, string sourceDevice, string sourceFile, List<string> targets)
+        public static bool Copy(IMultiSetCopier copier, string sourceDevice, string sourceFile, List<string> targets, string targetFile, bool deletePreviousSettings)
         {
             try
             {
@@ -47,7 +47,12 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
             }
             string model = AccountInfo.Instance.GetPropertyById(targets[0], "BASE_MODEL_NAME") ?? AccountInfo.Instance.GetPropertyById(targets[0], "MODEL_NAME");
             copier.SetDestinationType(model);
-            copier.SetDestinationDevices(targets);
+            if (string.IsNullOrEmpty(targetFile))
+                copier.SetDestinationDevices(targets);
+            else
+                copier.SetDestinationFile(targetFile);
+            if (copier is IAddableSettingsCopier)
+                ((IAddableSettingsCopier)copier).DeletePreviousSettings = deletePreviousSettings;
             if (!copier.IsSupportedBySource || !copier.IsSupportedByDestination)
             {
                 MessageBox.Show(string.Format(LocalizeManager.GetLocalized("msNotSupportedFeature"), LocalizeManager.GetLocalized(copier.Name)));
@@ -60,15 +65,17 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
     }
 
     /// <summary>
-    /// Asks for the feature and its source: new, a device or a template file.
+    /// Asks for the feature, its source (new, a device or a template file), its target (the selected devices or a template
+    /// file) and, for a copier that can, whether the targets' present settings go.
     /// </summary>
     public class MultiSetDialog : Form
     {
         private readonly ComboBox features = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 300 };
         private readonly ComboBox devices = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 300 };
-        private readonly TextBox file = new TextBox { Width = 220 };
+        private readonly TextBox file = new TextBox { Width = 220 }, targetFile = new TextBox { Width = 220 };
         private readonly RadioButton fromNew = new RadioButton { Checked = true, AutoSize = true }, fromDevice = new RadioButton { AutoSize = true },
-            fromFile = new RadioButton { AutoSize = true };
+            fromFile = new RadioButton { AutoSize = true }, toDevices = new RadioButton { Checked = true, AutoSize = true }, toFile = new RadioButton { AutoSize = true };
+        private readonly CheckBox deletePrevious = new CheckBox { AutoSize = true };
 
         public MultiSetDialog(IEnumerable<string> deviceIds)
         {
@@ -76,15 +83,18 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = false;
             StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(420, 230);
+            ClientSize = new Size(420, 300);
             foreach (IMultiSetCopier copier in AddInTree.BuildItems(MultiSetCommand.COPIERS_PATH, this, false))
                 features.Items.Add(new Item(LocalizeManager.GetLocalized(copier.Name), copier));
             foreach (string id in deviceIds)
                 devices.Items.Add(new Item(CoperUtilites.GetShortDeviceInformation(id), id));
+            features.SelectedIndexChanged += delegate { deletePrevious.Enabled = Copier is IAddableSettingsCopier; };
             features.SelectedIndex = features.Items.Count > 0 ? 0 : -1;
             fromNew.Text = LocalizeManager.GetLocalized("Newly Created");
             fromDevice.Text = LocalizeManager.GetLocalized("Device");
-            fromFile.Text = LocalizeManager.GetLocalized("File");
+            fromFile.Text = toFile.Text = LocalizeManager.GetLocalized("File");
+            toDevices.Text = LocalizeManager.GetLocalized("multiset_selected_devices");
+            deletePrevious.Text = LocalizeManager.GetLocalized("multiset_delete_previous_settings");
             Button browse = new Button { Text = "...", Width = 70 };
             browse.Click += delegate
             {
@@ -93,6 +103,16 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                     {
                         file.Text = open.FileName;
                         fromFile.Checked = true;
+                    }
+            };
+            Button saveAs = new Button { Text = "...", Width = 70 };
+            saveAs.Click += delegate
+            {
+                using (SaveFileDialog save = new SaveFileDialog { Filter = Copier.DestinationFileFilter })
+                    if (save.ShowDialog(this) == DialogResult.OK)
+                    {
+                        targetFile.Text = save.FileName;
+                        toFile.Checked = true;
                     }
             };
             TableLayoutPanel fields = new TableLayoutPanel { ColumnCount = 2, Dock = DockStyle.Fill, Padding = new Padding(8) };
@@ -106,12 +126,19 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
             fileRow.Controls.Add(file);
             fileRow.Controls.Add(browse);
             fields.Controls.Add(fileRow, 1, 3);
+            fields.Controls.Add(new Label { Text = LocalizeManager.GetLocalized("multiset_target"), AutoSize = true }, 0, 4);
+            FlowLayoutPanel target = new FlowLayoutPanel { AutoSize = true }; // its own group of radio buttons
+            target.Controls.AddRange(new Control[] { toDevices, toFile, targetFile, saveAs });
+            fields.Controls.Add(target, 1, 4);
+            fields.Controls.Add(deletePrevious, 1, 5);
             DialogButtons.Add(this, fields, null);
         }
 
         public IMultiSetCopier Copier { get { return (IMultiSetCopier)((Item)features.SelectedItem).Value; } }
         public string SourceDevice { get { return fromDevice.Checked && devices.SelectedItem != null ? (string)((Item)devices.SelectedItem).Value : null; } }
         public string SourceFile { get { return fromFile.Checked ? file.Text : null; } }
+        public string TargetFile { get { return toFile.Checked ? targetFile.Text : null; } }
+        public bool DeletePreviousSettings { get { return deletePrevious.Enabled && deletePrevious.Checked; } }
 
         private class Item
         {
