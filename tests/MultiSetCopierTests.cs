@@ -237,12 +237,15 @@ namespace Fenvevo.Tests
         }
 
         [Fact]
-        public void TheMultiSetDialogSavesATemplateAndCopiesItBackReplacingTheAccounts()
+        public void TheMultiSetDialogSavesATemplateCopiesItBackReplacingTheAccountsAndRefusesACsvSayingWhy()
         {
+            List<string> details = new List<string>();
             Action<string, string, bool> multiSet = (source, target, deletePrevious) => wb.Run(new MultiSetCommand().Run, dialog =>
             {
                 if (dialog is DeviceAccounts)
                     dialog.BeginInvoke(new Action(dialog.Close));
+                if (dialog is LoadingWindow && DeviceFaxSettingsTests.Get<bool>(dialog, "finished"))
+                    details.AddRange(DeviceFaxSettingsTests.Get<ListView>(dialog, "details").Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text));
                 if (!(dialog is MultiSetDialog))
                     return dialog is DeviceAccounts;
                 ComboBox devices = DeviceFaxSettingsTests.Get<ComboBox>(dialog, "devices");
@@ -265,6 +268,9 @@ namespace Fenvevo.Tests
             Assert.Contains("1001", saved);
             multiSet(xml, null, true);
             AccountWorkbench.Wait(() => OnDevice(wb.Soap).Keys.Where(k => k != "OTHER").OrderBy(k => k).SequenceEqual(saved));
+
+            multiSet(File("nocolumn.csv", "AccountID\n7001\n"), null, false);
+            Assert.Contains(LocalizeManager.GetLocalized("fileHasWrongFormate"), details);
         }
 
         [Fact]

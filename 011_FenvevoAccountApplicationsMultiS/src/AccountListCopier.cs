@@ -2056,9 +2056,17 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 
                 if (haveRequiredCol)
                 {
+                    CoperUtilites.AddExtendedMessage(sender, sourceFilePath,
+                        LocalizeManager.GetLocalized("valideteSourceFile"),
+                        LocalizeManager.GetLocalized("Failed"),
+                        LocalizeManager.GetLocalized("fileHasWrongFormate"),
+                        ProgressSenderIconList.Error, true);
+
+                    sender.SetHeaderText(LocalizeManager.GetLocalized("error"));
+
+                    sender.OpenDetails();
                     sender.Result = false;
                     sender.ThreadFinished();
-                    ((LoadingWindow)sender).Close();
                     return;
                 }
 
