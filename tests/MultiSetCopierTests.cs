@@ -12,6 +12,7 @@ using Fenvevo.Account.Controllers.AccountController.ValueObjects;
 using Fenvevo.Account.Applications.MultiSet.Copiers;
 using Fenvevo.Account.Data.AccountInfoData;
 using Fenvevo.Account.Services.AccountInfoPolling;
+using Fenvevo.Device.Applications.CommonDeviceProperties;
 using Fenvevo.Device.Applications.CommonMultiSet.Copiers;
 using Fenvevo.Device.Services.MultiSetService;
 using Xunit;
@@ -234,6 +235,60 @@ namespace Fenvevo.Tests
             }
             Assert.Equal(new[] { typeof(DeviceAccounts), typeof(DeviceAccountingSettingsForm) }, opened);
         }
+
+        [Fact]
+        public void TheMultiSetDialogSavesATemplateCopiesItBackReplacingTheAccountsAndRefusesACsvSayingWhy()
+        {
+            List<string> details = new List<string>();
+            Action<string, string, bool> multiSet = (source, target, deletePrevious) => wb.Run(new MultiSetCommand().Run, dialog =>
+            {
+                if (dialog is DeviceAccounts)
+                    dialog.BeginInvoke(new Action(dialog.Close));
+                if (dialog is LoadingWindow && DeviceFaxSettingsTests.Get<bool>(dialog, "finished"))
+                    details.AddRange(DeviceFaxSettingsTests.Get<ListView>(dialog, "details").Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text));
+                if (!(dialog is MultiSetDialog))
+                    return dialog is DeviceAccounts;
+                ComboBox devices = DeviceFaxSettingsTests.Get<ComboBox>(dialog, "devices");
+                devices.SelectedIndex = devices.Items.Cast<object>().ToList().FindIndex(i => source.Equals(i.GetType().GetField("Value").GetValue(i)));
+                DeviceFaxSettingsTests.Get<RadioButton>(dialog, devices.SelectedIndex < 0 ? "fromFile" : "fromDevice").Checked = true;
+                DeviceFaxSettingsTests.Get<TextBox>(dialog, "file").Text = source;
+                DeviceFaxSettingsTests.Get<RadioButton>(dialog, target == null ? "toDevices" : "toFile").Checked = true;
+                DeviceFaxSettingsTests.Get<TextBox>(dialog, "targetFile").Text = target;
+                DeviceFaxSettingsTests.Get<CheckBox>(dialog, "deletePrevious").Checked = deletePrevious;
+                return AccountWorkbench.Click(dialog, "OK");
+            });
+            IAccountController soap = Unlocked(wb.Soap);
+            soap.AddAccounts(new[] { new AccountsValue("9101") { AccountName = "Replaced", AccountSubName = "" } });
+            soap.LockSecurity();
+            wb.Show(AccountWorkbench.DevicesView, wb.SoapId);
+            string xml = Path.Combine(dir, "saved.xml");
+            multiSet(wb.SnmpId, xml, false);
+            string[] saved = System.Text.RegularExpressions.Regex.Matches(ReadWhenWritten(xml, "checksum"), "<AccountID value=\"(\\w+)\"")
+                .Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value).OrderBy(i => i).ToArray();
+            Assert.Contains("1001", saved);
+            multiSet(xml, null, true);
+            AccountWorkbench.Wait(() => OnDevice(wb.Soap).Keys.Where(k => k != "OTHER").OrderBy(k => k).SequenceEqual(saved));
+
+            multiSet(File("nocolumn.csv", "AccountID\n7001\n"), null, false);
+            Assert.Contains(LocalizeManager.GetLocalized("fileHasWrongFormate"), details);
+        }
+
+        [Fact]
+        public void ARightClickOnAManagedDeviceOpensItsContextMenuAndMultiSetCanBeChosen()
+        {
+            wb.Show(AccountWorkbench.DevicesView, wb.SoapId);
+            DataGridView grid = DeviceFaxSettingsTests.Get<DataGridView>(wb.MainForm, "dgvDetail");
+            wb.RightClick("DISPLAY_NAME", wb.Ui(() => grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["DEVICE_ID"].Value == wb.SoapId).Index));
+            ContextMenuStrip menu = DeviceFaxSettingsTests.Get<ContextMenuStrip>(wb.MainForm, "cmenuDV");
+            Assert.True(wb.Ui(() => menu.Visible));
+            Assert.Equal(new[] { LocalizeManager.GetLocalized("cmenu_remove_from_view") }, wb.Ui(() => menu.Items.Cast<ToolStripItem>().Where(i => !i.Enabled).Select(i => i.Text).ToArray()));
+            ToolStripItem multiSet = wb.Ui(() => menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "Multi-Set..."));
+            bool opened = false;
+            wb.Run(multiSet.PerformClick, dialog => opened |= dialog is MultiSetDialog && AccountWorkbench.Click(dialog, "Cancel"));
+            Assert.True(opened);
+            wb.Ui(() => { menu.Close(); return 0; });
+        }
+
         [Fact]
         public void TheMultiSetCommandCopiesTheChosenFeatureFromATemplateToTheSelectedDevices()
         {

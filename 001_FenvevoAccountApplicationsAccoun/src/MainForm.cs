@@ -660,9 +660,14 @@ namespace Fenvevo.Account.Applications.AccountInfo
                 if (dgvColSelected.Name == "DEVICE_ID" ||
                     dgvColSelected.Name == (flowController.StatusConst + "_ICON"))
                     return;
-                // To avoid sorting by right mouse click
+                // To avoid sorting by right mouse click; the right button opens the column chooser at the pointer
+                // (Mono raises no CellMouseClick on a header)
                 if (e.Button != MouseButtons.Left)
+                {
+                    if (e.Button == MouseButtons.Right)
+                        cmenuDVHeader.Show(Cursor.Position);
                     return;
+                }
 
                 flowController.SortColumn = dgvColSelected.Name;                
                 if (dgvColSelected.Name.Equals(flowController.PrevColumn))
@@ -990,7 +995,9 @@ namespace Fenvevo.Account.Applications.AccountInfo
                     flowController.UpdateDisplayAccounts(AccountInfo.TypeListView);
                 }
 
-                ResetListViewColumn();
+                // Bound anew: Mono's grid would go on reading the columns of the table it was bound to by their places.
+                ResetDetailViewDataSource();
+                RefreshDetailView();
                 AddColumnHeaderContextMenuRef();
 
                 dgvDetail.AutoResizeColumnHeadersHeight();
@@ -1143,6 +1150,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
             this.dgvDetail.DefaultCellStyle = dataGridViewCellStyle3;
             resources.ApplyResources(this.dgvDetail, "dgvDetail");
             this.dgvDetail.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
+            this.dgvDetail.ReadOnly = true; // Mono's grid edits a cell clicked again whatever the edit mode
             this.dgvDetail.GridColor = System.Drawing.Color.LightGray;
             this.dgvDetail.MinimumSize = new System.Drawing.Size(160, 20);
             this.dgvDetail.Name = "dgvDetail";
@@ -1258,6 +1266,9 @@ namespace Fenvevo.Account.Applications.AccountInfo
         internal void ResetDetailViewDataSource()
         {
             dgvDetail.DataSource = null;
+            // The status icon column of the view left goes too: bound to that view's status field, under Mono it
+            // keeps the next view from getting a column for the field.
+            dgvDetail.Columns.Clear();
         }
 
         internal void SetColumnWidth(string[] arrColumnWidth)
@@ -1577,6 +1588,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
             colLv.Name = sColId;
             colLv.HeaderText = sHeaderText;
             colLv.Frozen = bFrozen;
+            colLv.SortMode = DataGridViewColumnSortMode.Programmatic; // sorted by the header click's handler (Mono's grid sorts on any button)
             if (bHidden)
             {
                 colLv.Width = 20;
@@ -1727,6 +1739,11 @@ namespace Fenvevo.Account.Applications.AccountInfo
         {
             if (!dgvDetail.Columns.Contains("MANAGE"))
                 return;
+            // The Total row, never hidden, takes the position (Mono hides no row at it), unselected as ever.
+            dgvDetail.SelectionChanged -= dgvDetail_SelectionChanged;
+            flowController.ViewingAccounts.Position = 0;
+            dgvDetail.SelectionChanged += dgvDetail_SelectionChanged;
+            dgvDetail.ClearSelection();
             flowController.ViewingAccounts.SuspendBinding();
             bool bRowContainUnmanagedAccount = false;
             DataGridViewCell c;
