@@ -142,8 +142,7 @@ namespace Fenvevo.Tests
         {
             wb.Show(AccountWorkbench.DevicesView, wb.SoapId, wb.SnmpId);
             wb.Run(new AddManualViewToolCommand().Run);
-            wb.Run(new CounterSummaryCommand().Run);
-            CounterSummaryForm summary = wb.Ui(() => Application.OpenForms.OfType<CounterSummaryForm>().Single());
+            CounterSummaryForm summary = wb.Open<CounterSummaryForm>(new CounterSummaryCommand().Run);
             try
             {
                 DataGridView grid = DeviceFaxSettingsTests.Get<DataGridView>(summary, "dGVCounterSummary");

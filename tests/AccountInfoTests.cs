@@ -155,6 +155,16 @@ namespace Fenvevo.Tests
             Ui(() => { Invoke(MainForm, "SelectDetailview", new List<string>(ids)); return 0; });
         }
 
+        /// <summary>Starts the job on the workbench's thread, once no polling job runs; returns the window of type T it shows (modal: the job waits in it).</summary>
+        public T Open<T>(Action job) where T : Form
+        {
+            Idle();
+            Form.BeginInvoke(job);
+            T form = null;
+            Wait(() => (form = Ui(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible))) != null);
+            return form;
+        }
+
         /// <summary>Runs the job on the workbench's thread (see the static Run), once no polling job runs.</summary>
         public void Run(Action job, Func<Form, bool> answer = null)
         {

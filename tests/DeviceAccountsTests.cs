@@ -9,6 +9,7 @@ using ICSharpCode.Core;
 using Fenvevo.Account.Applications.AccountInfo;
 using Fenvevo.Account.Applications.AccountInfo.AddRemove;
 using Fenvevo.Account.Applications.AccountInfoExport;
+using Fenvevo.Account.Applications.AccountInfoExport.Commands;
 using Fenvevo.Account.Applications.AccountProperties.Gui;
 using Fenvevo.Account.Applications.DeviceAccountingSettings.Gui;
 using Fenvevo.Account.Applications.DeviceAccounts;
@@ -17,7 +18,9 @@ using Fenvevo.Account.Controllers.AccountController.ValueObjects;
 using Fenvevo.Account.Data.AccountInfoData;
 using Fenvevo.Account.Services.AccountInfoPolling;
 using Fenvevo.Device.Applications.CommonDeviceProperties;
+using Fenvevo.Device.Applications.CommunicationSettings.Gui;
 using Xunit;
+using CounterSummaryForm = Fenvevo.Account.Applications.AccountInfoExport.CounterSummary.CounterSummary;
 using DeviceAccountsForm = Fenvevo.Account.Applications.DeviceAccounts.Gui.DeviceAccounts;
 
 namespace Fenvevo.Tests
@@ -47,7 +50,7 @@ namespace Fenvevo.Tests
         {
             wb.Show(AccountWorkbench.DevicesView, wb.SoapId);
             DataGridView grid = DeviceFaxSettingsTests.Get<DataGridView>(wb.MainForm, "dgvDetail");
-            wb.Run(() =>
+            return wb.Open<DeviceAccountsForm>(() =>
             {
                 DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["DEVICE_ID"].Value == wb.SoapId);
                 int column = grid.Columns["DISPLAY_NAME"].Index;
@@ -56,7 +59,6 @@ namespace Fenvevo.Tests
                 AccountWorkbench.Invoke(wb.MainForm, "dgvDetail_CellMouseDoubleClick", grid,
                     new DataGridViewCellMouseEventArgs(column, row.Index, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)));
             });
-            return wb.Ui(() => Application.OpenForms.OfType<DeviceAccountsForm>().Single());
         }
 
         private void Job(DeviceAccountsForm form, string handler, Func<Form, bool> answer = null, params string[] selected)
@@ -242,6 +244,21 @@ namespace Fenvevo.Tests
             string[] lines = File.ReadAllLines(ids);
             Assert.Equal("Management Codes:,2", lines[4]);
             Assert.Equal("\"'" + AccountInfoMemoryDB.GetAccountObject(wb.SoapId, "1002").AccountName + "\",\"'1002\"", lines[7]);
+        }
+
+        /// <summary>Counter Summary, the device's accounts list (modal) and the communication settings (modeless) close with Escape, i.e. their Close / Cancel button.</summary>
+        [Fact]
+        public void WindowsOfTheAccountingViewsCloseWithEscape()
+        {
+            wb.Show(AccountWorkbench.DevicesView, wb.SoapId);
+            wb.Run(new AddManualViewToolCommand().Run);
+            foreach (Func<Form> open in new Func<Form>[] { () => wb.Open<CounterSummaryForm>(new CounterSummaryCommand().Run), Open,
+                () => { wb.Run(new CommunicationMenuCommand().Run); return wb.Ui(() => Application.OpenForms.OfType<DeviceCommunicationSettingsDlg>().Single()); } })
+            {
+                Form form = open();
+                wb.Ui(() => AccountWorkbench.Invoke(form, "ProcessDialogKey", Keys.Escape));
+                AccountWorkbench.Wait(() => wb.Ui(() => !Application.OpenForms.Cast<Form>().Contains(form)));
+            }
         }
     }
 }

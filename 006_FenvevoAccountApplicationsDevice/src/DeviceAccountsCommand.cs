@@ -22,7 +22,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts
                 devices.Add(new DeviceContent(false, deviceId, AccountInfo.Instance.GetPropertyById(deviceId, "DISPLAY_NAME"),
                     AccountInfo.Instance.GetPropertyById(deviceId, "IP_ADDRESS"), AccountInfo.Instance.GetPropertyById(deviceId, "HOST_NAME")));
                 UIController uiController = new UIController(new List<AccountContent>(), devices);
-                new Gui.DeviceAccounts(uiController, deviceId, AccountInfo.Instance.GetPropertyById(deviceId, "MODEL_NAME")).Show(WorkbenchForm.Instance);
+                new Gui.DeviceAccounts(uiController, deviceId, AccountInfo.Instance.GetPropertyById(deviceId, "MODEL_NAME")).ShowDialog(WorkbenchForm.Instance);
             }
             catch (Exception e)
             {

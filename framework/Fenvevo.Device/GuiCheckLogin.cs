@@ -9,7 +9,8 @@ using Fenvevo.Device.Services.DeviceConnection.ValueObjects;
 namespace Fenvevo.Device.Applications.CommonDeviceProperties
 {
     /// <summary>
-    /// The framework dialogs' OK / Cancel row below their content, the form's accept and cancel buttons.
+    /// The framework dialogs' OK / Cancel row below their content, the form's accept and cancel buttons (Cancel closes a
+    /// dialog shown modal or modeless).
     /// </summary>
     public static class DialogButtons
     {
@@ -21,6 +22,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                 ok.DialogResult = DialogResult.OK;
             else
                 ok.Click += onOk;
+            cancel.Click += delegate { if (!form.Modal) form.Close(); };
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
             buttons.Controls.Add(cancel);
             buttons.Controls.Add(ok);

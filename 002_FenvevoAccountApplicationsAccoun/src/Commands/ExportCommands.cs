@@ -40,7 +40,7 @@ namespace Fenvevo.Account.Applications.AccountInfoExport.Commands
         {
             AccountType type = AccountInfo.AccountInfo.TypeListView == AccountType.AccountsView
                 ? AccountType.AccountsView : AccountType.AccountingDevicesView;
-            new CounterSummary.CounterSummary(type).Show(WorkbenchForm.Instance);
+            new CounterSummary.CounterSummary(type).ShowDialog(WorkbenchForm.Instance);
         }
     }
 }

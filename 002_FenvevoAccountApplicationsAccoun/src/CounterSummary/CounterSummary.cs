@@ -1236,6 +1236,7 @@ namespace Fenvevo.Account.Applications.AccountInfoExport.CounterSummary
             resources.ApplyResources(this, "$this");
             this.Controls.Add(this.panelData);
             this.Controls.Add(this.panelControl);
+            this.CancelButton = this.btnCLose;
             this.Name = "CounterSummary";
             this.SizeGripStyle = SizeGripStyle.Show;
             this.FormClosed += new FormClosedEventHandler(this.CounterSummary_FormClosed);
