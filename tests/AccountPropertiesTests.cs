@@ -68,7 +68,6 @@ namespace Fenvevo.Tests
                 Assert.NotNull(Load(shown, C.TIMESTAMP));
                 Assert.NotNull(Load(shown, C.FAX_TRANSMISSION_ITEM));
                 Control<TextBox>(form, "tbName").Text = "Design";
-                Control<TextBox>(form, "tbSubName").Text = "Design sub";
                 Control<RadioButton>(form, "rbCounterLimitPT").Checked = true;
                 Control<NumericUpDown>(form, "numPrintTotalLimit").Value = 500;
                 return AccountWorkbench.Click(form, "OK");

@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace Fenvevo.Device.Applications.CommonDeviceProperties
 {
     /// <summary>
-    /// Checks the text of the controls registered with it. CheckAllAndAlarm marks each enabled control
-    /// whose text fails CheckValue with ValueDescription; subclasses override the three virtual members.
+    /// Checks the text of the controls registered with it. CheckAllAndAlarm marks each enabled and visible
+    /// control whose text fails CheckValue with ValueDescription; subclasses override the three virtual members.
     /// </summary>
     public abstract class TextBoxValueChecker
     {
@@ -71,7 +71,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 
         private bool Check(Control control, bool focusOnError)
         {
-            bool valid = !control.Enabled || CheckValue(control.Text);
+            bool valid = !control.Enabled || !control.Visible || CheckValue(control.Text);
             errorProvider.SetError(control, valid ? "" : ValueDescription);
             if (!valid && focusOnError)
                 control.Focus();
