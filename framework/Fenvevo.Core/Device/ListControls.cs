@@ -18,6 +18,12 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                 }
             };
         }
+
+        /// <summary>A box that is not auto-sized keeps its size (Mono would size it by its text: 0 wide when empty).</summary>
+        public override System.Drawing.Size GetPreferredSize(System.Drawing.Size constrainingSize)
+        {
+            return AutoSize ? base.GetPreferredSize(constrainingSize) : Size;
+        }
     }
 
     public static class ListViewExtensions
