@@ -1032,7 +1032,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
             this.tbAccountInfo = new System.Windows.Forms.ToolStrip();
             this.toolDebug = new System.Windows.Forms.ToolStripDropDownButton();
             this.toolStripButtonClearSearch = new System.Windows.Forms.ToolStripButton();
-            this.toolStripTextBoxSearch = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripTextBoxSearch = new ToolStripTextBoxCtrlA(); // keeps its size under Mono
             this.imglstBtn = new System.Windows.Forms.ImageList(this.components);
             this.pnlContent = new System.Windows.Forms.Panel();
             this.dgvDetail = new Fenvevo.Core.Common.Gui.ExtDataGridView();

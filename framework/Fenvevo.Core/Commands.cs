@@ -171,7 +171,8 @@ namespace Fenvevo.Core.Workbench
 namespace Fenvevo.Core.Workbench.Gui
 {
     /// <summary>
-    /// Toolbar button of a codon: label, icon, tooltip, the command run on click, conditions on Enabled/Visible.
+    /// Toolbar button of a codon: label (shown as tooltip when there is an icon), icon, tooltip, the command run on click,
+    /// conditions on Enabled/Visible.
     /// </summary>
     public class ToolbarButton : ToolStripButton, IStatusUpdate
     {
@@ -190,8 +191,7 @@ namespace Fenvevo.Core.Workbench.Gui
             if (codon.Properties.Contains("icon"))
             {
                 Image = ResourceService.GetBitmap(codon.Properties["icon"]);
-                DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
-                TextImageRelation = TextImageRelation.ImageAboveText;
+                DisplayStyle = ToolStripItemDisplayStyle.Image; // the label is its tooltip
             }
             UpdateStatus();
         }
