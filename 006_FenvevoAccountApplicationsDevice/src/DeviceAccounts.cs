@@ -596,6 +596,14 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
 
         private void dataGridViewAccounts_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
+            DataGridViewColumnCollection columns = dataGridViewAccounts.Columns;
+            if (columns.Contains("ACCOUNT_ID") && columns["ACCOUNT_ID"].SortMode != DataGridViewColumnSortMode.Programmatic)
+            {
+                // under Mono the grid generates its columns again (after the icon column) once its handle is created: set them up again
+                if (columns.Contains("ACCOUNT_STATUS_ICON")) columns.Remove("ACCOUNT_STATUS_ICON");
+                firstReset = true;
+                ResetListViewColumn();
+            }
             Sort();
         }
 

@@ -941,6 +941,8 @@ namespace Fenvevo.Account.Applications.AccountInfoExport.CounterSummary
 
         private void dGVCounterSummary_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
+            if (dGVCounterSummary.Columns.Count > 1 && dGVCounterSummary.Columns[1].SortMode != DataGridViewColumnSortMode.Programmatic)
+                ResetListViewColumn(); // under Mono the grid generates its columns again once its handle is created: set them up again
             UpdateControls();
             Sort();
         }
