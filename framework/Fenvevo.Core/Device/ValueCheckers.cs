@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace Fenvevo.Device.Applications.CommonDeviceProperties
 {
     /// <summary>
-    /// Checks the text of the controls registered with it. CheckAllAndAlarm marks each enabled and visible
-    /// control whose text fails CheckValue with ValueDescription; subclasses override the three virtual members.
+    /// Checks the text of the controls registered with it. CheckAllAndAlarm marks each enabled control that the
+    /// user can see whose text fails CheckValue with ValueDescription; subclasses override the three virtual members.
     /// </summary>
     public abstract class TextBoxValueChecker
     {
@@ -71,7 +71,9 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
 
         private bool Check(Control control, bool focusOnError)
         {
-            bool valid = !control.Enabled || !control.Visible || CheckValue(control.Text);
+            Form form = control.FindForm();
+            bool unseen = !control.Visible && form != null && form.Visible; // hidden in a window that is shown
+            bool valid = !control.Enabled || unseen || CheckValue(control.Text);
             errorProvider.SetError(control, valid ? "" : ValueDescription);
             if (!valid && focusOnError)
                 control.Focus();
