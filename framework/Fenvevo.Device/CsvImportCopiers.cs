@@ -331,13 +331,15 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Copiers
             UserListService.WriteXml(destinationFile, Root, Values);
         }
 
-        /// <summary>The setting in a grid: rows may be changed, added and deleted.</summary>
+        /// <summary>The setting in a grid (its columns titled by their texts): rows may be changed, added and deleted.</summary>
         public override void ViewAndEdit()
         {
             BindingList<V> rows = new BindingList<V>(new List<V>(Values));
             using (Form form = new Form { Text = LocalizeManager.GetLocalized(Name), ClientSize = new System.Drawing.Size(640, 400), StartPosition = FormStartPosition.CenterParent })
             {
-                DialogButtons.Add(form, new DataGridView { Dock = DockStyle.Fill, DataSource = rows }, null);
+                DataGridView grid = new DataGridView { Dock = DockStyle.Fill, DataSource = rows };
+                grid.DataBindingComplete += delegate { foreach (DataGridViewColumn column in grid.Columns) column.HeaderText = LocalizeManager.GetLocalized(column.DataPropertyName); };
+                DialogButtons.Add(form, grid, null);
                 if (form.ShowDialog() != DialogResult.OK)
                     return;
             }
