@@ -1126,7 +1126,8 @@ namespace Fenvevo.Account.Applications.AccountInfoExport.CounterSummary
             // 
             // imageList
             // 
-            for (int i = 0; i < 6; i++) this.imageList.Images.Add(new Bitmap(16, 16)); // blank status images: no ImageListStreamer resource can be written under Mono
+            foreach (string key in new[] { "device_status_ready", "device_status_warning", "device_status_error", "device_status_disconnected", "device_status_busy", "device_status_unmanaged" })
+                this.imageList.Images.Add(ResourceService.GetBitmap(key)); // the registered status images: no ImageListStreamer resource can be written under Mono
             this.imageList.TransparentColor = Color.Transparent;
             this.imageList.Images.SetKeyName(0, "device_status_ready.png");
             this.imageList.Images.SetKeyName(1, "device_status_warning.png");
