@@ -246,7 +246,7 @@ namespace Fenvevo.Tests
                 if (!(dialog is MultiSetDialog))
                     return dialog is DeviceAccounts;
                 ComboBox features = DeviceFaxSettingsTests.Get<ComboBox>(dialog, "features");
-                features.SelectedIndex = features.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "AccountList");
+                features.SelectedIndex = features.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "Account List");
                 DeviceFaxSettingsTests.Get<RadioButton>(dialog, "fromFile").Checked = true;
                 DeviceFaxSettingsTests.Get<TextBox>(dialog, "file").Text = xml;
                 return AccountWorkbench.Click(dialog, "OK");
