@@ -941,6 +941,8 @@ namespace Fenvevo.Account.Applications.AccountInfoExport.CounterSummary
 
         private void dGVCounterSummary_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
+            if (dGVCounterSummary.Columns.Count > 1 && dGVCounterSummary.Columns[1].SortMode != DataGridViewColumnSortMode.Programmatic)
+                ResetListViewColumn(); // under Mono the grid generates its columns again once its handle is created: set them up again
             UpdateControls();
             Sort();
         }
@@ -1124,7 +1126,8 @@ namespace Fenvevo.Account.Applications.AccountInfoExport.CounterSummary
             // 
             // imageList
             // 
-            for (int i = 0; i < 6; i++) this.imageList.Images.Add(new Bitmap(16, 16)); // blank status images: no ImageListStreamer resource can be written under Mono
+            foreach (string key in new[] { "device_status_ready", "device_status_warning", "device_status_error", "device_status_disconnected", "device_status_busy", "device_status_unmanaged" })
+                this.imageList.Images.Add(ResourceService.GetBitmap(key)); // the registered status images: no ImageListStreamer resource can be written under Mono
             this.imageList.TransparentColor = Color.Transparent;
             this.imageList.Images.SetKeyName(0, "device_status_ready.png");
             this.imageList.Images.SetKeyName(1, "device_status_warning.png");
@@ -1236,6 +1239,7 @@ namespace Fenvevo.Account.Applications.AccountInfoExport.CounterSummary
             resources.ApplyResources(this, "$this");
             this.Controls.Add(this.panelData);
             this.Controls.Add(this.panelControl);
+            this.CancelButton = this.btnCLose;
             this.Name = "CounterSummary";
             this.SizeGripStyle = SizeGripStyle.Show;
             this.FormClosed += new FormClosedEventHandler(this.CounterSummary_FormClosed);
