@@ -98,7 +98,8 @@ namespace Fenvevo.Tests
             var dialog = Application.OpenForms.OfType<DeviceFAXSettingsDlg>().Single();
             Assert.Equal(2, dialog.DeviceFAXSettingsPropertyControllers.Model.NoOfPorts);
             Assert.Equal("181", dialog.SelectedCountryCode);
-            dialog.Close();
+            Get<Button>(dialog, "buttonCancel").PerformClick(); // Cancel closes the dialog, shown modeless
+            Assert.True(dialog.IsDisposed);
             WorkbenchForm.Instance.Dispose();
         }
 

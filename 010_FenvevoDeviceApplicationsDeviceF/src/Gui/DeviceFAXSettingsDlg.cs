@@ -443,7 +443,7 @@ namespace Fenvevo.Device.Applications.DeviceFAXSettings.Gui
                 this.FAXSettingsValueObject = this.receptionSection.SaveData(this._propertyController.Model, this.FAXSettingsValueObject);
                 this.FAXSettingsValueObject = this.dialInSettingsSection.SaveData(this._propertyController.Model, this.FAXSettingsValueObject);
                 // Stores the result under _controllerId against the controller's main model. Close
-                // follows only after a successful save; Cancel closes through its DialogResult
+                // follows only after a successful save; Cancel closes the dialog
                 // without saving.
                 DeviceFAXSettingsPropertyController.UpdateRowData(_controllerId, this._propertyController.Model, this.FAXSettingsValueObject);
                 Close();
@@ -690,8 +690,7 @@ namespace Fenvevo.Device.Applications.DeviceFAXSettings.Gui
 
         /// <summary>
         /// Builds the controls and wires their events. The region combo is a DropDownList, so only
-        /// list entries can be selected, and the Cancel button closes the dialog through its
-        /// DialogResult.
+        /// list entries can be selected, and the Cancel button closes the dialog.
         /// </summary>
         private void InitializeComponent()
         {
@@ -707,6 +706,7 @@ namespace Fenvevo.Device.Applications.DeviceFAXSettings.Gui
             // 
             resources.ApplyResources(this.buttonCancel, "buttonCancel");
             this.buttonCancel.DialogResult = DialogResult.Cancel;
+            this.buttonCancel.Click += delegate { if (!Modal) Close(); }; // shown modeless: a DialogResult alone closes nothing
             this.buttonCancel.Name = "buttonCancel";
             this.buttonCancel.UseVisualStyleBackColor = true;
             // 
