@@ -356,7 +356,10 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Copiers
             UserListService.WriteXml(destinationFile, Root, Values);
         }
 
-        /// <summary>The setting in a grid (its columns titled by their texts): rows may be changed, added and deleted.</summary>
+        /// <summary>
+        /// The setting in a grid (its columns titled by their texts): rows may be changed, added and deleted. A row left
+        /// empty is dropped (Mono's grid keeps the row it adds when its new row is entered, e.g. by Enter on the last row).
+        /// </summary>
         public override void ViewAndEdit()
         {
             BindingList<V> rows = new BindingList<V>(new List<V>(Values));
@@ -369,7 +372,9 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Copiers
                     return;
             }
             Values.Clear();
-            Values.AddRange(rows);
+            foreach (V row in rows)
+                if (Array.Exists(typeof(V).GetProperties(), p => !Equals(p.GetValue(row, null), p.PropertyType.IsValueType ? Activator.CreateInstance(p.PropertyType) : null)))
+                    Values.Add(row);
         }
     }
 
