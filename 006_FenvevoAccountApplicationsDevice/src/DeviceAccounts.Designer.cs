@@ -126,6 +126,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
             dataGridViewCellStyle9.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.dataGridViewAccounts.DefaultCellStyle = dataGridViewCellStyle9;
             this.dataGridViewAccounts.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
+            this.dataGridViewAccounts.ReadOnly = true; // Mono's grid edits a cell clicked again whatever the edit mode
             this.dataGridViewAccounts.GridColor = System.Drawing.Color.LightGray;
             this.dataGridViewAccounts.MinimumSize = new System.Drawing.Size(160, 20);
             this.dataGridViewAccounts.Name = "dataGridViewAccounts";
