@@ -83,7 +83,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = false;
             StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(420, 300);
+            ClientSize = new Size(460, 300);
             foreach (IMultiSetCopier copier in AddInTree.BuildItems(MultiSetCommand.COPIERS_PATH, this, false))
                 features.Items.Add(new Item(LocalizeManager.GetLocalized(copier.Name), copier));
             foreach (string id in deviceIds)
