@@ -501,6 +501,23 @@ namespace Fenvevo.Tests
         }
 
         [Fact]
+        public void AfterADialogTheDeviceMenuOffersToDeleteTheSelectedDevice()
+        {
+            string id = AddOffline();
+            wb.Show(Devices, id);
+            DataGridView grid = Field<DataGridView>(wb.MainForm, "dgvDetail");
+            ToolStripMenuItem menu = wb.Ui(() => wb.Form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "&Device"));
+            Func<string, ToolStripItem> item = text => wb.Ui(() => { menu.ShowDropDown(); return menu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == text); });
+            wb.Ui(() => { grid.Select(); return 0; }); // as a click on the row
+            wb.Run(item("Add Device...").PerformClick, dialog => AccountWorkbench.Click(dialog, "Cancel"));
+            wb.Ui(() => { grid.Select(); return 0; });
+            ToolStripItem delete = item("Edit/Delete device...");
+            Assert.True(wb.Ui(() => delete.Visible));
+            wb.Run(delete.PerformClick);
+            Assert.Null(DeviceInfoMemoryDB.GetDeviceInfoEntry(id));
+        }
+
+        [Fact]
         public void HideAndShowUnmanagedDevices()
         {
             string id = AddOffline();

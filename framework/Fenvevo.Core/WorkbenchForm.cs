@@ -140,25 +140,18 @@ namespace Fenvevo.Core.Workbench
         }
 
         /// <summary>
-        /// The innermost control that has the focus.
+        /// The innermost control that is active in the main window (it stays so while a menu of the window is open).
+        /// Which control contains the focus is no guide: under Mono that no longer led there once a modal dialog had been shown.
         /// </summary>
         public Control FocusControl
         {
             get
             {
-                Control control = null;
-                for (Control child = this; child != null; child = FocusedChild(child))
-                    control = child;
-                return control == this ? null : control;
+                Control control = ActiveControl;
+                while (control is ContainerControl && ((ContainerControl)control).ActiveControl != null)
+                    control = ((ContainerControl)control).ActiveControl;
+                return control;
             }
-        }
-
-        private static Control FocusedChild(Control control)
-        {
-            foreach (Control child in control.Controls)
-                if (child.ContainsFocus)
-                    return child;
-            return null;
         }
 
         public IManagerView GetManagerView(string viewId)
