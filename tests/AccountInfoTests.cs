@@ -518,6 +518,35 @@ namespace Fenvevo.Tests
         }
 
         [Fact]
+        public void ARightClickKeepsTheShiftClickedRowsAndCtrlClickAddsOne()
+        {
+            AddOffline();
+            wb.Show(Devices);
+            DataGridView grid = Field<DataGridView>(wb.MainForm, "dgvDetail");
+            // Shift and Ctrl as Mono's keyboard keeps them: its Control.ModifierKeys reads its key states
+            object keyboard = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            byte[] keys = Field<byte[]>(keyboard, "key_state_table");
+            string[] ids = wb.Ui(() => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["DEVICE_ID"].Value as string).Where(AccountInfo.Instance.AllIds.Contains).Take(3).ToArray());
+            Action<MouseButtons, Keys, string> click = (button, key, id) => wb.Ui(() =>
+            {
+                int row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["DEVICE_ID"].Value as string == id).Index;
+                Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["DISPLAY_NAME"].Index, row, false);
+                MouseEventArgs e = new MouseEventArgs(button, 1, cell.X + 5, cell.Y + 5, 0);
+                keys[(int)key] = 0x80;
+                AccountWorkbench.Invoke(grid, "OnMouseDown", e);
+                AccountWorkbench.Invoke(grid, "OnMouseUp", e);
+                keys[(int)key] = 0;
+                return 0;
+            });
+            click(MouseButtons.Left, Keys.None, ids[0]);
+            click(MouseButtons.Left, Keys.ShiftKey, ids[1]);
+            click(MouseButtons.Right, Keys.None, ids[0]);
+            Assert.Equal(ids.Take(2).OrderBy(i => i), wb.Ui(() => AccountInfo.Instance.SelectedIds).OrderBy(i => i));
+            click(MouseButtons.Left, Keys.ControlKey, ids[2]);
+            Assert.Equal(ids.OrderBy(i => i), wb.Ui(() => AccountInfo.Instance.SelectedIds).OrderBy(i => i));
+        }
+
+        [Fact]
         public void HideAndShowUnmanagedDevices()
         {
             string id = AddOffline();
