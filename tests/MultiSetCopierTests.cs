@@ -215,6 +215,33 @@ namespace Fenvevo.Tests
         }
 
         [Fact]
+        public void MultiSetOfTheSettingsFromADeviceShowsItsModelsMediaRows()
+        {
+            int shown = -1;
+            DeviceAccountingSettingsTests.LoadAddIns();
+            wb.Show(AccountWorkbench.DevicesView, wb.SoapId);
+            wb.Run(new MultiSetCommand().Run, dialog =>
+            {
+                if (dialog is DeviceAccountingSettingsForm)
+                {
+                    shown = AccountWorkbench.All(dialog).OfType<MediaTypePanel>().Count(p => p.Visible);
+                    dialog.BeginInvoke(new Action(dialog.Close));
+                    return true;
+                }
+                if (!(dialog is MultiSetDialog))
+                    return false;
+                Func<object, object> value = i => i.GetType().GetField("Value").GetValue(i);
+                ComboBox features = DeviceFaxSettingsTests.Get<ComboBox>(dialog, "features"), devices = DeviceFaxSettingsTests.Get<ComboBox>(dialog, "devices");
+                features.SelectedIndex = features.Items.Cast<object>().ToList().FindIndex(i => ((IMultiSetCopier)value(i)).Name == "DeviceAccountingSettings");
+                devices.SelectedIndex = devices.Items.Cast<object>().ToList().FindIndex(i => wb.SoapId.Equals(value(i)));
+                DeviceFaxSettingsTests.Get<RadioButton>(dialog, "fromDevice").Checked = DeviceFaxSettingsTests.Get<RadioButton>(dialog, "toFile").Checked = true;
+                DeviceFaxSettingsTests.Get<TextBox>(dialog, "targetFile").Text = Path.Combine(dir, "media.xml");
+                return AccountWorkbench.Click(dialog, "OK");
+            });
+            Assert.Equal(AccountController.GetDeviceModel(wb.Soap.Model).MediaCounters, shown);
+        }
+
+        [Fact]
         public void ViewAndEditOpensTheDeviceAccountsAndTheSettingsDialogsInMultiSetMode()
         {
             List<Type> opened = new List<Type>();

@@ -1436,7 +1436,7 @@ namespace Fenvevo.Account.Applications.AccountProperties
 	
 		public static List<int> GetSupportedMediaCounters(string deviceId)
 		{	
-			string modelName = DeviceInfo.Instance.GetDevicePropertyByDeviceId(deviceId, "BASE_MODEL_NAME");
+			string modelName = DeviceInfo.Instance.GetDevicePropertyByDeviceId(deviceId, "BASE_MODEL_NAME") ?? DeviceInfo.Instance.GetDevicePropertyByDeviceId(deviceId, "MODEL_NAME");
 			AccountModel model = AccountController.GetDeviceModel(modelName);
 
 			int mediaCounters = model.MediaCounters;
