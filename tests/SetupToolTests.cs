@@ -280,6 +280,18 @@ namespace Fenvevo.Tests
         }
 
         [Fact]
+        public void AnOlderModelsAccountListSavedAloneOpensAgain()
+        {
+            string file = InportExportTests.OldAccounts(Folder("with-settings"))[0], folder = Folder("alone");
+            tool.Call("OpenTemlateFile", SetupToolWindow.All(AccountExportTests.SaveAs(file), SetupToolWindow.Model("KM-5050")));
+            tool.Call("SaveCurrentToFile", null, folder, true);
+            tool.Call("CloseCurrentPage");
+            int pages = tool.Pages.Length;
+            tool.Call("OpenTemlateFile", SetupToolWindow.All(AccountExportTests.SaveAs(Path.Combine(folder, "2GR_AC1_S1")), SetupToolWindow.Model("KM-5050")));
+            Assert.Equal(pages + 1, tool.Pages.Length);
+        }
+
+        [Fact]
         public void AUserListOpensAndIsSavedBackWithItsUsersAndSimpleLogins()
         {
             string folder = Folder("users");

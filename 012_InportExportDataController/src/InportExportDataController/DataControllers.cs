@@ -60,7 +60,7 @@ namespace InportExportDataController
         /// The files read for a kind of data; those after the '|' may be missing. The card data (UA3) is merged into
         /// the users before the simple logins (UA7) join them.
         /// </summary>
-        private static readonly string[] Groups = { "", "AD1 AD2 OT", "UA1|UA3 UA7", "", "", "AC1 AC2", "AC2", "" };
+        private static readonly string[] Groups = { "", "AD1 AD2 OT", "UA1|UA3 UA7", "", "", "AC1|AC2", "AC2", "" };
 
         public override void onOpen(string path, string password)
         {
