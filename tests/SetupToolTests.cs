@@ -294,11 +294,51 @@ namespace Fenvevo.Tests
                 DataGridView grid = AccountWorkbench.All(dialog).OfType<DataGridView>().FirstOrDefault();
                 if (grid == null)
                     return false;
-                grid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<Fenvevo.Device.Controllers.UserController.ValueObjects.UserValue>().Single(u => u.UserLogin == "user1").UserName = "User 1";
+                grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["UserLogin"].Value == "user1").Cells["UserName"].Value = "User 1";
                 return AccountWorkbench.Click(dialog, "OK");
             });
             tool.Call("SaveCurrentToCurrentFile");
             Assert.Equal(rows, new[] { InportExportTests.Rows(users), InportExportTests.Rows(logins) });
+        }
+
+        /// <summary>The logins the user list editor of the last page shows.</summary>
+        private string[] EditorLogins(Action<DataGridView> edit = null)
+        {
+            string[] logins = null;
+            tool.Run(tool.Pages.Last().Control.ViewAndEdit, dialog =>
+            {
+                DataGridView grid = AccountWorkbench.All(dialog).OfType<DataGridView>().FirstOrDefault();
+                if (grid == null || logins != null)
+                    return grid != null;
+                if (edit != null)
+                    edit(grid);
+                logins = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["UserLogin"].Value).ToArray();
+                return AccountWorkbench.Click(dialog, "OK");
+            });
+            return logins;
+        }
+
+        [Fact]
+        public void UsersTypedIntoTheEditorsNewRowAreSavedAndShownOnReopen()
+        {
+            string csv = Path.Combine(dir, "users.csv"), folder = Folder("typed");
+            File.WriteAllText(csv, "UserLogin,UserName\r\nuser1,User One\r\n");
+            Assert.True(Import(csv, true, "FV-M1810 MFP"));
+            EditorLogins(grid =>
+            {
+                foreach (string login in new[] { "user2", "user3" })
+                    foreach (string column in new[] { "UserLogin", "UserName" })
+                    {
+                        // as a click into the cell and typing: entering the new row is what Mono's grid took badly
+                        grid.CurrentCell = grid.Rows[column == "UserLogin" ? grid.NewRowIndex : grid.CurrentCell.RowIndex].Cells[column];
+                        grid.BeginEdit(false);
+                        grid.EditingControl.Text = login;
+                    }
+                grid.CurrentCell = grid.Rows[0].Cells["UserLogin"];
+            });
+            tool.Call("SaveCurrentToFile", null, folder, true);
+            tool.Call("OpenTemlateFile", SetupToolWindow.All(AccountExportTests.SaveAs(Path.Combine(folder, "IEP_UA_S1")), SetupToolWindow.Model("FV-M1810 MFP")));
+            Assert.Equal(new[] { "user1", "user2", "user3" }, EditorLogins());
         }
 
         [Fact]

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -357,24 +356,39 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Copiers
         }
 
         /// <summary>
-        /// The setting in a grid (its columns titled by their texts): rows may be changed, added and deleted. A row left
-        /// empty is dropped (Mono's grid keeps the row it adds when its new row is entered, e.g. by Enter on the last row).
+        /// The setting in a grid (a column for each property of a value, titled by its text): rows may be changed, added
+        /// and deleted. The grid holds the values itself: bound to a list, Mono's grid lost a row typed into its new row
+        /// and threw (ending the program). A row left empty is dropped (Mono's grid keeps the row it adds when its new
+        /// row is entered, e.g. by Enter on the last row).
         /// </summary>
         public override void ViewAndEdit()
         {
-            BindingList<V> rows = new BindingList<V>(new List<V>(Values));
+            PropertyInfo[] properties = typeof(V).GetProperties();
             using (Form form = new Form { Text = LocalizeManager.GetLocalized(Name), ClientSize = new System.Drawing.Size(640, 400), StartPosition = FormStartPosition.CenterParent })
             {
-                DataGridView grid = new DataGridView { Dock = DockStyle.Fill, DataSource = rows };
-                grid.DataBindingComplete += delegate { foreach (DataGridViewColumn column in grid.Columns) column.HeaderText = LocalizeManager.GetLocalized(column.DataPropertyName); };
+                DataGridView grid = new DataGridView { Dock = DockStyle.Fill };
+                foreach (PropertyInfo p in properties)
+                    grid.Columns.Add(new DataGridViewColumn(p.PropertyType == typeof(bool) ? new DataGridViewCheckBoxCell() : (DataGridViewCell)new DataGridViewTextBoxCell()) { Name = p.Name, HeaderText = LocalizeManager.GetLocalized(p.Name), ValueType = p.PropertyType });
+                foreach (V value in Values)
+                    grid.Rows[grid.Rows.Add(Array.ConvertAll(properties, p => p.GetValue(value, null)))].Tag = value;
                 DialogButtons.Add(form, grid, null);
                 if (form.ShowDialog() != DialogResult.OK)
                     return;
+                Values.Clear();
+                foreach (DataGridViewRow row in grid.Rows)
+                {
+                    if (row.IsNewRow)
+                        continue;
+                    V value = row.Tag is V ? (V)row.Tag : Activator.CreateInstance<V>();
+                    foreach (PropertyInfo p in properties)
+                    {
+                        object cell = row.Cells[p.Name].Value;
+                        p.SetValue(value, cell == null || cell is DBNull ? null : Convert.ChangeType(cell, p.PropertyType), null);
+                    }
+                    if (Array.Exists(properties, p => !Equals(p.GetValue(value, null), p.PropertyType.IsValueType ? Activator.CreateInstance(p.PropertyType) : null)))
+                        Values.Add(value);
+                }
             }
-            Values.Clear();
-            foreach (V row in rows)
-                if (Array.Exists(typeof(V).GetProperties(), p => !Equals(p.GetValue(row, null), p.PropertyType.IsValueType ? Activator.CreateInstance(p.PropertyType) : null)))
-                    Values.Add(row);
         }
     }
 
