@@ -717,5 +717,15 @@ namespace Fenvevo.Tests
             AccountPolling.RefreshDeviceImmediate(wb.SnmpId, AccountPolling.AccountPollingProperties.All);
             Assert.True(IdChecker(wb.SnmpId).CheckValue("4002"));
         }
+
+        [Fact]
+        public void TheAccountsViewsToolbarOffersNoEmptyCommand()
+        {
+            ToolStrip toolbar = Field<ToolStrip>(wb.MainForm, "tbAccountInfo");
+            wb.Show(Accounts);
+            string[] offered = wb.Ui(() => { ToolbarService.UpdateToolbar(toolbar); return toolbar.Items.OfType<ToolbarButton>().Where(b => b.Available).Select(b => Field<Codon>(b, "codon").Properties["class"]).ToArray(); });
+            Assert.Contains(typeof(AddDynamicViewToolCommand).FullName, offered);
+            Assert.DoesNotContain(typeof(AddAccountToolCommand).FullName, offered);
+        }
     }
 }
