@@ -155,6 +155,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         protected virtual void RenderPropertyValue(PropertyEntity property)
         {
             Control panel = FindPanel(FlowPanel, property.PropertyID);
+            property.IsChanged = false;
             if (panel != null)
             {
                 bool writable = IsPropertyEnabled(property);
@@ -175,7 +176,6 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                         control.TextChanged += changed;
                 }
             }
-            property.IsChanged = false;
             property.IsPropertyRendered = true;
         }
 
@@ -234,7 +234,15 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                 }
                 decimal d;
                 if (decimal.TryParse(text, out d))
+                {
                     number.Value = Math.Max(number.Minimum, Math.Min(number.Maximum, d));
+                    // A value out of the box's range is shown as its nearest end, and saved as shown.
+                    if (number.Value != d && writable)
+                    {
+                        property.Value = (int)number.Value;
+                        property.IsChanged = true;
+                    }
+                }
             }
             else if (control is ComboBox)
             {
