@@ -7,6 +7,7 @@ using Fenvevo.Account.Applications.AccountProperties.Gui;
 using Fenvevo.Account.Controllers.AccountController;
 using Fenvevo.Account.Controllers.AccountController.ValueObjects;
 using Fenvevo.Account.Data.AccountInfoData;
+using Fenvevo.Account.Services.AccountInfoPolling;
 using Fenvevo.Device.Services.DeviceSettings;
 using Xunit;
 using C = Fenvevo.Account.Applications.AccountProperties.AccountPropertyController;
@@ -28,6 +29,12 @@ namespace Fenvevo.Tests
         private static T Control<T>(Control form, string name) where T : Control
         {
             return AccountWorkbench.All(form).OfType<T>().First(c => c.Name == name);
+        }
+
+        private static IAccountController Unlocked(StandIn device)
+        {
+            AccountWorkbench.Idle();
+            return device.Unlocked();
         }
 
         private static object Load(IPropertyController controller, int id)
@@ -79,6 +86,31 @@ namespace Fenvevo.Tests
             Assert.Equal("Design", saved.AccountName);
             Assert.Contains(500, new[] { saved.BalItemValue.BalItem_TotalPrint, saved.BalItemValue.BalItem_PrinterTotal });
             Assert.Equal("Design", AccountInfoMemoryDB.GetAccountObject(wb.SoapId, "1002").AccountName);
+        }
+
+        /// <summary>A limit below the box's range (0 on the device) is shown as 1, and OK gives the device what the box shows.</summary>
+        [Fact]
+        public void ALimitBoxShowsWhatOkSavesToTheDevice()
+        {
+            IAccountController device = Unlocked(wb.Soap);
+            AccountsValue account = device.GetAccount("1001");
+            account.BalLimitValue.BalLim_PrinterFullColor = balanceLimits.CounterLimit;
+            account.BalItemValue.BalItem_PrinterColor = 0;
+            device.EditAccount(account);
+            device.LockSecurity();
+            AccountPolling.RefreshDeviceImmediate(wb.SoapId, AccountPolling.AccountPollingProperties.All);
+            decimal shown = -1;
+            RunDialog("1001", form =>
+            {
+                shown = Control<NumericUpDown>(form, "numPrintFullLimit").Value;
+                return AccountWorkbench.Click(form, "OK");
+            });
+            device = Unlocked(wb.Soap);
+            AccountsValue saved = device.GetAccount("1001");
+            device.LockSecurity();
+            Assert.Equal(1, shown);
+            Assert.Equal(balanceLimits.CounterLimit, saved.BalLimitValue.BalLim_PrinterFullColor);
+            Assert.Equal((int)shown, saved.BalItemValue.BalItem_PrinterColor);
         }
 
         [Fact]

@@ -101,7 +101,7 @@ namespace Fenvevo.Tests
             Assert.NotNull(Load(shown, C.JOB_LIMMIT));
             Assert.Equal(before.MediaType, Load(shown, C.MEDIA_TYPE));
             Assert.Equal(before.MediaSize, Load(shown, C.PAPER_SIZE));
-            Assert.Equal(before.PrintTotalLimit, Load(shown, C.PRINT_TOTAL_LIMIT));
+            Assert.Equal(Math.Max(1, before.PrintTotalLimit), Load(shown, C.PRINT_TOTAL_LIMIT)); // as its box (1 and up) shows it
 
             device = Unlocked(wb.Soap);
             AccountsDeviceValue after = device.GetDeviceAccountSettings();

@@ -233,15 +233,15 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                     number.Maximum = range.MaxValue;
                 }
                 decimal d;
-                if (decimal.TryParse(text, out d))
-                {
+                bool given = decimal.TryParse(text, out d);
+                if (given)
                     number.Value = Math.Max(number.Minimum, Math.Min(number.Maximum, d));
-                    // A value out of the box's range is shown as its nearest end, and saved as shown.
-                    if (number.Value != d && writable)
-                    {
-                        property.Value = (int)number.Value;
-                        property.IsChanged = true;
-                    }
+                // A value out of the box's range is shown as its nearest end, and none keeps the box's own:
+                // either is saved as shown.
+                if ((!given || number.Value != d) && writable)
+                {
+                    property.Value = (int)number.Value;
+                    property.IsChanged = true;
                 }
             }
             else if (control is ComboBox)
