@@ -113,6 +113,28 @@ namespace Fenvevo.Tests
             Assert.Equal((int)shown, saved.BalItemValue.BalItem_PrinterColor);
         }
 
+        /// <summary>FAX Port shows Off for an account without a port limit; a port and then Off again reach the device.</summary>
+        [Fact]
+        public void FaxPortShowsAndSavesOffAndEachPort()
+        {
+            var shown = new System.Collections.Generic.List<faxPortRestrictions>();
+            foreach (string next in new[] { "rbPort1", "rbPort2", "rbOffCF" })
+            {
+                AccountWorkbench.Idle();
+                RunDialog("1003", form =>
+                {
+                    shown.Add((faxPortRestrictions)int.Parse((string)new[] { "rbOffCF", "rbPort1", "rbPort2" }.Select(n => Control<RadioButton>(form, n)).Single(r => r.Checked).Tag));
+                    Control<RadioButton>(form, next).Checked = true;
+                    return AccountWorkbench.Click(form, "OK");
+                });
+            }
+            IAccountController device = Unlocked(wb.Soap);
+            AccountsValue saved = device.GetAccount("1003");
+            device.LockSecurity();
+            Assert.Equal(new[] { faxPortRestrictions.No_Restriction, faxPortRestrictions.Inhibition_Port2, faxPortRestrictions.Inhibition_Port1 }, shown.ToArray());
+            Assert.Equal(faxPortRestrictions.No_Restriction, saved.FaxPortRestriction);
+        }
+
         [Fact]
         public void ResetCounterButtonResetsTheAccountsCountersOnTheDevice()
         {

@@ -264,6 +264,31 @@ namespace Fenvevo.Tests
             Assert.Equal("Sales", AccountName(Path.Combine(folder, "IEP_AC_S2")));
         }
 
+        /// <summary>Prohibit chosen as the print permission of a settings file is saved to it and shown again when it is opened anew.</summary>
+        [Fact]
+        public void AProhibitedPrintPermissionIsSavedAndShownOnReopen()
+        {
+            string file = DeviceFile<AccountConfiguration>("permission", "IEP_AC_S1", FILE_TYPE.FILE_TYPE_JOB_ACCOUNTING, c => { });
+            string shown = null;
+            foreach (string choose in new[] { "Prohibit_Accounts", null })
+            {
+                tool.Call("OpenTemlateFile", SetupToolWindow.All(AccountExportTests.SaveAs(file), SetupToolWindow.Model("FV-M1810 MFP")));
+                tool.Run(tool.Pages.Last().Control.ViewAndEdit, dialog =>
+                {
+                    if (!(dialog is DeviceAccountingSettingsForm))
+                        return false;
+                    ComboBox permission = AccountWorkbench.All(dialog).OfType<ComboBox>().Single(c => c.Name == "cmbPermProc");
+                    shown = (permission.SelectedItem as LocalizedString)?.Original;
+                    if (choose != null)
+                        permission.SelectedItem = permission.Items.Cast<LocalizedString>().Single(i => i.Original == choose);
+                    return AccountWorkbench.Click(dialog, "OK");
+                });
+                tool.Call("SaveCurrentToCurrentFile");
+                tool.Call("CloseCurrentPage");
+            }
+            Assert.Equal("Prohibit_Accounts", shown);
+        }
+
         [Fact]
         public void AnOlderModelsAccountListIsSavedBackAsThatModelsFile()
         {

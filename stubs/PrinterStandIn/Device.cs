@@ -57,8 +57,8 @@ namespace PrinterStandIn
         /// <summary>The counters that are counted (the totals are sums of them), by counter ID.</summary>
         public Dictionary<uint, int> Counters = new Dictionary<uint, int>();
         public Dictionary<uint, Limit> Limits = new Dictionary<uint, Limit>();
-        /// <summary>1 = none, 2 = port 1 may not send, 3 = port 2 may not send.</summary>
-        public int FaxPort = 1;
+        /// <summary>0 = none, 2 = port 1 may not send, 3 = port 2 may not send.</summary>
+        public int FaxPort = 0;
         public int FaxSendTime;
 
         public Limit LimitOf(uint id)
@@ -135,11 +135,11 @@ namespace PrinterStandIn
         public void ResetSettings()
         {
             SecurityMode = 1;
-            AccountMode = 2;        // print
+            AccountMode = 1;        // print
             AccountModeMain = 1;    // on
             Pattern = 2;            // each function on its own
-            ErrorReport = 1;
-            ErrorCancel = 4;        // stop the next job
+            ErrorReport = 0;
+            ErrorCancel = 3;        // stop the next job
             PrintPermission = 1;
             MediaSizeIndex = new[] { 1, 2, 3, 4, 0 };
             MediaTypeIndex = new[] { 1, 2, 3, 4, 0 };

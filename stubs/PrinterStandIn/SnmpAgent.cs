@@ -270,7 +270,7 @@ namespace PrinterStandIn
                     if (!m.Is("WC2"))
                         return null;
                     int[] restriction = Enumerable.Range(0, Wc2Counters.Length).Select(r => Wc2Limit(r) == 0 ? 0 : a.LimitOf(Wc2Limit(r)).Mode == Limit.Reject ? 1 : 0).ToArray();
-                    if (restriction[2] == 0 && a.FaxPort != 1)
+                    if (restriction[2] == 0 && a.FaxPort != 0)
                         restriction[2] = a.FaxPort;
                     return Array(restriction);
                 default:
@@ -314,12 +314,12 @@ namespace PrinterStandIn
                 case "kmGroupEntryPurge_index": return Store(device.Remove(text), null);
                 case "kmGroupResetAll_index": return Store(device.IsValidUnlock(octets), () => device.Accounts.ForEach(Device.Clear));
                 case "kmGroupChangeAdminCode_index": return Store(!string.IsNullOrEmpty(text), () => device.AdminCode = text);
-                case "kmGroupAccountMode_index": return Store(inRange(1, 2), () => device.AccountMode = number);
-                case "kmGroupAccountModeMain_index": return Store(m.Mfp && inRange(1, 2), () => device.AccountModeMain = number);
+                case "kmGroupAccountMode_index": return Store(inRange(0, 1), () => device.AccountMode = number);
+                case "kmGroupAccountModeMain_index": return Store(m.Mfp && inRange(0, 1), () => device.AccountModeMain = number);
                 case "kmGroupAccountbalancePattern_index": return Store(m.Mfp && inRange(1, 2), () => device.Pattern = number);
-                case "kmGroupAccountErrorReport_index": return Store(inRange(1, 4), () => device.ErrorReport = number);
-                case "kmGroupAccountErrorCancel_index": return Store(inRange(1, 6), () => device.ErrorCancel = number);
-                case "kmGroupAccountPrintPermission_index": return Store(inRange(1, 2), () => device.PrintPermission = number);
+                case "kmGroupAccountErrorReport_index": return Store(inRange(0, 3), () => device.ErrorReport = number);
+                case "kmGroupAccountErrorCancel_index": return Store(inRange(0, 5), () => device.ErrorCancel = number);
+                case "kmGroupAccountPrintPermission_index": return Store(inRange(0, 1), () => device.PrintPermission = number);
             }
             if (index.Length == 2)
                 return CounterSetItem(key, index[0], (int)index[1], value) == null ? BadValue : 0;
@@ -337,7 +337,7 @@ namespace PrinterStandIn
                 case "kmGroupCaption": return Store(text != null, () => a.Name = text);
                 case "kmGroupSubCaption": return Store(text != null, () => a.SubName = text);
                 case "kmGroupAccountReset": return Store(device.IsValidUnlock(octets), () => Device.Clear(a));
-                case "kmGroupFaxPortRestriction": return Store(inRange(1, 3), () => a.FaxPort = number);
+                case "kmGroupFaxPortRestriction": return Store(number == 0 || inRange(2, 3), () => a.FaxPort = number);
                 case "kmAccountbalanceItemArray":
                     return SetArray(octets, (id, v) => a.LimitOf(id).Count = v);
                 case "kmGroupAccountbalanceLimitArray":
@@ -349,7 +349,7 @@ namespace PrinterStandIn
                         return NoSuchName;
                     int[] values = Items(octets);
                     if (values.Length > 2 && values[2] != -1 && values[2] != 1)
-                        a.FaxPort = values[2] == 0 ? 1 : values[2];
+                        a.FaxPort = values[2];
                     return SetArray(octets, (id, v) => a.LimitOf(id).Mode = v == 1 ? Limit.Reject : Limit.Off);
                 default:
                     return NoSuchName;

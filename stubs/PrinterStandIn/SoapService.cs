@@ -293,7 +293,7 @@ namespace PrinterStandIn
             XElement limit = information.Elements().FirstOrDefault(e => e.Name.LocalName == "limit");
             string port = Text(limit, "limit_fax_port");
             if (port != null)
-                a.FaxPort = port == "PORT_2_ONLY" ? 2 : port == "PORT_1_ONLY" ? 3 : 1;
+                a.FaxPort = port == "PORT_2_ONLY" ? 2 : port == "PORT_1_ONLY" ? 3 : 0;
             foreach (XElement setting in All(limit, "limit_setting"))
             {
                 uint id = Kinds.First(k => k.Value == Text(setting, "kind")).Key;
@@ -308,7 +308,7 @@ namespace PrinterStandIn
         {
             Model m = device.Model;
             XElement e = new XElement(AccountNs + "account_management");
-            bool on = m.Mfp ? device.AccountModeMain == 1 : device.AccountMode == 2;
+            bool on = m.Mfp ? device.AccountModeMain == 1 : device.AccountMode == 1;
             e.Add(new XElement(AccountNs + "account_mode", on ? "ON" : "OFF"));
             if (m.Mfp)
                 e.Add(new XElement(AccountNs + "print_counter_mode", device.Pattern == 1 ? "COPY_AND_PRINT" : "COPY_EACH_PRINT"));
@@ -323,7 +323,7 @@ namespace PrinterStandIn
                     e.Add(media);
                 }
             }
-            string cancel = device.ErrorCancel == 6 ? "STOP_NOW" : device.ErrorCancel == 2 ? "WARNING" : "STOP_NEXT_JOB";
+            string cancel = device.ErrorCancel == 5 ? "STOP_NOW" : device.ErrorCancel == 1 ? "WARNING" : "STOP_NEXT_JOB";
             e.Add(new XElement(AccountNs + "limit_sheet_over_cancel", cancel));
             e.Add(new XElement(AccountNs + "unknown_code_print_permission", device.PrintPermission == 1 ? "ON" : "OFF"));
             return e;
@@ -335,9 +335,9 @@ namespace PrinterStandIn
                 return;
             string mode = Text(e, "account_mode");
             if (mode != null && device.Model.Mfp)
-                device.AccountModeMain = mode == "ON" ? 1 : 2;
+                device.AccountModeMain = mode == "ON" ? 1 : 0;
             else if (mode != null)
-                device.AccountMode = mode == "ON" ? 2 : 1;
+                device.AccountMode = mode == "ON" ? 1 : 0;
             string pattern = Text(e, "print_counter_mode");
             if (pattern != null)
                 device.Pattern = pattern == "COPY_AND_PRINT" ? 1 : 2;
@@ -349,10 +349,10 @@ namespace PrinterStandIn
             }
             string cancel = Text(e, "limit_sheet_over_cancel");
             if (cancel != null)
-                device.ErrorCancel = cancel == "STOP_NOW" ? 6 : cancel == "WARNING" ? 2 : 4;
+                device.ErrorCancel = cancel == "STOP_NOW" ? 5 : cancel == "WARNING" ? 1 : 3;
             string permission = Text(e, "unknown_code_print_permission");
             if (permission != null)
-                device.PrintPermission = permission == "ON" ? 1 : 2;
+                device.PrintPermission = permission == "ON" ? 1 : 0;
         }
     }
 }
