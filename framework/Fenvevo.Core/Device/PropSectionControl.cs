@@ -155,6 +155,7 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
         protected virtual void RenderPropertyValue(PropertyEntity property)
         {
             Control panel = FindPanel(FlowPanel, property.PropertyID);
+            property.IsChanged = false;
             if (panel != null)
             {
                 bool writable = IsPropertyEnabled(property);
@@ -175,7 +176,6 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                         control.TextChanged += changed;
                 }
             }
-            property.IsChanged = false;
             property.IsPropertyRendered = true;
         }
 
@@ -233,8 +233,16 @@ namespace Fenvevo.Device.Applications.CommonDeviceProperties
                     number.Maximum = range.MaxValue;
                 }
                 decimal d;
-                if (decimal.TryParse(text, out d))
+                bool given = decimal.TryParse(text, out d);
+                if (given)
                     number.Value = Math.Max(number.Minimum, Math.Min(number.Maximum, d));
+                // A value out of the box's range is shown as its nearest end, and none keeps the box's own:
+                // either is saved as shown.
+                if ((!given || number.Value != d) && writable)
+                {
+                    property.Value = (int)number.Value;
+                    property.IsChanged = true;
+                }
             }
             else if (control is ComboBox)
             {
