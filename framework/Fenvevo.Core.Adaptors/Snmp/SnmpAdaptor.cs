@@ -59,6 +59,9 @@ namespace Fenvevo.Core.Adaptors.Snmp
             {
                 using (Socket socket = new Socket(remote.AddressFamily, SocketType.Dgram, ProtocolType.Udp))
                 {
+                    // Mono lets every socket share its address: the port given at the first send could be one another
+                    // program's socket holds, and the answers would go to that socket.
+                    socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, false);
                     for (int t = 0; t < tries; t++)
                     {
                         socket.SendTo(request, remote);
