@@ -67,7 +67,10 @@ namespace PrinterStandIn
                 { "1.3.6.1.2.1.43.5.1.1.16.1", () => device.Model.Name },                                                 // prtGeneralPrinterName.1
                 { "1.3.6.1.2.1.43.5.1.1.17.1", () => serial }                                                             // prtGeneralSerialNumber.1
             };
-            udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, port));
+            // Not shared (Mono shares every socket's address): a second agent on the port would take its requests.
+            udp = new UdpClient(AddressFamily.InterNetwork);
+            udp.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, false);
+            udp.Client.Bind(new IPEndPoint(IPAddress.Loopback, port));
         }
 
         /// <summary>Answers on a thread of its own, so that a busy thread pool delays no answer.</summary>
@@ -110,7 +113,7 @@ namespace PrinterStandIn
             }
         }
 
-        /// <summary>The response to a request; null for a malformed one or a wrong community.</summary>
+        /// <summary>The response to a request; null for a malformed one, a wrong community or a message that is no request.</summary>
         private byte[] Answer(byte[] message)
         {
             int pos = 0, end = message.Length;
@@ -124,6 +127,8 @@ namespace PrinterStandIn
                 return null;
             byte pdu;
             len = Read(message, ref pos, end, out pdu);
+            if (pdu != 0xA0 && pdu != 0xA1 && pdu != 0xA3)
+                return null;    // e.g. an answer of another agent: two agents would answer each other without end
             end = pos + len;
             long requestId = ReadInteger(message, ref pos, end);
             ReadInteger(message, ref pos, end);
