@@ -28,6 +28,15 @@ namespace Fenvevo.Tests
         public readonly string Model;
         public readonly int Http, Snmp, Tcp;
 
+        /// <summary>
+        /// The strings that part 001's activator registers when the program starts: the controllers' messages
+        /// (e.g. exc_timeout) are looked up among them.
+        /// </summary>
+        static StandIn()
+        {
+            new Fenvevo.Account.Applications.AccountInfo.Activator().Initialize(null);
+        }
+
         public StandIn(string model, string extra = "")
         {
             Model = model;
@@ -47,7 +56,8 @@ namespace Fenvevo.Tests
 
         /// <summary>
         /// A free port below the ephemeral range: a client socket given the stand-in's port as its own
-        /// would take the requests meant for the stand-in.
+        /// would take the requests meant for the stand-in. Mono lets every socket share its address: the
+        /// trial socket does not, so that a UDP port another stand-in holds is not taken as free.
         /// </summary>
         private static int FreePort(SocketType type, ProtocolType protocol)
         {
@@ -57,7 +67,10 @@ namespace Fenvevo.Tests
                 try
                 {
                     using (Socket s = new Socket(AddressFamily.InterNetwork, type, protocol))
+                    {
+                        s.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, false);
                         s.Bind(new IPEndPoint(IPAddress.Loopback, port));
+                    }
                     return port;
                 }
                 catch (SocketException)
@@ -76,7 +89,6 @@ namespace Fenvevo.Tests
             p.AdaptorLoginParams.AccountAdministrationCode = adminCode;
             p.AdaptorSnmpParams.Host = "127.0.0.1";
             p.AdaptorSnmpParams.Port = Snmp;
-            p.AdaptorSnmpParams.Timeout = 2000;
             p.AdaptorTcpParams.Host = "127.0.0.1";
             p.AdaptorTcpParams.Port = Tcp;
             return p;
