@@ -53,6 +53,12 @@ namespace Fenvevo.Tests
         public readonly string SoapId, SnmpId;
         public WorkbenchForm Form;
         private readonly IActivator polling;
+        /// <summary>
+        /// An error that a window let through, for the test it happened in: Mono ends the window's loop on an
+        /// error no handler takes, and every later test found the workbench closed.
+        /// </summary>
+        private Exception uiError;
+        private readonly ThreadExceptionEventHandler onUiError;
 
         public AccountWorkbench()
         {
@@ -73,8 +79,10 @@ namespace Fenvevo.Tests
             SoapId = Add(Soap);
             SnmpId = Add(Snmp);
             ManualResetEvent shown = new ManualResetEvent(false);
+            onUiError = (s, e) => uiError = e.Exception;
             Thread ui = new Thread(() =>
             {
+                Application.ThreadException += onUiError;
                 Form = new WorkbenchForm();
                 Form.Shown += delegate { shown.Set(); };
                 Application.Run(Form);
@@ -107,13 +115,11 @@ namespace Fenvevo.Tests
                 && scheduler.GetTriggerKeys(GroupMatcher<TriggerKey>.AnyGroup()).All(k => scheduler.GetTrigger(k) is ICronTrigger) ? quiet + 1 : 0) > 5);
         }
 
+        /// <summary>Waits 40 s at most, however long each look takes.</summary>
         public static void Wait(Func<bool> done)
         {
-            for (int waited = 0; !done(); waited += 100)
-            {
-                Assert.True(waited < 40000, "timed out");
-                Thread.Sleep(100);
-            }
+            for (DateTime start = DateTime.Now; !done(); Thread.Sleep(100))
+                Assert.True(DateTime.Now - start < TimeSpan.FromSeconds(40), "timed out");
         }
 
         /// <summary>The form of part 001 whose panel (grid, toolbar, quick search) the views show.</summary>
@@ -124,7 +130,11 @@ namespace Fenvevo.Tests
 
         public T Ui<T>(Func<T> get)
         {
-            return (T)Form.Invoke(get);
+            T value = (T)Form.Invoke(get);
+            Exception error = Interlocked.Exchange(ref uiError, null);
+            if (error != null)
+                throw new InvalidOperationException("The workbench's window failed: " + error.Message, error);
+            return value;
         }
 
         /// <summary>
@@ -169,6 +179,7 @@ namespace Fenvevo.Tests
             Idle();
             Run(Form, job, answer);
             Idle();
+            Ui(() => 0);
         }
 
         /// <summary>
@@ -245,6 +256,7 @@ namespace Fenvevo.Tests
         public void Dispose()
         {
             Form.Invoke(new Action(Form.Close));
+            Application.ThreadException -= onUiError;
             polling.Stop(null);
             IEventManager events = EventManagerFactory.GetEventManager();
             events.RemoveHandler("EVENT_DEVICE_MANAGE", AccountPolling.HandleManagedChangedEvent);
