@@ -110,7 +110,8 @@ namespace PrinterStandIn
             }
         }
 
-        /// <summary>The response to a request; null for a malformed one or a wrong community.</summary>
+        /// <summary>The response to a request; null for a malformed one, a wrong community or a response (its own, when
+        /// a client socket was given its port number: answered, it would come back for ever).</summary>
         private byte[] Answer(byte[] message)
         {
             int pos = 0, end = message.Length;
@@ -124,6 +125,8 @@ namespace PrinterStandIn
                 return null;
             byte pdu;
             len = Read(message, ref pos, end, out pdu);
+            if (pdu == 0xA2)
+                return null;
             end = pos + len;
             long requestId = ReadInteger(message, ref pos, end);
             ReadInteger(message, ref pos, end);
