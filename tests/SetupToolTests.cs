@@ -338,8 +338,8 @@ namespace Fenvevo.Tests
             Assert.Equal(rows, new[] { InportExportTests.Rows(users), InportExportTests.Rows(logins) });
         }
 
-        /// <summary>The logins the user list editor of the last page shows.</summary>
-        private string[] EditorLogins(Action<DataGridView> edit = null)
+        /// <summary>The logins (or the column's values) the user list (or address book) editor of the last page shows.</summary>
+        private string[] EditorLogins(Action<DataGridView> edit = null, string column = "UserLogin")
         {
             string[] logins = null;
             tool.Run(tool.Pages.Last().Control.ViewAndEdit, dialog =>
@@ -349,7 +349,7 @@ namespace Fenvevo.Tests
                     return grid != null;
                 if (edit != null)
                     edit(grid);
-                logins = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["UserLogin"].Value).ToArray();
+                logins = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells[column].Value).ToArray();
                 return AccountWorkbench.Click(dialog, "OK");
             });
             return logins;
@@ -376,6 +376,17 @@ namespace Fenvevo.Tests
             tool.Call("SaveCurrentToFile", null, folder, true);
             tool.Call("OpenTemlateFile", SetupToolWindow.All(AccountExportTests.SaveAs(Path.Combine(folder, "IEP_UA_S1")), SetupToolWindow.Model("FV-M1810 MFP")));
             Assert.Equal(new[] { "user1", "user2", "user3" }, EditorLogins());
+        }
+
+        /// <summary>Letters typed as an address's number end the edit with their error; the addresses stay.</summary>
+        [Fact]
+        public void AValueItsColumnCannotTakeLeavesTheEditorsRowsInPlace()
+        {
+            string csv = Path.Combine(dir, "book.csv");
+            File.WriteAllText(csv, "Id,DisplayName\r\n1,Front desk\r\n2,Lobby\r\n");
+            Assert.True(Import(csv, false, "FV-C4050 MFP"));
+            Assert.ThrowsAny<Exception>(() => EditorLogins(grid => grid.Rows[0].Cells["Id"].Value = "x", "DisplayName"));
+            Assert.Equal(new[] { "Front desk", "Lobby" }, EditorLogins(null, "DisplayName"));
         }
 
         [Fact]

@@ -359,7 +359,8 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Copiers
         /// The setting in a grid (a column for each property of a value, titled by its text): rows may be changed, added
         /// and deleted. The grid holds the values itself: bound to a list, Mono's grid lost a row typed into its new row
         /// and threw (ending the program). A row left empty is dropped (Mono's grid keeps the row it adds when its new
-        /// row is entered, e.g. by Enter on the last row).
+        /// row is entered, e.g. by Enter on the last row). A value its column cannot take (e.g. letters for a number) ends
+        /// the edit with its error and leaves the setting's rows in place.
         /// </summary>
         public override void ViewAndEdit()
         {
@@ -374,7 +375,7 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Copiers
                 DialogButtons.Add(form, grid, null);
                 if (form.ShowDialog() != DialogResult.OK)
                     return;
-                Values.Clear();
+                List<V> edited = new List<V>();
                 foreach (DataGridViewRow row in grid.Rows)
                 {
                     if (row.IsNewRow)
@@ -386,8 +387,10 @@ namespace Fenvevo.Device.Applications.CommonMultiSet.Copiers
                         p.SetValue(value, cell == null || cell is DBNull ? null : Convert.ChangeType(cell, p.PropertyType), null);
                     }
                     if (Array.Exists(properties, p => !Equals(p.GetValue(value, null), p.PropertyType.IsValueType ? Activator.CreateInstance(p.PropertyType) : null)))
-                        Values.Add(value);
+                        edited.Add(value);
                 }
+                Values.Clear();
+                Values.AddRange(edited);
             }
         }
     }
