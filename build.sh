@@ -37,10 +37,12 @@ case "${1:-test}" in
         # and hangs in Mono's crash reporter is ended after 20 minutes, without results.
         # Each run has a temporary folder of its own: part 012 writes and reads files of fixed names there
         # (e.g. DeviceAccountsList_v5_2.xml), which a test run beside it on the machine would change or delete.
+        # It is the run's home too: Mono's file dialogs start in the last folder they showed (kept in
+        # ~/.mono/mwf_config), which a run's deleted folder would leave missing (the dialog then says so).
         run() {
             local tmp=$(mktemp -d)
             rm -f "$1"
-            TMPDIR=$tmp setsid xvfb-run -a mono "$runner" bin/Fenvevo.Tests.dll -noshadow "${@:2}" -xml "$1" &
+            TMPDIR=$tmp HOME=$tmp setsid xvfb-run -a mono "$runner" bin/Fenvevo.Tests.dll -noshadow "${@:2}" -xml "$1" &
             local pid=$! start=$(date +%s)
             while kill -0 $pid 2>/dev/null; do
                 if [ -f "$1" ] && [ $(( $(date +%s) - $(stat -c %Y "$1") )) -gt 60 ] || [ $(( $(date +%s) - start )) -gt 1200 ]; then

@@ -791,20 +791,12 @@ namespace Fenvevo.Tests
         {
             string empty = WorkbenchStartTests.TempDir(), message = null;
             ToolStripItem import = wb.Ui(() => wb.Form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Single(i => i.Text == "&Import Workspace..."));
-            Application.ThreadException += Fenvevo.Program.ShowError;
-            try
+            // Import Workspace from a folder without an export; its error handed to the handler the program's start sets
+            wb.Run(() =>
             {
-                // Import Workspace from a folder without an export; its error handed on as Mono's message loop hands it on
-                wb.Run(() =>
-                {
-                    try { import.PerformClick(); }
-                    catch (Exception ex) { typeof(Application).GetMethod("OnThreadException", BindingFlags.Public | BindingFlags.Static).Invoke(null, new object[] { ex }); }
-                }, dialog => dialog.GetType().Name == "MessageBoxForm" ? AccountWorkbench.Click(dialog, "OK") && (message = Field<string>(dialog, "msgbox_text")) != null : SetupToolWindow.Folder(empty)(dialog));
-            }
-            finally
-            {
-                Application.ThreadException -= Fenvevo.Program.ShowError;
-            }
+                try { import.PerformClick(); }
+                catch (Exception ex) { Fenvevo.Program.ShowError(import, new ThreadExceptionEventArgs(ex)); }
+            }, dialog => dialog.GetType().Name == "MessageBoxForm" ? AccountWorkbench.Click(dialog, "OK") && (message = Field<string>(dialog, "msgbox_text")) != null : SetupToolWindow.Folder(empty)(dialog));
             Assert.Contains("Workspace.xml", message);
             Assert.True(wb.Ui(() => wb.Form.Visible));
         }
