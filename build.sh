@@ -35,12 +35,14 @@ case "${1:-test}" in
         # Firebird now and then spins in its exit handler after the last test: a run is ended once its
         # results have been written for a minute, and judged by them; a run that crashed in native code
         # and hangs in Mono's crash reporter is ended after 20 minutes, without results.
-        # Each run has a temporary folder of its own: part 012 writes and reads files of fixed names there
-        # (e.g. DeviceAccountsList_v5_2.xml), which a test run beside it on the machine would change or delete.
+        # Each run has a folder of its own as temporary folder and home: part 012 writes and reads files of
+        # fixed names in the temporary folder (e.g. DeviceAccountsList_v5_2.xml), and Mono's file dialog keeps
+        # its last folder in the home (.mono/mwf_config; one since deleted stops the dialog), which another
+        # test run on the machine would change.
         run() {
             local tmp=$(mktemp -d)
             rm -f "$1"
-            TMPDIR=$tmp setsid xvfb-run -a mono "$runner" bin/Fenvevo.Tests.dll -noshadow "${@:2}" -xml "$1" &
+            HOME=$tmp TMPDIR=$tmp setsid xvfb-run -a mono "$runner" bin/Fenvevo.Tests.dll -noshadow "${@:2}" -xml "$1" &
             local pid=$! start=$(date +%s)
             while kill -0 $pid 2>/dev/null; do
                 if [ -f "$1" ] && [ $(( $(date +%s) - $(stat -c %Y "$1") )) -gt 60 ] || [ $(( $(date +%s) - start )) -gt 1200 ]; then
