@@ -788,7 +788,7 @@ namespace Fenvevo.Tests
             wb.Run(() =>
             {
                 try { import.PerformClick(); }
-                catch (Exception ex) { Fenvevo.Program.ShowError(import, new ThreadExceptionEventArgs(ex)); }
+                catch (Exception ex) { WorkbenchStartup.ShowError(import, new ThreadExceptionEventArgs(ex)); }
             }, dialog => dialog.GetType().Name == "MessageBoxForm" ? AccountWorkbench.Click(dialog, "OK") && (message = Field<string>(dialog, "msgbox_text")) != null : SetupToolWindow.Folder(empty)(dialog));
             Assert.Contains("Workspace.xml", message);
             Assert.True(wb.Ui(() => wb.Form.Visible));

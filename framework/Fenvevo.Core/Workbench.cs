@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
+using System.Windows.Forms;
 using ICSharpCode.Core;
 using log4net;
 using log4net.Config;
@@ -21,6 +23,15 @@ namespace Fenvevo.Core.Workbench
         public const string SETTINGS_FILE = "Settings.xml";
 
         private static readonly Dictionary<string, string[]> noArgs = new Dictionary<string, string[]>();
+
+        /// <summary>
+        /// Shows the message of an error a command leaves to the program, which goes on (as under .NET; Mono ends a
+        /// program that sets no handler).
+        /// </summary>
+        public static void ShowError(object sender, ThreadExceptionEventArgs e)
+        {
+            MessageBox.Show(e.Exception.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
 
         /// <summary>
         /// Sets up logging and settings in the workspace, reads the add-in files and starts their activators.

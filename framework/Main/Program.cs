@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using System.Windows.Forms;
 using Fenvevo.Core.Launcher;
 using Fenvevo.Core.Workbench;
@@ -19,7 +18,7 @@ namespace Fenvevo
             if (args.Length > 0 && args[0] == LauncherManager.LAUNCH_OPTION)
                 return LauncherManager.Run(AppDomain.CurrentDomain.BaseDirectory, args);
             Application.EnableVisualStyles();
-            Application.ThreadException += ShowError;
+            Application.ThreadException += WorkbenchStartup.ShowError;
             WorkbenchStartup.Start(AppDomain.CurrentDomain.BaseDirectory, null);
             try
             {
@@ -30,15 +29,6 @@ namespace Fenvevo
                 WorkbenchStartup.Stop();
             }
             return 0;
-        }
-
-        /// <summary>
-        /// Shows the message of an error a command leaves to the program, which goes on (as under .NET; Mono ends a
-        /// program that sets no handler).
-        /// </summary>
-        public static void ShowError(object sender, ThreadExceptionEventArgs e)
-        {
-            MessageBox.Show(e.Exception.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 }

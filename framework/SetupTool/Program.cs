@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Threading;
 using System.Windows.Forms;
 using ICSharpCode.Core;
 using log4net;
@@ -40,7 +39,7 @@ namespace WELMEVIO.SetupTool
         public static int Main(string[] args)
         {
             Application.EnableVisualStyles();
-            Application.ThreadException += ShowError;
+            Application.ThreadException += Fenvevo.Core.Workbench.WorkbenchStartup.ShowError;
             Start(AppDomain.CurrentDomain.BaseDirectory);
             try
             {
@@ -52,15 +51,6 @@ namespace WELMEVIO.SetupTool
                 LogManager.Shutdown();
             }
             return 0;
-        }
-
-        /// <summary>
-        /// Shows the message of an error a command leaves to the program, which goes on (as under .NET; Mono ends a
-        /// program that sets no handler).
-        /// </summary>
-        public static void ShowError(object sender, ThreadExceptionEventArgs e)
-        {
-            MessageBox.Show(e.Exception.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         /// <summary>
