@@ -223,6 +223,24 @@ namespace Fenvevo.Tests
             });
         }
 
+        /// <summary>
+        /// A press and release of the button on the row whose key column holds the id, with the key held as Mono's
+        /// keyboard keeps it (its Control.ModifierKeys reads its key states).
+        /// </summary>
+        public static MouseEventArgs Press(DataGridView grid, string keyColumn, string id, string column, MouseButtons button, Keys key = Keys.None)
+        {
+            object keyboard = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            byte[] keys = DeviceFaxSettingsTests.Get<byte[]>(keyboard, "key_state_table");
+            int row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[keyColumn].Value as string == id).Index;
+            Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+            MouseEventArgs e = new MouseEventArgs(button, 1, cell.X + 5, cell.Y + 5, 0);
+            keys[(int)key] = 0x80;
+            Invoke(grid, "OnMouseDown", e);
+            Invoke(grid, "OnMouseUp", e);
+            keys[(int)key] = 0;
+            return e;
+        }
+
         public static bool Click(Control form, params string[] texts)
         {
             Button button = All(form).OfType<Button>().FirstOrDefault(b => texts.Contains(b.Text.Replace("&", "")));
@@ -528,21 +546,8 @@ namespace Fenvevo.Tests
             AddOffline();
             wb.Show(Devices);
             DataGridView grid = Field<DataGridView>(wb.MainForm, "dgvDetail");
-            // Shift and Ctrl as Mono's keyboard keeps them: its Control.ModifierKeys reads its key states
-            object keyboard = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            byte[] keys = Field<byte[]>(keyboard, "key_state_table");
             string[] ids = wb.Ui(() => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["DEVICE_ID"].Value as string).Where(AccountInfo.Instance.AllIds.Contains).Take(3).ToArray());
-            Action<MouseButtons, Keys, string> click = (button, key, id) => wb.Ui(() =>
-            {
-                int row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["DEVICE_ID"].Value as string == id).Index;
-                Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["DISPLAY_NAME"].Index, row, false);
-                MouseEventArgs e = new MouseEventArgs(button, 1, cell.X + 5, cell.Y + 5, 0);
-                keys[(int)key] = 0x80;
-                AccountWorkbench.Invoke(grid, "OnMouseDown", e);
-                AccountWorkbench.Invoke(grid, "OnMouseUp", e);
-                keys[(int)key] = 0;
-                return 0;
-            });
+            Action<MouseButtons, Keys, string> click = (button, key, id) => wb.Ui(() => AccountWorkbench.Press(grid, "DEVICE_ID", id, "DISPLAY_NAME", button, key));
             click(MouseButtons.Left, Keys.None, ids[0]);
             click(MouseButtons.Left, Keys.ShiftKey, ids[1]);
             click(MouseButtons.Right, Keys.None, ids[0]);

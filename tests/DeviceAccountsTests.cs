@@ -199,6 +199,25 @@ namespace Fenvevo.Tests
         }
 
         [Fact]
+        public void CtrlClickAddsARowAndARightClickKeepsTheSelectionOrSelectsAnotherRowAlone()
+        {
+            Test(form =>
+            {
+                DataGridView grid = DeviceFaxSettingsTests.Get<DataGridView>(form, "dataGridViewAccounts");
+                Func<MouseButtons, Keys, string, string[]> click = (button, key, id) => wb.Ui(() =>
+                {
+                    AccountWorkbench.Invoke(grid, "OnMouseClick", AccountWorkbench.Press(grid, "ACCOUNT_ID", id, "ACCOUNT_ID", button, key));
+                    DeviceFaxSettingsTests.Get<ContextMenuStrip>(form, "contextMenuStrip").Close();
+                    return grid.SelectedRows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["ACCOUNT_ID"].Value).OrderBy(i => i).ToArray();
+                });
+                click(MouseButtons.Left, Keys.None, "1001");
+                Assert.Equal(new[] { "1001", "1003" }, click(MouseButtons.Left, Keys.ControlKey, "1003"));
+                Assert.Equal(new[] { "1001", "1003" }, click(MouseButtons.Right, Keys.None, "1001"));
+                Assert.Equal(new[] { "1002" }, click(MouseButtons.Right, Keys.None, "1002"));
+            });
+        }
+
+        [Fact]
         public void ResetCountersResetsTheSelectedAccountsOnly()
         {
             Test(form => Job(form, "tSMIResCoun_Click", null, "1002"));

@@ -301,8 +301,8 @@ namespace Fenvevo.Tests
             Assert.Equal(1, OpenAndSave(path, "1234").Count);
 
             File.Copy(path, Path.Combine(Folder("target"), "IEP_AC_S2"));
-            Assert.Equal("incorrect_password", Assert.Throws<ImpExpException>(() =>
-                new ImpExpFacade().convert(Path.GetDirectoryName(path), Path.Combine(dir, "target"), "4321", "1234", "0C2N", "0C2N")).Message);
+            Assert.Throws<ImpExpException>(() =>
+                new ImpExpFacade().convert(Path.GetDirectoryName(path), Path.Combine(dir, "target"), "4321", "1234", "0C2N", "0C2N"));
         }
 
         [Fact]

@@ -301,6 +301,18 @@ namespace Fenvevo.Tests
         }
 
         [Fact]
+        public void ASelectionWithADeviceThatDoesNotTakeTheFeatureIsRefused()
+        {
+            string xml = File("mixed.xml", AccountsXml("9201:Mixed"));
+            string message = null;
+            bool copied = true;
+            wb.Run(() => copied = MultiSetCommand.Copy(Copier("AccountList"), null, xml, new List<string> { wb.SoapId, wb.SnmpId }, null, false),
+                dialog => dialog.GetType().Name == "MessageBoxForm" && (message = DeviceFaxSettingsTests.Get<string>(dialog, "msgbox_text")) != null && AccountWorkbench.Click(dialog, "OK"));
+            Assert.False(copied);
+            Assert.Equal(string.Format(LocalizeManager.GetLocalized("msNotSupportedFeature"), LocalizeManager.GetLocalized("AccountList")), message);
+        }
+
+        [Fact]
         public void ARightClickOnAManagedDeviceOpensItsContextMenuAndMultiSetCanBeChosen()
         {
             wb.Show(AccountWorkbench.DevicesView, wb.SoapId);

@@ -35,7 +35,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle10 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle11 = new System.Windows.Forms.DataGridViewCellStyle();
             this.panelData = new System.Windows.Forms.Panel();
-            this.dataGridViewAccounts = new System.Windows.Forms.DataGridView();
+            this.dataGridViewAccounts = new Fenvevo.Core.Common.Gui.ExtDataGridView();
             this.deviceAccountsBS = new System.Windows.Forms.BindingSource(this.components);
             this.contextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.tSMIAccProp = new System.Windows.Forms.ToolStripMenuItem();
@@ -502,7 +502,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
         private System.Windows.Forms.ToolStripButton tSBNew;
         private System.Windows.Forms.ToolStripButton tSBProp;
         private System.Windows.Forms.ToolStripButton tSBRefresh;
-        private System.Windows.Forms.DataGridView dataGridViewAccounts;
+        private Fenvevo.Core.Common.Gui.ExtDataGridView dataGridViewAccounts;
         private System.Windows.Forms.BindingSource deviceAccountsBS;
         private System.Windows.Forms.ToolStripSeparator tSSep2;
         private System.Windows.Forms.ToolStripComboBox tSCBFilter;

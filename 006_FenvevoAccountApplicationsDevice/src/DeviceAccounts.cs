@@ -555,7 +555,6 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
                     if (e.Value is DBNull)
                     {
                         // value is null, used default to fill the null
-                        e.Value = null;
                         e.CellStyle.NullValue = null;
                         logger.Error("DeviceAccounts.dataGridViewAccounts_CellFormatting() AccountInfoDBConstant.ACC_STATUS is null in datatable");
 

@@ -30,7 +30,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 
         /// <summary>
         /// Hands the source and the target devices (of the first one's model), or the target file for their model, to the
-        /// copier, then runs its dialog and the copy. False when the source cannot be read or the devices do not take the feature.
+        /// copier, then runs its dialog and the copy. False when the source cannot be read or a device does not take the feature.
         /// </summary>
         public static bool Copy(IMultiSetCopier copier, string sourceDevice, string sourceFile, List<string> targets, string targetFile, bool deletePreviousSettings)
         {
@@ -45,15 +45,19 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
             {
                 return false;
             }
-            string model = AccountInfo.Instance.GetPropertyById(targets[0], "BASE_MODEL_NAME") ?? AccountInfo.Instance.GetPropertyById(targets[0], "MODEL_NAME");
-            copier.SetDestinationType(model);
             if (string.IsNullOrEmpty(targetFile))
                 copier.SetDestinationDevices(targets);
             else
                 copier.SetDestinationFile(targetFile);
             if (copier is IAddableSettingsCopier)
                 ((IAddableSettingsCopier)copier).DeletePreviousSettings = deletePreviousSettings;
-            if (!copier.IsSupportedBySource || !copier.IsSupportedByDestination)
+            bool supported = copier.IsSupportedBySource;
+            for (int i = targets.Count - 1; i >= 0; i--) // each target's model; the first one's stays the copier's
+            {
+                copier.SetDestinationType(AccountInfo.Instance.GetPropertyById(targets[i], "BASE_MODEL_NAME") ?? AccountInfo.Instance.GetPropertyById(targets[i], "MODEL_NAME"));
+                supported &= copier.IsSupportedByDestination;
+            }
+            if (!supported)
             {
                 MessageBox.Show(string.Format(LocalizeManager.GetLocalized("msNotSupportedFeature"), LocalizeManager.GetLocalized(copier.Name)));
                 return false;

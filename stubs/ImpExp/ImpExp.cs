@@ -13,7 +13,7 @@ using ObjectConverter;
 
 namespace impexp_exception
 {
-    /// <summary>A conversion that cannot go on; the message is a localization key.</summary>
+    /// <summary>A conversion that cannot go on; the message is shown to the user as it is.</summary>
     public class ImpExpException : Exception
     {
         public ImpExpException(string message) : base(message) { }
@@ -43,11 +43,11 @@ namespace impexp_encryption_encoding
             byte[] body = null;
             string[] fields = File.Exists(file) ? SettingsFile.Read(file, password ?? "", out body) : null;
             if (fields == null)
-                throw new ImpExpException("binFileIsInvalid");
+                throw new ImpExpException("The file " + Path.GetFileName(file) + " is not a settings file.");
             if (body == null)
-                throw new ImpExpException("incorrect_password");
+                throw new ImpExpException("The password of " + Path.GetFileName(file) + " is not correct.");
             if (SettingsFile.ToHeader(fields).machine_code != modelInfoCode)
-                throw new ImpExpException("file_model_code_mismatch");
+                throw new ImpExpException("The file " + Path.GetFileName(file) + " is of another model than the one chosen.");
             Directory.CreateDirectory(workDir);
             string name = Path.GetFileName(file), unencrypted = null, decoded = Path.Combine(workDir, name + ".xml");
             if (createIntermediateFile)
@@ -122,7 +122,7 @@ namespace impexp_data_convert
         {
             XmlDocument old = Load(oldDecoded), target = Load(newDecoded);
             if (old.DocumentElement.Name != target.DocumentElement.Name)
-                throw new ImpExpException("binFileIsInvalid");
+                throw new ImpExpException("The source and target files " + Path.GetFileName(newUnencrypted) + " hold different settings.");
             string file = Path.GetFileName(newUnencrypted);
             List<string> rows = new List<string>();
             if (sourceModelCode != targetModelCode)

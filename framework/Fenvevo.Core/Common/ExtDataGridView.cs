@@ -11,8 +11,8 @@ namespace Fenvevo.Core.Common.Gui
     /// .NET's grid does; Mono's would fail to paint it, or paint its error image.
     /// Mono's grid takes a press of any button for the left one's: it makes the pressed row current, and as the
     /// list's position follows selects that row alone, then selects it alone again, or with Ctrl toggles it (taking
-    /// out the row just selected). As under .NET, a right press leaves the selection to the CellMouseDown handlers,
-    /// and a Ctrl press adds its row to the selection or takes it out.
+    /// out the row just selected). As under .NET, a right press leaves the current row and the selection to the
+    /// CellMouseDown and CellMouseClick handlers, and a Ctrl press adds its row to the selection or takes it out.
     /// </summary>
     public class ExtDataGridView : DataGridView
     {
@@ -27,11 +27,16 @@ namespace Fenvevo.Core.Common.Gui
         protected override void OnMouseDown(MouseEventArgs e)
         {
             selectedAtPress = SelectedRows.Cast<DataGridViewRow>().ToArray();
+            DataGridViewCell current = CurrentCell;
             int row = HitTest(e.X, e.Y).RowIndex;
             bool toggle = e.Button == MouseButtons.Left && ModifierKeys == Keys.Control && row >= 0;
             base.OnMouseDown(e);
             if (e.Button == MouseButtons.Right)
+            {
+                if (current != null && current != CurrentCell)
+                    CurrentCell = current;
                 SelectRows(selectedAtPress);
+            }
             else if (toggle)
                 SelectRows(selectedAtPress.Contains(Rows[row]) ? selectedAtPress.Except(new[] { Rows[row] }) : selectedAtPress.Concat(new[] { Rows[row] }));
         }
