@@ -121,9 +121,9 @@ namespace impexp_data_convert
         public string convert_data(string sourceModelCode, string targetModelCode)
         {
             XmlDocument old = Load(oldDecoded), target = Load(newDecoded);
-            if (old.DocumentElement.Name != target.DocumentElement.Name)
-                throw new ImpExpException("The source and target files " + Path.GetFileName(newUnencrypted) + " hold different settings.");
             string file = Path.GetFileName(newUnencrypted);
+            if (old.DocumentElement.Name != target.DocumentElement.Name)
+                throw new ImpExpException("The source and target files " + file + " hold different settings.");
             List<string> rows = new List<string>();
             if (sourceModelCode != targetModelCode)
             {
