@@ -1265,7 +1265,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
             {
                 WorkbenchForm.Instance.SelectManagerView(listQuickView[0].ManagerView.ViewId);
             }
-            else
+            else if (listQuickView.Count > 0)
             {
                 WorkbenchForm.Instance.ActiveManagerView = ActiveManagerView = listQuickView[0].ManagerView;
             }
