@@ -89,8 +89,10 @@ namespace Fenvevo.Account.Applications.AccountInfo
                     {
                         dlg = new DeviceCommunicationSettingsDlg(deviceId);
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        AccountInfo.logger.Debug("CommunicationMenuCommand->Run() Exception catch: ", ex);
+                        MessageBox.Show(ex.Message);
                         return;
                     }
 
@@ -108,9 +110,10 @@ namespace Fenvevo.Account.Applications.AccountInfo
                         dlg.ShowDialog();
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-                    ;
+                    AccountInfo.logger.Debug("CommunicationMenuCommand->Run() Exception catch: ", ex);
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
