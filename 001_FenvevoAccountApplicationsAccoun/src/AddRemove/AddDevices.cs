@@ -223,7 +223,15 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
             }
             catch (Exception e)
             {
-                logger.Debug("AddAccounts.LoadData()", e);
+                logger.Error("AddAccounts.LoadData()", e);
+
+                if (!this.isLoaded)
+                {
+                    this.lVAddRemDevices.EndUpdate();
+                }
+
+                Cursor.Current = Cursors.Default;
+                MessageBox.Show(this, e.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
