@@ -223,7 +223,7 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
 
         private void ResetCounters(object obj)
         {
-            if ((accContL == null || devContL == null) && !(obj is AccountOperations))
+            if (devContL == null || !(obj is AccountOperations))
                 return;
 
             string deviceId = null;
@@ -445,7 +445,8 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
                     states.Add(state);
                     ThreadPool.QueueUserWorkItem(this.PerformingSpecificOperations, state);
                 }
-                WaitHandle.WaitAll(evs.ToArray());
+                foreach (var resEv in evs)
+                    resEv.WaitOne();
 
                 foreach (var state in states)
                 {
