@@ -22,7 +22,7 @@ namespace Fenvevo.Account.Applications.AccountInfo {
                 logger.Debug("AddRemoveDevicesCommand.Run accountSubName = " + accountSubName);
                 logger.Debug("AddRemoveDevicesCommand.Run isSupportSF = " + isSupportSF);
                 logger.Debug("AddRemoveDevicesCommand.Run System.Text.Encoding.Default = " + System.Text.Encoding.Default.CodePage);
-                AddDevices addDevices = new AddDevices(accountId, accountName, accountSubName, isSupportSF);
+                using (AddDevices addDevices = new AddDevices(accountId, accountName, accountSubName, isSupportSF)) {
                 if (addDevices.ShowDialog() == DialogResult.OK) {
                     List<AccountContent> accountContentL = new List<AccountContent>();
                     accountContentL.Add(new AccountContent(false, accountId, accountName, accountSubName));
@@ -31,6 +31,7 @@ namespace Fenvevo.Account.Applications.AccountInfo {
                     uiController.DoOperation(UIController.AccountOperations.AddDevice);
                 }
                 addDevices.Close();
+                }
             } catch (Exception E) {
                 if (AccountInfo.logger.IsErrorEnabled) AccountInfo.logger.Error("AccountInfo.AddRemoveDevicesCommand", E);
             }
@@ -49,7 +50,7 @@ namespace Fenvevo.Account.Applications.AccountInfo {
                     string deviceName = AccountInfo.Instance.GetPropertyById(accountId, "DISPLAY_NAME");
                     string deviceIP = AccountInfo.Instance.GetPropertyById(accountId, "IP_ADDRESS");
                     string deviceHostName = AccountInfo.Instance.GetPropertyById(accountId, "HOST_NAME");
-                    AddAccounts addAccounts = new AddAccounts(accountId, deviceName);
+                    using (AddAccounts addAccounts = new AddAccounts(accountId, deviceName)) {
                     if (addAccounts.ShowDialog() == DialogResult.OK) {
                         List<DeviceContent> deviceContentL = new List<DeviceContent>();
                         deviceContentL.Add(new DeviceContent(false, accountId, deviceName, deviceIP, deviceHostName));
@@ -58,6 +59,7 @@ namespace Fenvevo.Account.Applications.AccountInfo {
                         uiController.DoOperation(UIController.AccountOperations.AddAccount);    
                     }
                     addAccounts.Close();
+                    }
                 }
                    
             } catch (Exception E) {
