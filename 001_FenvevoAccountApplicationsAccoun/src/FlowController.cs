@@ -336,6 +336,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 																					, LocalizeManager.GetLocalized("Failed")
 																					, LocalizeManager.GetLocalized("UNEXPECTED_RESPONSE")
 																					, ProgressSenderIconList.Error );
+						wasErrors = true;
 					}
 				}
 				
@@ -589,6 +590,8 @@ namespace Fenvevo.Account.Applications.AccountInfo
 			viewData.RowFilter = sSearchCriteria;
 
 			var table = viewData.ToTable(CurrentTable.TableName);
+
+			AddingSortingColumn(table);
 
 			if (table.Rows.Count > 0)
 				AddingTotalRow(table);
