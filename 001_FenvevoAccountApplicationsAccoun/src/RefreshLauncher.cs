@@ -41,8 +41,8 @@ namespace Fenvevo.Account.Applications.AccountInfo
         #region Fields
 
         /// <summary>
-        /// Shared by all instances; Launch and GetDevicesFromView log caught exceptions here rather
-        /// than letting them reach the caller.
+        /// Shared by all instances; Launch logs caught exceptions here rather than letting them
+        /// reach the caller, and GetDevicesFromView logs them here before rethrowing.
         /// </summary>
         private static readonly ILog logger = LogManager.GetLogger("fenvevo.log");
 
@@ -198,14 +198,16 @@ namespace Fenvevo.Account.Applications.AccountInfo
                     // the dialog refreshes the devices on its background worker.
                     appContext.CloseSplashScreen();
 
-                    RefreshProgressDlg dlg = new RefreshProgressDlg(deviceIds);
-                    // The caption is read before showing, so the finish message uses the dialog's
-                    // title.
-                    String title = dlg.Text;
-                    // The dialog sets OK only after its worker completes; closing it with the
-                    // Cancel button returns Cancel, and then no finish message appears.
-                    if (dlg.ShowDialog() == DialogResult.OK)
-                        MessageBox.Show(Fenvevo.Account.Applications.AccountInfo.Resources.StringResource.msg_account_update_finished, title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    using (RefreshProgressDlg dlg = new RefreshProgressDlg(deviceIds))
+                    {
+                        // The caption is read before showing, so the finish message uses the dialog's
+                        // title.
+                        String title = dlg.Text;
+                        // The dialog sets OK only after its worker completes; closing it with the
+                        // Cancel button returns Cancel, and then no finish message appears.
+                        if (dlg.ShowDialog() == DialogResult.OK)
+                            MessageBox.Show(Fenvevo.Account.Applications.AccountInfo.Resources.StringResource.msg_account_update_finished, title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
                 }
                 else
                 {
@@ -239,7 +241,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
         /// <returns></returns>
         private static List<String> GetDevicesFromView(String viewName)
         {
-            // Returned even on failure, so an error caught below yields a partial or empty list.
+            // Returned only on success; an error caught below is rethrown to the caller.
             List<String> devId = new List<String>();
 
             try
@@ -303,8 +305,9 @@ namespace Fenvevo.Account.Applications.AccountInfo
             }
             catch (Exception ee)
             {
-                // Logged but not rethrown; Launch then refreshes whatever IDs were collected.
+                // Logged and rethrown; Launch then reports the error.
                 logger.Error("AccountsRefreshLauncher.GetDevicesFromView caught exception: ", ee);
+                throw;
             }
 
             return devId;
