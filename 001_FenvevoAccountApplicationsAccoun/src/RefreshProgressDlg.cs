@@ -29,6 +29,8 @@ namespace Fenvevo.Account.Applications.AccountInfo
 
             labelRefreshWS.Text = String.Format(messagePattern, 0, devices.Count);
             pbImport.Maximum = devices.Count;
+
+            FormClosing += (s, ev) => backgroundWorker.CancelAsync();
         }
 
         private void backgroundWorker_DoWork(Object sender, DoWorkEventArgs e)
@@ -36,6 +38,12 @@ namespace Fenvevo.Account.Applications.AccountInfo
             Int32 percentage = 0;
             foreach (String devId in devices)
             {
+                if (backgroundWorker.CancellationPending)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+
                 AccountPolling.RefreshDeviceImmediate(devId,
                     AccountPolling.AccountPollingProperties.AccountList
                     );
@@ -48,12 +56,17 @@ namespace Fenvevo.Account.Applications.AccountInfo
 
         private void backgroundWorker_ProgressChanged(Object sender, ProgressChangedEventArgs e)
         {
+            if (IsDisposed)
+                return;
             labelRefreshWS.Text = String.Format(messagePattern, e.ProgressPercentage, devices.Count);
             pbImport.Value = e.ProgressPercentage;
         }
 
         private void backgroundWorker_RunWorkerCompleted(Object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Cancelled || IsDisposed || !Visible)
+                return;
+
             // OK tells Launch to show the finish message.
             this.DialogResult = DialogResult.OK;
             this.Close();
