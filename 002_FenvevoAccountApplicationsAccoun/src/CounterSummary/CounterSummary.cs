@@ -543,6 +543,7 @@ namespace Fenvevo.Account.Applications.AccountInfoExport.CounterSummary
                 if (null == widths && view.Properties.Contains("ColumnWidth"))
                     widths = view.Properties["ColumnWidth"].Split(';');
             }
+            SetColumnWidth(widths);
 
             searchCriteria = new StringBuilder();
             foreach (string itm in displayItems)
@@ -745,7 +746,7 @@ namespace Fenvevo.Account.Applications.AccountInfoExport.CounterSummary
                     if (Int64.TryParse(sValue, out l))
                     {
                         ts = TimeSpan.FromSeconds(l);
-                        return String.Format(FAXTRANSMISSIONTIME_column_value_format_string, ts.Hours, ts.Minutes,
+                        return String.Format(FAXTRANSMISSIONTIME_column_value_format_string, (long)ts.TotalHours, ts.Minutes,
                                              ts.Seconds);
                     }
                     string slocalized = AccountInfo.AccountInfo.Instance.CommonResources.GetString(
