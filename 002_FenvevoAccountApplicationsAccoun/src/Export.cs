@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Reflection;
+using System.Security;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -627,6 +628,8 @@ namespace Fenvevo.Account.Applications.AccountInfoExport
                         ResourceService.GetString("exp_mes_write_access_deny"), e);
                 }
 
+                try
+                {
                 //Запис першого рядка - назви колонок
                 int colCount = columns.Count;
                 int i = 0;
@@ -693,8 +696,12 @@ namespace Fenvevo.Account.Applications.AccountInfoExport
                     iRow++;
                 }
 
-                //Закриваємо файл для припинення роботи з ним та звільнення ресурсів
-                sw.Close();
+                }
+                finally
+                {
+                    //Закриваємо файл для припинення роботи з ним та звільнення ресурсів
+                    sw.Close();
+                }
             }
             catch (Exception e)
             {
@@ -787,7 +794,7 @@ namespace Fenvevo.Account.Applications.AccountInfoExport
                         if (alternativeColums != null &&
                             alternativeColums.TryGetValue(name, out alternativeCell))
                         {
-                            str = alternativeCell.ToString().Replace(@"""", @"\""");
+                            str = SecurityElement.Escape(alternativeCell.ToString());
                         }
                         else if (!Convert.IsDBNull(row[name]))
                         {
@@ -798,7 +805,7 @@ namespace Fenvevo.Account.Applications.AccountInfoExport
                                 str = AccountInfo.Instance.GetFormatedDataStringAlternative(name, deviceID, cell.ToString());
 
                             if (str != null)
-                                str = str.Replace(@"""", @"\""");
+                                str = SecurityElement.Escape(str);
                         }
 
                         sb.Append(@"<Cell><Data ss:Type=""String"">");
@@ -838,10 +845,6 @@ namespace Fenvevo.Account.Applications.AccountInfoExport
             }
             catch (Exception e)
             {
-                MessageBox.Show(ResourceService.GetString("export_to_file_error"),
-                    Configuration.ProductLabel,
-                    MessageBoxButtons.OK, MessageBoxIcon.Warning);
-
                 if (e is ExportException)
                 {
                     logger.Debug("Export(Accounting)->ExportToXML Rethrow exception ", e);
