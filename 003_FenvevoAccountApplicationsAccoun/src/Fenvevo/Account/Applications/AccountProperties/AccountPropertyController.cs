@@ -843,7 +843,8 @@ namespace Fenvevo.Account.Applications.AccountProperties
 						{
 							if(IsTotal && IsMfp)
 							    ValueToSave.BalItemValue.BalItem_TotalPrint = intValue;
-							ValueToSave.BalItemValue.BalItem_CopyTotal = intValue;	
+							else
+							    ValueToSave.BalItemValue.BalItem_CopyTotal = intValue;	
 
 							return intValue;
 						}
@@ -868,7 +869,8 @@ namespace Fenvevo.Account.Applications.AccountProperties
 						{
 							if(IsTotal && IsMfp)
 							    ValueToSave.BalItemValue.BalItem_TotalFullColorPrint = intValue;
-							ValueToSave.BalItemValue.BalItem_CopyFullColor=intValue;
+							else
+							    ValueToSave.BalItemValue.BalItem_CopyFullColor=intValue;
 
 							return intValue;
 						}
