@@ -60,6 +60,8 @@ namespace Fenvevo.Account.Applications.AccountProperties.Gui
         private System.Windows.Forms.TextBox tbMediaOther;
         private System.Windows.Forms.Label lblMediaOther;
 
+        private Dictionary<Label, string> baseLabelTexts = new Dictionary<Label, string>();
+
         #endregion
 
         #region Initialization
@@ -225,10 +227,16 @@ namespace Fenvevo.Account.Applications.AccountProperties.Gui
             {
                 if (!String.IsNullOrEmpty(dm.PaperSize) && !String.IsNullOrEmpty(dm.MediaType))
                 {
+                    string baseText;
+                    if (!baseLabelTexts.TryGetValue(lbl, out baseText))
+                    {
+                        baseText = lbl.Text;
+                        baseLabelTexts[lbl] = baseText;
+                    }
                     if (customTypes.ContainsKey(dm.MediaType))
-                        lbl.Text = string.Format("{0} ({1}, {2})", lbl.Text, dm.PaperSize, customTypes[dm.MediaType]);
+                        lbl.Text = string.Format("{0} ({1}, {2})", baseText, dm.PaperSize, customTypes[dm.MediaType]);
                     else
-                        lbl.Text = string.Format("{0} ({1}, {2})", lbl.Text, dm.PaperSize, dm.MediaType);
+                        lbl.Text = string.Format("{0} ({1}, {2})", baseText, dm.PaperSize, dm.MediaType);
                 }
             }
         }
