@@ -103,7 +103,8 @@ namespace Fenvevo.Account.Applications.AccountProperties.Gui
                     propertyController.ValueToRead = AccountInfoMemoryDB.GetAccountObject(DeviceId, accountId);
                     o.RefreshExpandedSections();
                 }
-            } catch (Exception) {
+            } catch (Exception ex) {
+                MessageBox.Show(ex.Message, o.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion // Methods
