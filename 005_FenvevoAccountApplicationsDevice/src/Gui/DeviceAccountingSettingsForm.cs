@@ -94,13 +94,10 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Gui
 					lw.ShowDialog();
 				}
 			}
-			catch (AccountControllerException acEx)
-			{
-				logger.Debug("DeviceAccountingSettingsForm.ShowDialogForDevice", acEx);
-			}
 			catch (Exception ex)
 			{
-				logger.Debug("DeviceAccountingSettingsForm.ShowDialogForDevice", ex);
+				logger.Error("DeviceAccountingSettingsForm.ShowDialogForDevice", ex);
+				MessageBox.Show(ex.Message, Fenvevo.Core.Services.Configuration.Configuration.ProductLabel, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 
