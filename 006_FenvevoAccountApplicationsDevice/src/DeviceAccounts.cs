@@ -974,8 +974,14 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
                 {
                     if (Unlock())
                     {
-                        Controller.EditAccount(accValue);
-                        Controller.LockSecurity();
+                        try
+                        {
+                            Controller.EditAccount(accValue);
+                        }
+                        finally
+                        {
+                            Controller.LockSecurity();
+                        }
 
                         AccountPolling.RefreshAccount(deviceId, accValue.AccountID);
                     }
@@ -1174,7 +1180,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
                     {
                         try
                         {
-                            if (sender.IsCanceled) return;
+                            if (sender.IsCanceled) break;
 
                             Controller.ResetAccountCounter(
                                 new AccountsValue(selId)
@@ -1209,9 +1215,22 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
                 {
                     Controller.LockSecurity();
                 }
-                catch { }
+                catch (Exception exc)
+                {
+                    logger.Debug("DeviceAccounts.ResetCounters", exc);
+                    wasErrors = true;
+                    CoperUtilites.AddExtendedDeviceMessage(
+                        sender, DeviceId, "",
+                        LocalizeManager.GetLocalized("Failed"), exc.Message, ProgressSenderIconList.Error
+                    );
+                }
 
-                if (sender.IsCanceled) return;
+                if (sender.IsCanceled)
+                {
+                    sender.ThreadFinished(false);
+                    sender.CloseProgress();
+                    return;
+                }
 
                 IEventManager manager = EventManagerFactory.GetEventManager();
                 GlobalEventHandler eventHandler =
