@@ -151,7 +151,7 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 
 			try
 			{
-				if (orig.Length > 0)
+				if (orig.Trim(' ').Length > 0)
 				{
 					string[] words = orig.Split(new string[] {" "}, StringSplitOptions.None);
 					key = "";
