@@ -21,14 +21,18 @@ namespace Fenvevo.Account.Services.AccountInfoPolling.Api
             get
             {
                 // Created on first access; later calls return the same object.
-                if (instance == null)
+                lock (instanceLock)
                 {
-                    instance = new PollingExecutiveContext();
+                    if (instance == null)
+                    {
+                        instance = new PollingExecutiveContext();
+                    }
+                    return instance;
                 }
-                return instance;
             }
         }
         private static PollingExecutiveContext instance;
+        private static readonly object instanceLock = new object();
 
         /// <summary>
         /// Maps a device ID to the combined parts its running refresh still has to finish; a device
@@ -93,11 +97,11 @@ namespace Fenvevo.Account.Services.AccountInfoPolling.Api
                 else
                 {
                     AccountPolling.AccountPollingProperties currentProperties = currentExecutiveContext[result.DeviceID];
-                    // Subtracts numerically: running 7 (0b0111) minus finished 3 leaves 4, which
-                    // is kept; a later finish of 4 reaches 0, so the entry is removed and the
+                    // Clears the finished bits: running 7 (0b0111) with finished 3 cleared leaves 4,
+                    // which is kept; a later finish of 4 reaches 0, so the entry is removed and the
                     // event is raised.
-                    int remaining = ((int)currentProperties) - ((int)properties);
-                    if (remaining <= 0)
+                    int remaining = ((int)currentProperties) & ~((int)properties);
+                    if (remaining == 0)
                     {
                         currentExecutiveContext.Remove(result.DeviceID);
 
