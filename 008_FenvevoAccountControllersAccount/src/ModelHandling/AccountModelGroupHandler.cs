@@ -103,7 +103,7 @@ namespace Fenvevo.Account.Controllers.AccountController.ModelHandling
             {
                 ThrowNotInitedException(this);
             }
-            XmlNode node = document.SelectSingleNode(string.Format(model_list, modeName));
+            XmlNode node = document.SelectSingleNode(string.Format("{0}/*[@{1}='{2}']", model_list, name, modeName));
             if (node == null)
             {
                 return false;
