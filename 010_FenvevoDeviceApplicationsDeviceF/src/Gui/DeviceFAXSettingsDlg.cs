@@ -187,8 +187,8 @@ namespace Fenvevo.Device.Applications.DeviceFAXSettings.Gui
                     dialInSettingsSection = (DialInSettingsSection)userControl;
             }
 
-            // A stored row wins over every other source. Otherwise the order is: OEM gives Europe,
-            // a "(J)" model gives Japan, an empty model code gives North America, and anything
+            // A stored row wins over every other source. Otherwise the order is: a "(J)" model
+            // gives Japan, OEM gives Europe, an empty model code gives North America, and anything
             // else uses the model's own code.
             if (DeviceFAXSettingsPropertyController.RecordExist(_controllerId))
             {
@@ -203,13 +203,13 @@ namespace Fenvevo.Device.Applications.DeviceFAXSettings.Gui
                 // "(J)" in the model name is the marker for Japanese models, here and in
                 // PopulateCountryComboBox and MainModelDefaultsToAssignModel.
                 bool isJapan = _propertyController.Model.ModelName.Contains("(J)") ? true : false;
-                if (isOEM)
-                {
-                    SelectedCountryCode = COUNTRY_CODE_EUROPE;
-                }
-                else if (isJapan)
+                if (isJapan)
                 {
                     SelectedCountryCode = COUNTRY_CODE_JAPAN;
+                }
+                else if (isOEM)
+                {
+                    SelectedCountryCode = COUNTRY_CODE_EUROPE;
                 }
                 else if (string.IsNullOrEmpty(_propertyController.Model.CountryCode))
                 {
