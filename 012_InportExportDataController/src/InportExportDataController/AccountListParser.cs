@@ -155,10 +155,10 @@ namespace InportExportDataController
             {
                 Hashtable indexkeyHashTable = (Hashtable)masterFile[n];
 
-                foreach (DictionaryEntry d in indexkeyHashTable)
+                for (int v = 0; v < indexkeyHashTable.Count; v++)
                 {
                     XmlElement value = xmldoc.CreateElement("AccountValue");
-                    NameValueCollection dataCollection = (NameValueCollection)d.Value;
+                    NameValueCollection dataCollection = (NameValueCollection)indexkeyHashTable[v];
                     String[] keys = dataCollection.AllKeys;
 
                     foreach (string key in keys)
