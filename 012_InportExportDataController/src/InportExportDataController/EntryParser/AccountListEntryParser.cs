@@ -70,9 +70,15 @@ namespace InportExportDataController.EntryParser
 
             FileStream stream = new FileStream(xmlFilePath, FileMode.Open);
             DeviceAccountsList_v5_2 deserializedModel = null;
-            System.Xml.XmlReaderSettings readerSettings = new System.Xml.XmlReaderSettings { DtdProcessing = System.Xml.DtdProcessing.Prohibit, XmlResolver = null };
-            deserializedModel = (DeviceAccountsList_v5_2)serializer.Deserialize(System.Xml.XmlReader.Create(stream, readerSettings));
-            stream.Close();
+            try
+            {
+                System.Xml.XmlReaderSettings readerSettings = new System.Xml.XmlReaderSettings { DtdProcessing = System.Xml.DtdProcessing.Prohibit, XmlResolver = null };
+                deserializedModel = (DeviceAccountsList_v5_2)serializer.Deserialize(System.Xml.XmlReader.Create(stream, readerSettings));
+            }
+            finally
+            {
+                stream.Close();
+            }
             savedFilePathList = this.createAccountFile(deserializedModel, savedFilePathList);
             return savedFilePathList;
         }
@@ -121,7 +127,7 @@ namespace InportExportDataController.EntryParser
                         }
                         if (accountEntry.AccountSubName == null || accountEntry.AccountSubName.value == "")
                         {
-                            AIE.group.furigana = accountEntry.AccountName.value;
+                            AIE.group.furigana = AIE.group.name;
                         }
                         else
                         {
@@ -137,7 +143,7 @@ namespace InportExportDataController.EntryParser
                             AIE.group.furigana = AIE.group.name;
                         }
                     }
-                    if (accountEntry.FAXTransmissionPortR.value != Convert.ToString(-1))
+                    if (accountEntry.FAXTransmissionPortR != null && accountEntry.FAXTransmissionPortR.value != Convert.ToString(-1))
                     {
                         switch (accountEntry.FAXTransmissionPortR.value)
                         {
@@ -159,35 +165,35 @@ namespace InportExportDataController.EntryParser
                     AIE.limit.limit_setting = null;
 
                     int count = 0;
-                    if (!accountEntry.PrintFullColorR.value.Equals("") && accountEntry.PrintFullColorR.value.Substring(0, 2) != Convert.ToString(-1))
+                    if (accountEntry.PrintFullColorR != null && !accountEntry.PrintFullColorR.value.Equals("") && accountEntry.PrintFullColorR.value.Substring(0, 2) != Convert.ToString(-1))
                     {
                         count += 2;
                     }
-                    if (!accountEntry.FAXTransmissionR.value.Equals("") && accountEntry.FAXTransmissionR.value.Substring(0, 2) != Convert.ToString(-1))
+                    if (accountEntry.FAXTransmissionR != null && !accountEntry.FAXTransmissionR.value.Equals("") && accountEntry.FAXTransmissionR.value.Substring(0, 2) != Convert.ToString(-1))
                     {
                         count += 1;
                     }
-                    if (!accountEntry.CopyFullColorR.value.Equals("") && accountEntry.CopyFullColorR.value.Substring(0, 2) != Convert.ToString(-1))
+                    if (accountEntry.CopyFullColorR != null && !accountEntry.CopyFullColorR.value.Equals("") && accountEntry.CopyFullColorR.value.Substring(0, 2) != Convert.ToString(-1))
                     {
                         count += 1;
                     }
-                    if (!accountEntry.CopySinglecolorR.value.Equals("") && accountEntry.CopySinglecolorR.value.Substring(0, 2) != Convert.ToString(-1))
+                    if (accountEntry.CopySinglecolorR != null && !accountEntry.CopySinglecolorR.value.Equals("") && accountEntry.CopySinglecolorR.value.Substring(0, 2) != Convert.ToString(-1))
                     {
                         count += 1;
                     }
-                    if (!accountEntry.ScanOtherR.value.Equals("") && accountEntry.ScanOtherR.value.Substring(0, 2) != Convert.ToString(-1))
+                    if (accountEntry.ScanOtherR != null && !accountEntry.ScanOtherR.value.Equals("") && accountEntry.ScanOtherR.value.Substring(0, 2) != Convert.ToString(-1))
                     {
                         count += 1;
                     }
-                    if (!accountEntry.CopyTotalR.value.Equals("") && accountEntry.CopyTotalR.value.Substring(0, 2) != Convert.ToString(-1))
+                    if (accountEntry.CopyTotalR != null && !accountEntry.CopyTotalR.value.Equals("") && accountEntry.CopyTotalR.value.Substring(0, 2) != Convert.ToString(-1))
                     {
                         count += 1;
                     }
-                    if (!accountEntry.PrintSingleColorR.value.Equals("") && accountEntry.PrintSingleColorR.value.Substring(0, 2) != Convert.ToString(-1))
+                    if (accountEntry.PrintSingleColorR != null && !accountEntry.PrintSingleColorR.value.Equals("") && accountEntry.PrintSingleColorR.value.Substring(0, 2) != Convert.ToString(-1))
                     {
                         count += 1;
                     }
-                    if (!accountEntry.PrintTotalR.value.Equals("") && accountEntry.PrintTotalR.value.Substring(0, 2) != Convert.ToString(-1))
+                    if (accountEntry.PrintTotalR != null && !accountEntry.PrintTotalR.value.Equals("") && accountEntry.PrintTotalR.value.Substring(0, 2) != Convert.ToString(-1))
                     {
                         count += 2;
                     }
