@@ -95,8 +95,15 @@ namespace InportExportDataController.EntryParser
             this.zipPassword = password;
             XmlSerializer serializer = new XmlSerializer(typeof(AuthenticationSettingsType_DomainNamesList));
             FileStream fs = new FileStream(xmlFilePath, FileMode.Open);
-            AuthenticationSettingsType_DomainNamesList deviceAuthSchema = (AuthenticationSettingsType_DomainNamesList)serializer.Deserialize(fs);
-            fs.Close();
+            AuthenticationSettingsType_DomainNamesList deviceAuthSchema;
+            try
+            {
+                deviceAuthSchema = (AuthenticationSettingsType_DomainNamesList)serializer.Deserialize(fs);
+            }
+            finally
+            {
+                fs.Close();
+            }
 
 
             savedFilePathList = createDeviceAuthFile(deviceAuthSchema, savedFilePathList);
@@ -964,7 +971,7 @@ namespace InportExportDataController.EntryParser
                 }
 
             }
-            kdc_authentication_authorization_setting.JOB_AUTHORIZATION_ENTRY job_authorization = functionLoginEntry.guest_user_setting.job_authorization;
+            kdc_authentication_authorization_setting.JOB_AUTHORIZATION_ENTRY job_authorization = functionLoginEntry.guest_user_setting != null ? functionLoginEntry.guest_user_setting.job_authorization : null;
             if (job_authorization != null)
             {
                 if (job_authorization.copy_black_and_whiteSpecified)
@@ -1215,7 +1222,7 @@ namespace InportExportDataController.EntryParser
                 }
             }
 
-            if (networkSetting.authentication_server_modeSpecified)
+            if (networkSetting != null && networkSetting.authentication_server_modeSpecified)
             {
                 deviceAuthSchema.AuthenticationServerMode = ConvertOnOff(networkSetting.authentication_server_mode);
             }
@@ -1242,7 +1249,7 @@ namespace InportExportDataController.EntryParser
                 deviceAuthSchema.PasswordLogin = ConvertLogicMethodType(userAuthSettingsEntry.ic_card_login_method);
             }
 
-            if (userAuthSettingsEntry.network_authentication_setting.user_information_setting != null)
+            if (userAuthSettingsEntry.network_authentication_setting != null && userAuthSettingsEntry.network_authentication_setting.user_information_setting != null)
             {
                 if (userAuthSettingsEntry.network_authentication_setting.user_information_setting.user_registration_to_deviceSpecified)
                 {
