@@ -354,14 +354,17 @@ namespace InportExportDataController.EntryParser
             zipPassword = password;
 
             XmlSerializer xmlSerial = new XmlSerializer(typeof(DeviceFAXSettings_v5_2));
-            FileStream filestream = new FileStream(xmlFilePath, FileMode.Open);
-            XmlReaderSettings readerSettings = new XmlReaderSettings();
-            readerSettings.DtdProcessing = DtdProcessing.Prohibit;
-            readerSettings.XmlResolver = null;
-            XmlReader reader = XmlReader.Create(filestream, readerSettings);
-            DeviceFAXSettings_v5_2 faxSchema = (DeviceFAXSettings_v5_2)xmlSerial.Deserialize(reader);
-            reader.Close();
-            filestream.Close();
+            DeviceFAXSettings_v5_2 faxSchema;
+            using (FileStream filestream = new FileStream(xmlFilePath, FileMode.Open))
+            {
+                XmlReaderSettings readerSettings = new XmlReaderSettings();
+                readerSettings.DtdProcessing = DtdProcessing.Prohibit;
+                readerSettings.XmlResolver = null;
+                using (XmlReader reader = XmlReader.Create(filestream, readerSettings))
+                {
+                    faxSchema = (DeviceFAXSettings_v5_2)xmlSerial.Deserialize(reader);
+                }
+            }
 
             savedFilePathList = createFAXSettingFile(faxSchema, savedFilePathList);
 
@@ -564,15 +567,20 @@ namespace InportExportDataController.EntryParser
             faxInfo.fax_setting.receive_modeSpecified = true;
 
             //ベルの鳴動回数
-            faxInfo.fax_setting.bell_setting.number_of_rings_normal = int.Parse(faxSchema.RingsAutoNormal.value);
+            int tmp_rings;
+            if (int.TryParse(faxSchema.RingsAutoNormal.value, out tmp_rings))
+                faxInfo.fax_setting.bell_setting.number_of_rings_normal = tmp_rings;
             faxInfo.fax_setting.bell_setting.number_of_rings_normalSpecified = faxSchema.AllowRingsAutoNormal.value.Contains("True");
-            faxInfo.fax_setting.bell_setting.number_of_rings_tad = int.Parse(faxSchema.RingsAutoTAD.value);
+            if (int.TryParse(faxSchema.RingsAutoTAD.value, out tmp_rings))
+                faxInfo.fax_setting.bell_setting.number_of_rings_tad = tmp_rings;
             faxInfo.fax_setting.bell_setting.number_of_rings_tadSpecified = faxSchema.AllowRingsAutoTAD.value.Contains("True");
-            faxInfo.fax_setting.bell_setting.number_of_rings_fax_tel = int.Parse(faxSchema.RingsAutoFAXTEL.value);
+            if (int.TryParse(faxSchema.RingsAutoFAXTEL.value, out tmp_rings))
+                faxInfo.fax_setting.bell_setting.number_of_rings_fax_tel = tmp_rings;
             faxInfo.fax_setting.bell_setting.number_of_rings_fax_telSpecified = faxSchema.AllowRingsAutoFAXTEL.value.Contains("True");
 
             //リダイアル間隔
-            faxInfo.fax_setting.redial_frequency = int.Parse(faxSchema.RingsRetryTimes.value);
+            if (int.TryParse(faxSchema.RingsRetryTimes.value, out tmp_rings))
+                faxInfo.fax_setting.redial_frequency = tmp_rings;
             faxInfo.fax_setting.redial_frequencySpecified = true;
 
             if (!string.IsNullOrEmpty(faxSchema.AutoDRDPattern.value) && faxSchema.AutoDRDPattern.value.Equals("drd1-4"))
