@@ -64,10 +64,10 @@ namespace InportExportDataController.EntryParser
             string xmlFilePath = Path.GetTempPath() + "PACGroups_v5_2.xml";
 
             XmlSerializer PACDeviceSerializer = new XmlSerializer(typeof(PACGroups_v5_2));
-            FileStream PACDeviceFs = new FileStream(xmlFilePath, FileMode.Create);
-
-            PACDeviceSerializer.Serialize(PACDeviceFs, PACGroupSchema);
-            PACDeviceFs.Close();
+            using (FileStream PACDeviceFs = new FileStream(xmlFilePath, FileMode.Create))
+            {
+                PACDeviceSerializer.Serialize(PACDeviceFs, PACGroupSchema);
+            }
 
             // XmlPath 保存
             FileInfomation.getInstance().XMLTempFilePath = xmlFilePath;
@@ -87,10 +87,11 @@ namespace InportExportDataController.EntryParser
 
             #region XMLからobjectを作成
             XmlSerializer PACDeviceSerializer = new XmlSerializer(typeof(PACGroups_v5_2));
-            FileStream PACDeviceFs = new FileStream(xmlFilePath, FileMode.Open);
-
-            PACGroups_v5_2 PACGroupSchema = (PACGroups_v5_2)PACDeviceSerializer.Deserialize(PACDeviceFs);
-            PACDeviceFs.Close();
+            PACGroups_v5_2 PACGroupSchema;
+            using (FileStream PACDeviceFs = new FileStream(xmlFilePath, FileMode.Open))
+            {
+                PACGroupSchema = (PACGroups_v5_2)PACDeviceSerializer.Deserialize(PACDeviceFs);
+            }
             #endregion
 
             #region entryファイルの作成
