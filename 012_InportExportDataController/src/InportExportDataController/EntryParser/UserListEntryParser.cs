@@ -125,8 +125,12 @@
 
               XmlSerializer serializer = new XmlSerializer(typeof(DeviceUserList_v5_2_SimpleLogins));
               FileStream fs = new FileStream(xmlFilePath, FileMode.Open);
-              DeviceUserList_v5_2_SimpleLogins userListSchema = (DeviceUserList_v5_2_SimpleLogins)serializer.Deserialize(fs);
-              fs.Close();
+              DeviceUserList_v5_2_SimpleLogins userListSchema;
+              try {
+                  userListSchema = (DeviceUserList_v5_2_SimpleLogins)serializer.Deserialize(fs);
+              } finally {
+                  fs.Close();
+              }
               savedFilePathList = createUserListFile(userListSchema, savedFilePathList);
 
               if (IsSetupTool()) {
@@ -411,6 +415,7 @@
                           }
 
                           if (userItem.UserLanguageSpecified ||
+                              userItem.UserDefaultOperationSpecified ||
                               userItem.UserDefaultSendOperationSpecified ||
                               userItem.UserDefaultAdressBookTypeSpecified) {
                               if (userItem.UserLanguageSpecified) {
@@ -555,6 +560,7 @@
                           userInfoEntry.name = userItem.SimpleLoginName;
                           userInfoEntry.iconSpecified = true;
 
+                          if (null != userItem.SimpleLoginIcon) {
                           int tmpIcon = int.Parse(userItem.SimpleLoginIcon) - 1;
                           if (tmpIcon < 20) {
                               // commonDeviceProperties 旧モデル
@@ -572,6 +578,7 @@
                                   tmpIcon -= 20;
                           }
                           userInfoEntry.icon = (telbelia_authentication_authorization_setting.ICON_TYPE)tmpIcon;
+                          }
                           userInfoEntry.authentication_modeSpecified = true;
                           userInfoEntry.authentication_mode = GetAUTHENTICATION_MODE_TYPEByAuthenticationTypes(userItem.SimpleLoginAuthenticationMode);
 
@@ -848,7 +855,7 @@
                               }
                           }
                       }
-                      if (user.job_authorization.copy_print_duplexSpecified) {
+                      if (null != user.job_authorization && user.job_authorization.copy_print_duplexSpecified) {
                           deviceUserItem.UserRCopyPrintDuplexSpecified = true;
                           switch (user.job_authorization.copy_print_duplex) {
                               case telbelia_user_list.DUPLEX_PERMIT_PROHIBIT_TYPE.Off:
@@ -862,7 +869,7 @@
                                   break;
                           }
                       }
-                      if (user.job_authorization.copy_print_combineSpecified) {
+                      if (null != user.job_authorization && user.job_authorization.copy_print_combineSpecified) {
                           deviceUserItem.UserRCopyPrintCombineSpecified = true;
                           switch (user.job_authorization.copy_print_combine) {
                               case telbelia_user_list.COMBINE_PERMIT_PROHIBIT_TYPE.Off:
@@ -879,7 +886,7 @@
                                   break;
                           }
                       }
-                      if (user.job_authorization.copy_print_ecoprintSpecified) {
+                      if (null != user.job_authorization && user.job_authorization.copy_print_ecoprintSpecified) {
                           deviceUserItem.UserRCopyPrintEcoSpecified = true;
                           switch (user.job_authorization.copy_print_ecoprint) {
                               case telbelia_user_list.ECOPRINT_PERMIT_PROHIBIT_TYPE.Off:
