@@ -179,7 +179,7 @@ namespace MSTE.MultisetTemplateEditorUtilites.Gui.WizardSteps
                                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 tbFilePath.Focus();
                 tbFilePath.SelectAll();
-                result = false;
+                return false;
             }
             else
             {
@@ -191,6 +191,7 @@ namespace MSTE.MultisetTemplateEditorUtilites.Gui.WizardSteps
                 {
                     /*Open File Stream*/
                     _fs = File.OpenRead(tbFilePath.Text);
+                    _fs.Close();
                 }
                 catch (IOException ioe)
                 {
@@ -280,6 +281,7 @@ namespace MSTE.MultisetTemplateEditorUtilites.Gui.WizardSteps
             importFile.Filter = LocalizeManager.GetLocalized("MsCsvFileFilter");
             if (importFile.ShowDialog() == DialogResult.OK)
                 tbFilePath.Text = importFile.FileName;
+            importFile.Dispose();
         }
 
         /// <summary>
