@@ -411,6 +411,7 @@ namespace MSTE.MultisetTemplateEditorUtilites
 				wasModified = true;
 				editedFeatures.Add(dlg.Copier);
 			}
+			dlg.Dispose();
 			// Runs even when nothing was added, so the combo is rebound either way.
 			FillFeatureList();
 			MainForm.Instance.UpdateControls();
@@ -541,8 +542,10 @@ namespace MSTE.MultisetTemplateEditorUtilites
 				else
 					MessageBox.Show(LocalizeManager.GetLocalized("msNotSupportedFeature"), Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
-			catch(Exception) 
+			catch(Exception ex) 
 			{
+				logger.Error("MSTE.MultisetTemplateEditorUtilites.btnAddExisting_Click", ex);
+				MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
 			FillFeatureList();
