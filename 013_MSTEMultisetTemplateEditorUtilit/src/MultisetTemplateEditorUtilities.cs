@@ -18,6 +18,11 @@ namespace MSTE.MultisetTemplateEditorUtilites
 		private readonly IMultiSetCopier copier;
 
 		/// <summary>
+		/// Logger instance.
+		/// </summary>
+		private static readonly ILog log = LogManager.GetLogger("fenvevo.log");
+
+		/// <summary>
 		/// Name of target file.
 		/// </summary>
 		private readonly string  fileName;
@@ -57,7 +62,10 @@ namespace MSTE.MultisetTemplateEditorUtilites
 					if (service != null)
 						_copiersAndServices.Add(cppr.MultiSetService, multiSetCopier);
 				}
-				catch { }
+				catch (Exception ex)
+				{
+					log.Error("Failed to initialize multiset copier service.", ex);
+				}
 		}
 		/// <summary>
 		/// Gets list of services taken from Dictionary of copiers and services.
