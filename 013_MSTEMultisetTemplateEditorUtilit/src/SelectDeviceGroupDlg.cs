@@ -398,7 +398,8 @@ namespace MSTE.MultisetTemplateEditorUtilites
                 clbSettings.ValueMember = "Value";
                 // Checks the first supported feature, so multi mode starts with one feature
                 // chosen; clbSettings_ItemCheck keeps at least one checked after that.
-                clbSettings.SetItemChecked(0, true);
+                if (supported.Count > 0)
+                    clbSettings.SetItemChecked(0, true);
 
 
                 cbxSettingsList.DataSource = supported;
