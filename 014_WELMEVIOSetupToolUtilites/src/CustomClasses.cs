@@ -65,8 +65,9 @@ namespace WELMEVIO.SetupToolUtilites
                 i = i + 1;
             }
             this.display = this.display.Remove(this.display.Length - 2);
-            if (i == 3)
+            if (arr.Length > 3)
                 this.display = this.display + "...";
+            this.allDeviceList.Clear();
             i = 0;
             foreach (string s in arr)
             {
