@@ -388,10 +388,11 @@ namespace WELMEVIO.SetupToolUtilites
             settings.IgnoreComments = true;
             settings.DtdProcessing = DtdProcessing.Parse;
 
-            XmlReader XmlReader = XmlReader.Create(filepath, settings);
-
             XmlDocument xmldoc = new XmlDocument();
-            xmldoc.Load(XmlReader);
+            using (XmlReader XmlReader = XmlReader.Create(filepath, settings))
+            {
+                xmldoc.Load(XmlReader);
+            }
             XmlNodeList nodes;
             XmlElement modelList;
 
