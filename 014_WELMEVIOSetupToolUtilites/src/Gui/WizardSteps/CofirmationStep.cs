@@ -58,6 +58,7 @@ namespace WELMEVIO.SetupToolUtilites.Gui.WizardSteps
         /// before the grid is bound, and read by the binding-complete handler to bold those rows.
         /// </summary>
         List<int> groupIds;
+        private System.Drawing.Font boldFont;
         /// <summary>
         /// Compared exactly and case-sensitively with each selected copier's Name to choose the
         /// address book path over the user path.
@@ -97,6 +98,7 @@ namespace WELMEVIO.SetupToolUtilites.Gui.WizardSteps
         public CofirmationStep()
         {
             this.InitializeComponent();
+            this.Disposed += delegate { if (boldFont != null) boldFont.Dispose(); };
         }
 
         /// <summary>
@@ -521,6 +523,8 @@ namespace WELMEVIO.SetupToolUtilites.Gui.WizardSteps
         {
 
             int id;
+            if (groupIds == null || !dgwImportResult.Columns.Contains(ID))
+                return;
             // In dgwImportResult set the style of UserGroup users  
             foreach (DataGridViewRow dr in dgwImportResult.Rows)
             {
@@ -531,7 +535,9 @@ namespace WELMEVIO.SetupToolUtilites.Gui.WizardSteps
                 {
                     // The bold font copies the family and size of the grid's default cell font, so
                     // only the style differs from the other rows.
-                    dr.DefaultCellStyle.Font = new System.Drawing.Font(dgwImportResult.DefaultCellStyle.Font.FontFamily, dgwImportResult.DefaultCellStyle.Font.Size, System.Drawing.FontStyle.Bold);
+                    if (boldFont == null)
+                        boldFont = new System.Drawing.Font(dgwImportResult.DefaultCellStyle.Font.FontFamily, dgwImportResult.DefaultCellStyle.Font.Size, System.Drawing.FontStyle.Bold);
+                    dr.DefaultCellStyle.Font = boldFont;
                 }
             }
 
