@@ -199,6 +199,11 @@ namespace WELMEVIO.SetupToolUtilites.Gui.WizardSteps
                 MessageBox.Show(this, LocalizeManager.GetLocalized("can_not_read_data_from_file"), ParentForm.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
+            catch(UnauthorizedAccessException)
+            {
+                MessageBox.Show(this, LocalizeManager.GetLocalized("can_not_read_data_from_file"), ParentForm.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
+            }
             // A different file makes earlier mapped data stale, so it is cleared before the new
             // path is stored.
             if (parameters.SourceFilePath != tbFilePath.Text)
