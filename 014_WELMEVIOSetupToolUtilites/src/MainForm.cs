@@ -133,7 +133,7 @@ namespace WELMEVIO.SetupToolUtilites
 				this.convertToolStripMenuItem.Visible = false;
 				//Set "Open File" file filter	
 				mutex = new System.Threading.Mutex(false, "IDRegister");
-				if(mutex.WaitOne(0, false) == false) this.Close();
+				if(mutex.WaitOne(0, false) == false) { mutex.Close(); mutex = null; }
 				openFileDialog.Filter = LocalizeManager.GetLocalized("IDRegisterCompositeCopierFileFilter");	
 				importTemplateToolStripMenuItem.Visible = toolStripSeparator2.Visible = false;
 			}
@@ -248,6 +248,7 @@ namespace WELMEVIO.SetupToolUtilites
 
 			//Password input
 			if (IsID_Register()) {
+				if (mutex == null) { this.Close(); return; }
                     
                     XmlTextReader reader = null;
 					
@@ -345,7 +346,7 @@ namespace WELMEVIO.SetupToolUtilites
 			}
 			else
 			{
-				if(IsID_Register() | mutex != null) mutex.ReleaseMutex();
+				if(IsID_Register() && mutex != null) mutex.ReleaseMutex();
 			}
 		}
 		#endregion
@@ -507,10 +508,10 @@ namespace WELMEVIO.SetupToolUtilites
 									MessageBoxIcon.Warning);
 							else
 								MessageBox.Show(
-									this, string.Format(LocalizeManager.GetLocalized("can_not_read_data_from_file"),
+									this, string.Format(LocalizeManager.GetLocalized("can_not_read_data_from_file")),
 										this.Text,
 										MessageBoxButtons.OK, 
-										MessageBoxIcon.Warning));
+										MessageBoxIcon.Warning);
 							return;
 						}
 			}else if(IsSetupTool()) {
@@ -571,10 +572,10 @@ namespace WELMEVIO.SetupToolUtilites
 									MessageBoxIcon.Warning);
 							else
 								MessageBox.Show(
-									this, string.Format(LocalizeManager.GetLocalized("can_not_read_data_from_file"),
+									this, string.Format(LocalizeManager.GetLocalized("can_not_read_data_from_file")),
 										this.Text,
 										MessageBoxButtons.OK, 
-										MessageBoxIcon.Warning));
+										MessageBoxIcon.Warning);
 							return;
 						}
 			}
@@ -868,10 +869,10 @@ namespace WELMEVIO.SetupToolUtilites
 							MessageBoxIcon.Warning);
 					else
 						MessageBox.Show(
-							this, string.Format(LocalizeManager.GetLocalized("can_not_read_data_from_file"),
+							this, string.Format(LocalizeManager.GetLocalized("can_not_read_data_from_file")),
 								this.Text,
 								MessageBoxButtons.OK, 
-								MessageBoxIcon.Warning));
+								MessageBoxIcon.Warning);
 					return;
 				}
 
@@ -955,7 +956,6 @@ namespace WELMEVIO.SetupToolUtilites
 				}
 				else
 				{
-					RemoveTemplate();
 					return;
 				}
 				
@@ -1586,7 +1586,7 @@ namespace WELMEVIO.SetupToolUtilites
 				{
 					while (!File.Exists(fileName))//Wait until H3 Layer Xml written the file
 					{
-						if (waitCount > WAIT_TIME_OUT)
+						if (waitCount * MILLE_SECOND > WAIT_TIME_OUT)
 							break;
 						System.Threading.Thread.Sleep(MILLE_SECOND);
 						waitCount++;
@@ -1594,7 +1594,7 @@ namespace WELMEVIO.SetupToolUtilites
 					waitCount = 0;
 					while (IsFileLocked(fileName))//Wait until gets the lock of the other app
 					{
-						if (waitCount > WAIT_TIME_OUT)
+						if (waitCount * MILLE_SECOND > WAIT_TIME_OUT)
 							break;
 						System.Threading.Thread.Sleep(MILLE_SECOND);
 						waitCount++;
@@ -1623,10 +1623,10 @@ namespace WELMEVIO.SetupToolUtilites
 								MessageBoxIcon.Warning);
 						else
 							MessageBox.Show(
-								this, string.Format(LocalizeManager.GetLocalized("can_not_read_data_from_file"),
+								this, string.Format(LocalizeManager.GetLocalized("can_not_read_data_from_file")),
 									this.Text,
 									MessageBoxButtons.OK, 
-									MessageBoxIcon.Warning));
+									MessageBoxIcon.Warning);
 						return;                    
 					}
 				}
@@ -1648,10 +1648,10 @@ namespace WELMEVIO.SetupToolUtilites
 								MessageBoxIcon.Warning);
 						else
 							MessageBox.Show(
-								this, string.Format(LocalizeManager.GetLocalized("can_not_read_data_from_file"),
+								this, string.Format(LocalizeManager.GetLocalized("can_not_read_data_from_file")),
 									this.Text,
 									MessageBoxButtons.OK, 
-									MessageBoxIcon.Warning));
+									MessageBoxIcon.Warning);
 						return;                    
 					}
 				}
@@ -1885,12 +1885,18 @@ namespace WELMEVIO.SetupToolUtilites
 												MessageBoxButtons.OK, 
 												MessageBoxIcon.Warning);
 										}
+										else if (ex.Message != "")
+											MessageBox.Show(
+												this, string.Format(LocalizeManager.GetLocalized(ex.Message)),
+												this.Text,
+												MessageBoxButtons.OK, 
+												MessageBoxIcon.Warning);
 										else if (ex.Message == "")
 											MessageBox.Show(
-												this, string.Format(LocalizeManager.GetLocalized("can_not_read_data_from_file"),
+												this, string.Format(LocalizeManager.GetLocalized("can_not_read_data_from_file")),
 													this.Text,
 													MessageBoxButtons.OK, 
-													MessageBoxIcon.Warning));
+													MessageBoxIcon.Warning);
 										if(selectedDialog != 0) pb.Show(this);
 										continue;
 									}
@@ -2039,10 +2045,10 @@ namespace WELMEVIO.SetupToolUtilites
 								MessageBoxIcon.Warning);
 						else
 							MessageBox.Show(
-								this, string.Format(LocalizeManager.GetLocalized("can_not_read_data_from_file"),
+								this, string.Format(LocalizeManager.GetLocalized("can_not_read_data_from_file")),
 									this.Text,
 									MessageBoxButtons.OK, 
-									MessageBoxIcon.Warning));
+									MessageBoxIcon.Warning);
 						return;
 					}
 					pb.form_Close();
@@ -2134,7 +2140,7 @@ namespace WELMEVIO.SetupToolUtilites
 		bool isAlreadyExist(int Modelinfo, int TypeInfo, string folderPath)
 		{
 			
-			string filename = CreateModelFileName(Modelinfo);
+			string filename = Modelinfo == 17 ? "" : FileInfomation.getInstance().HeaderInfo.Substring(1, 3);
 			List<string> fileSearch = new List<string>();
 			switch (TypeInfo) {
 				case 6:
