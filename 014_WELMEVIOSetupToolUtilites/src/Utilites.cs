@@ -55,6 +55,7 @@ namespace WELMEVIO.SetupToolUtilites
             catch (SourceCommunicationException exSource)
             {
                 MessageBox.Show("Cannot read from source");
+                return;
             }
             //Get the modified configuration from user.
             copier.ViewAndEdit();
