@@ -97,10 +97,16 @@ namespace InportExportDataController.EntryParser
                 = new XmlSerializer(typeof(AccountingDeviceValue_v52));
             FileStream fs
                 = new FileStream(xmlFilePath, FileMode.Open);
-            AccountingDeviceValue_v52 accountSchema
-                = (AccountingDeviceValue_v52)serializer.Deserialize(fs);
-
-            fs.Close();
+            AccountingDeviceValue_v52 accountSchema;
+            try
+            {
+                accountSchema
+                    = (AccountingDeviceValue_v52)serializer.Deserialize(fs);
+            }
+            finally
+            {
+                fs.Close();
+            }
 
 
             savedFilePathList = createAccountFile(accountSchema, savedFilePathList);
