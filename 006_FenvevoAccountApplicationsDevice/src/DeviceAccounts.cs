@@ -756,7 +756,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
                         UiController.AccountContentL = addRemove.AccountContentL;
                         UiController.DoOperation(UIController.AccountOperations.AddAccount);
                     }
-                    addRemove.Close();
+                    addRemove.Dispose();
                 }
                 catch (Exception ex)
                 {
@@ -811,6 +811,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
                     }
                     UpdateDisplay();
                 }
+                addRemove.Dispose();
             }
         }
 
