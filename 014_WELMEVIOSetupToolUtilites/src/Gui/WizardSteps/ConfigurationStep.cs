@@ -280,6 +280,7 @@ namespace WELMEVIO.SetupToolUtilites.Gui.WizardSteps
             fileDialog.Filter = LocalizeManager.GetLocalized("MsCsvFileFilter");
             if (fileDialog.ShowDialog() == DialogResult.OK)
                 tbFilePath.Text = fileDialog.FileName;
+            fileDialog.Dispose();
         }
 
         private void ConfigurationStep_Load(object sender, EventArgs e)
