@@ -1385,7 +1385,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                     CoperUtilites.WriteErrorLog("MultiSet: AccountListCopier: " + ex.StackTrace);
                     return;
                 }
-                catch (IOException ex)
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
                 {
                     CoperUtilites.WriteErrorLog("MultiSet: AccountListCopier: " + LocalizeManager.GetLocalized("cantCreateFile"));
                     CoperUtilites.WriteErrorLog("MultiSet: AccountListCopier: " + ex.Message);
@@ -1465,7 +1465,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 
                 sr.Close();
             }
-            catch (IOException ex)
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             {
                 CoperUtilites.WriteErrorLog("MultiSet: AccountListCopier: " + LocalizeManager.GetLocalized("cantCreateFile"));
                 CoperUtilites.WriteErrorLog("MultiSet: AccountListCopier: " + ex.Message);
