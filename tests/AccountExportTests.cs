@@ -102,6 +102,8 @@ namespace Fenvevo.Tests
             Assert.Equal(rows + 1, list.Count);
             int model = Array.IndexOf(list[0], LocalizeManager.GetLocalized("MODEL_NAME"));
             Assert.Contains(list, r => r[model] == AccountControllerTests.SnmpSf);
+            int name = Array.IndexOf(list[0], LocalizeManager.GetLocalized("DISPLAY_NAME"));
+            Assert.Equal(view.Skip(1).Select(r => r[Array.IndexOf(view[0], list[0][name])]), list.Skip(1).Select(r => r[name]));
         }
 
         [Fact]

@@ -139,12 +139,17 @@ namespace Fenvevo.Tests
         public void ResetCounterButtonResetsTheAccountsCountersOnTheDevice()
         {
             bool clicked = false, done = false;
+            string media = null, mediaAfterReset = null;
             RunDialog("1003", form =>
             {
                 if (done)
+                {
+                    mediaAfterReset = Control<Label>(form, "lblMedia1").Text;
                     return AccountWorkbench.Click(form, "Cancel");
+                }
                 if (!clicked)
                 {
+                    media = Control<Label>(form, "lblMedia1").Text;
                     Button reset = Control<Button>(form, "btResetCounters");
                     form.BeginInvoke(new Action(() => { reset.PerformClick(); done = true; }));
                     clicked = true;
@@ -157,6 +162,7 @@ namespace Fenvevo.Tests
             device.LockSecurity();
             Assert.Equal(0, (int)reset.Count_PrinterTotal);
             Assert.Equal(0L, AccountInfoMemoryDB.GetAccountObject(wb.SoapId, "1003").PrintTotal);
+            Assert.Equal(media, mediaAfterReset);
         }
 
         [Fact]

@@ -125,6 +125,9 @@ namespace Fenvevo.Tests
             try
             {
                 Assert.Equal("253", Open("oem", NorthAmerican).SelectedCountryCode);
+                dialog = Open("oemjp", Japanese);
+                Assert.Equal("000", dialog.SelectedCountryCode);
+                Assert.Equal(0, Get<ComboBox>(dialog, "cmbCountryCode").SelectedIndex);
             }
             finally
             {

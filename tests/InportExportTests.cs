@@ -128,7 +128,9 @@ namespace Fenvevo.Tests
             string ac1 = files[0], ac2 = files[1];
             ArrayList list = OpenAndSave(ac1, "");
             Assert.Equal(5, info.TypeInfo);
-            Assert.Contains("<PrintTotalR value=\"1(500)\" />", File.ReadAllText(info.XMLTempFilePath));
+            string accounts = File.ReadAllText(info.XMLTempFilePath);
+            Assert.Contains("<PrintTotalR value=\"1(500)\" />", accounts);
+            Assert.True(accounts.IndexOf("\"Sales\"") < accounts.IndexOf("\"Lab\""));
             AssertSavedAsOpened(list, ac1);
 
             ArrayList settings = OpenAndSave(ac2, "");

@@ -212,6 +212,13 @@ namespace Fenvevo.Tests
             target = Unlocked(wb.Soap);
             Assert.Equal(wanted, target.GetDeviceAccountSettings().BalancePattern);
             target.LockSecurity();
+
+            IMultiSetCopier toAFolder = Copier("DeviceAccountingSettings");
+            wb.Run(() => toAFolder.SetSourceDevice(wb.SnmpId));
+            toAFolder.SetDestinationType(wb.Soap.Model);
+            toAFolder.SetDestinationFile(dir); // a folder: access denied, shown in the window, the program goes on
+            wb.Run(toAFolder.Copy);
+            Assert.True(Directory.Exists(dir));
         }
 
         [Fact]

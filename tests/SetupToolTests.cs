@@ -515,12 +515,14 @@ namespace Fenvevo.Tests
             HeaderInfo header = new HeaderInfo();
             Assert.Equal(CONVERT_RESULT.SUCCESS, users.deserialize(Path.Combine(folder, "IEP_UA_S1"), ref header, "", true));
             Assert.Contains(users.getUserInformation(), u => u.login_user_name == "user1" && u.user_name == "User One" && u.email_address == "user1@example.com");
+            File.WriteAllText(csv, "Id,UserLogin,UserName\r\n5,user1,User One\r\n");
+            Assert.True(Import(csv, true, "FV-M1810 MFP"));
 
             File.WriteAllText(csv, "Id,MailAddress\r\n1,alice@example.com\r\n");
             Assert.False(Import(csv, false, "FV-M1810 MFP"));
             File.WriteAllText(csv, "UserLogin,UserEmail\r\nuser1,user1@example.com\r\n");
             Assert.False(Import(csv, true, "FV-M1810 MFP"));
-            Assert.Equal(pages + 2, tool.Pages.Length);
+            Assert.Equal(pages + 3, tool.Pages.Length);
         }
 
         [Fact]
