@@ -20,7 +20,7 @@ namespace Fenvevo.Tests
         {
             string root = Path.GetDirectoryName(Path.GetDirectoryName(typeof(ResourceKeyTests).Assembly.Location));
             List<string> files = Directory.GetFiles(root, "*", SearchOption.AllDirectories)
-                .Where(f => Regex.IsMatch(f.Substring(root.Length), @"^/(0\d\d_|framework/)") && !Regex.IsMatch(f, @"/(obj|bin)/")).ToList();
+                .Where(f => Regex.IsMatch(f.Substring(root.Length), @"^/(?!(tests|stubs|system|\.git)/)[^/]+/") && !Regex.IsMatch(f, @"/(obj|bin)/")).ToList();
             Func<string, string> text = File.ReadAllText;
             Func<string, IEnumerable<string>> held = resx => Regex.Matches(text(resx), "<data name=\"([^\"]+)\"").Cast<Match>().Select(m => m.Groups[1].Value);
             string[] resxFiles = files.Where(f => f.EndsWith(".resx")).ToArray();
