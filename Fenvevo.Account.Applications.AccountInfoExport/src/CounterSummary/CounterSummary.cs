@@ -306,7 +306,7 @@ namespace Fenvevo.Account.Applications.AccountInfoExport.CounterSummary
                         ObjectEntry dev = dataTable.ContainsKey("DeviceInfoDataNewValue")
                                               ? dataTable["DeviceInfoDataNewValue"] as ObjectEntry
                                               : null;
-                        // FIX 1333: Avoid DataTable issues. Make sure wee need to update the device before doing it.
+                        // Avoid DataTable issues. Make sure wee need to update the device before doing it.
                         if (dev == null || GetCompleteDataRow(dev.ID) == null)
                             return;
 
