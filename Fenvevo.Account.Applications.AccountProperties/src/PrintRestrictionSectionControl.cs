@@ -43,26 +43,26 @@ namespace Fenvevo.Account.Applications.AccountProperties.Gui {
         #region Methods
         protected override SectionEntity InitSectionEntity() {
             SectionEntity res = new SectionEntity();
-            ListPropertyEntity pnlPrintTotalEnt = new ListPropertyEntity(1282);
-            this.pnlPrintTotal.Tag = 1282;
+            ListPropertyEntity pnlPrintTotalEnt = new ListPropertyEntity(AccountPropertyController.PRINT_TOTAL_ITEM);
+            this.pnlPrintTotal.Tag = AccountPropertyController.PRINT_TOTAL_ITEM;
 
-            TrackBarPropertyEntity pnlPrintTotalLimitEnt = new TrackBarPropertyEntity(1281);
-            pnlPrintTotalLimitEnt.LimitPropertyId = 1537;
-            this.pnlPrintTotalLimit.Tag = 1281;
+            TrackBarPropertyEntity pnlPrintTotalLimitEnt = new TrackBarPropertyEntity(AccountPropertyController.PRINT_TOTAL_LIMIT);
+            pnlPrintTotalLimitEnt.LimitPropertyId = AccountPropertyController.LIMIT_RANGE;
+            this.pnlPrintTotalLimit.Tag = AccountPropertyController.PRINT_TOTAL_LIMIT;
 
-            ListPropertyEntity pnlPrintFullEnt = new ListPropertyEntity(1284);
-            this.pnlPrintFull.Tag = 1284;
+            ListPropertyEntity pnlPrintFullEnt = new ListPropertyEntity(AccountPropertyController.PRINT_FULLCOLOR_ITEM);
+            this.pnlPrintFull.Tag = AccountPropertyController.PRINT_FULLCOLOR_ITEM;
 
-            TrackBarPropertyEntity pnlPrintFullLimitEnt = new TrackBarPropertyEntity(1283);
-            pnlPrintFullLimitEnt.LimitPropertyId = 1537;
-            this.pnlPrintFullLimit.Tag = 1283;
+            TrackBarPropertyEntity pnlPrintFullLimitEnt = new TrackBarPropertyEntity(AccountPropertyController.PRINT_FULLCOLOR_LIMIT);
+            pnlPrintFullLimitEnt.LimitPropertyId = AccountPropertyController.LIMIT_RANGE;
+            this.pnlPrintFullLimit.Tag = AccountPropertyController.PRINT_FULLCOLOR_LIMIT;
 
-            ListPropertyEntity pnlPrintSingleEnt = new ListPropertyEntity(1286);
-            this.pnlPrintSingle.Tag = 1286;
+            ListPropertyEntity pnlPrintSingleEnt = new ListPropertyEntity(AccountPropertyController.PRINT_SINGLECOLOR_ITEM);
+            this.pnlPrintSingle.Tag = AccountPropertyController.PRINT_SINGLECOLOR_ITEM;
 
-            TrackBarPropertyEntity pnlPrintSingleLimitEnt = new TrackBarPropertyEntity(1285);
-            pnlPrintSingleLimitEnt.LimitPropertyId = 1537;
-            this.pnlPrintSingleLimit.Tag = 1285;
+            TrackBarPropertyEntity pnlPrintSingleLimitEnt = new TrackBarPropertyEntity(AccountPropertyController.PRINT_SINGLECOLOR_LIMIT);
+            pnlPrintSingleLimitEnt.LimitPropertyId = AccountPropertyController.LIMIT_RANGE;
+            this.pnlPrintSingleLimit.Tag = AccountPropertyController.PRINT_SINGLECOLOR_LIMIT;
 
             res.AddProperties(new PropertyEntity[] {
                 pnlPrintTotalEnt,
@@ -96,9 +96,9 @@ namespace Fenvevo.Account.Applications.AccountProperties.Gui {
         /// Update the controls state by the property state.
         /// </summary>
         private void UpdateControlsState() {
-            PropertyEntity pnlPrintTotalLimitEntity = GetPropertyById(1281);
-            PropertyEntity pnlPrintFullLimitEntity = GetPropertyById(1283);
-            PropertyEntity pnlPrintSingleLimitEntity = GetPropertyById(1285);
+            PropertyEntity pnlPrintTotalLimitEntity = GetPropertyById(AccountPropertyController.PRINT_TOTAL_LIMIT);
+            PropertyEntity pnlPrintFullLimitEntity = GetPropertyById(AccountPropertyController.PRINT_FULLCOLOR_LIMIT);
+            PropertyEntity pnlPrintSingleLimitEntity = GetPropertyById(AccountPropertyController.PRINT_SINGLECOLOR_LIMIT);
             SetPropertyEnabled(pnlPrintTotalLimitEntity.PropertyID, rbCounterLimitPT.Checked && IsPropertyEnabled(pnlPrintTotalLimitEntity));
             SetPropertyEnabled(pnlPrintFullLimitEntity.PropertyID, rbCounterLimitPF.Checked && IsPropertyEnabled(pnlPrintFullLimitEntity));
             SetPropertyEnabled(pnlPrintSingleLimitEntity.PropertyID, rbCounterLimitPS.Checked && IsPropertyEnabled(pnlPrintSingleLimitEntity));

@@ -51,10 +51,10 @@ namespace Fenvevo.Account.Applications.AccountProperties.Gui
         #region Methods
         protected override SectionEntity InitSectionEntity() {
             SectionEntity s = new SectionEntity();
-            Fenvevo.Device.Services.DeviceSettings.PropertyEntity propAccountID = new PropertyEntity(1537);
+            Fenvevo.Device.Services.DeviceSettings.PropertyEntity propAccountID = new PropertyEntity(AccountPropertyController.ACCOUNT_ID_R);
             propAccountID.ReadOnlyAvailableInMultiSet = true;
-            PropertyEntity propAccountName = new PropertyEntity(1538);
-            PropertyEntity propAccountSubName = new PropertyEntity(1539);
+            PropertyEntity propAccountName = new PropertyEntity(AccountPropertyController.ACCOUNT_NAME_R);
+            PropertyEntity propAccountSubName = new PropertyEntity(AccountPropertyController.ACCOUNT_SUBNAME_R);
             s.AddProperties(new PropertyEntity[] {
                 propAccountID,
                 propAccountName,
@@ -65,13 +65,13 @@ namespace Fenvevo.Account.Applications.AccountProperties.Gui
 
         protected override void RenderPropertyValue(PropertyEntity property) {
             switch (property.PropertyID) {
-                case 1537:
+                case AccountPropertyController.ACCOUNT_ID_R:
                     accountId = property.Value != null ? property.Value.ToString() : null;
                     break;
-                case 1538:
+                case AccountPropertyController.ACCOUNT_NAME_R:
                     accountName = property.Value != null ? property.Value.ToString() : null;
                     break;
-                case 1539:
+                case AccountPropertyController.ACCOUNT_SUBNAME_R:
                     accountSubName = property.Value != null ? property.Value.ToString() : null;
                     break;                 
             }
