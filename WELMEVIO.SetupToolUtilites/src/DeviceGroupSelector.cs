@@ -290,7 +290,7 @@ namespace WELMEVIO.SetupToolUtilites
             if (generation == "SF")
             {
                 IDeviceController cont = DeviceController.GetController(modelName, null);
-                var result = (RequestResult)cont.GetProperty(2104750);
+                var result = (RequestResult)cont.GetProperty(DeviceProperty.CanSelectInboxES);
 
                 var isSf = result != null
                            && result.VectorValue != null

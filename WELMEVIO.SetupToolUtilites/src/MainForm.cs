@@ -1399,7 +1399,7 @@ namespace WELMEVIO.SetupToolUtilites
 					}
 					else
 					{
-						FileInfomation.getInstance().ModelInfo = 17;
+						FileInfomation.getInstance().ModelInfo = Constants.MODEL_INFO_AFTER_ALPHARD2;
 						
 						string convInfo = "";
 						Assembly entryAssembly = Assembly.GetEntryAssembly();
@@ -1464,7 +1464,7 @@ namespace WELMEVIO.SetupToolUtilites
 						if(convertProcess == false)
 						{
 							if(IsSetupTool()) {
-									if(FileInfomation.getInstance().ModelInfo == 17)
+									if(FileInfomation.getInstance().ModelInfo == Constants.MODEL_INFO_AFTER_ALPHARD2)
 										MessageString = MessageString+"\r\n( "+ string.Format(LocalizeManager.GetLocalized("AccountList")) + " [ IEP_AC_S2 ] )";
 									else
 										MessageString = MessageString + "\r\n( "+ string.Format(LocalizeManager.GetLocalized("AccountList")) + " [ xxx_AC1_S1 ] )";
@@ -1482,7 +1482,7 @@ namespace WELMEVIO.SetupToolUtilites
 						if(convertProcess == false)
 						{
 						if(IsSetupTool()) {
-								if(FileInfomation.getInstance().ModelInfo == 17)
+								if(FileInfomation.getInstance().ModelInfo == Constants.MODEL_INFO_AFTER_ALPHARD2)
 								{
 									MessageString = MessageString + "\r\n( "+ string.Format(LocalizeManager.GetLocalized("DeviceAccountingSettings")) + " [ IEP_AC_S1 ] )";
 								}
@@ -1508,7 +1508,7 @@ namespace WELMEVIO.SetupToolUtilites
 						if(convertProcess == false)
 						{
 						if(IsSetupTool()) {
-							if(FileInfomation.getInstance().ModelInfo == 17)
+							if(FileInfomation.getInstance().ModelInfo == Constants.MODEL_INFO_AFTER_ALPHARD2)
 								MessageString = MessageString + "\r\n( "+ string.Format(LocalizeManager.GetLocalized("AccountList")) + " [ IEP_AC_S2 ] )";
 							else
 								MessageString = MessageString + "\r\n( "+ string.Format(LocalizeManager.GetLocalized("AccountList")) + " [ xxx_AC1_S1 ], "+ string.Format(LocalizeManager.GetLocalized("DeviceAccountingSettings")) + " [ xxx_AC2_S1 ], "+ string.Format(LocalizeManager.GetLocalized("DeviceAuthenticationSettings")) + " [ xxx_UA2_S1, xxx_UA5_S1, xxx_UA6_S1 ] )" ;
@@ -1526,7 +1526,7 @@ namespace WELMEVIO.SetupToolUtilites
 						if(convertProcess == false)
 						{
 						if(IsSetupTool()) {
-								if(FileInfomation.getInstance().ModelInfo == 17)
+								if(FileInfomation.getInstance().ModelInfo == Constants.MODEL_INFO_AFTER_ALPHARD2)
 								{
 									MessageString = MessageString + "\r\n( "+ string.Format(LocalizeManager.GetLocalized("AccountList")) + " [ IEP_AC_S2 ], "+ string.Format(LocalizeManager.GetLocalized("DeviceUserList")) + " [ IEP_UA_S1, IEP_UA_S8 ] )";
 									}
@@ -1546,7 +1546,7 @@ namespace WELMEVIO.SetupToolUtilites
 						if(convertProcess == false)
 						{
 						if(IsSetupTool()) {
-								if(FileInfomation.getInstance().ModelInfo == 17)
+								if(FileInfomation.getInstance().ModelInfo == Constants.MODEL_INFO_AFTER_ALPHARD2)
 								{
 									MessageString = MessageString + "\r\n( "+ string.Format(LocalizeManager.GetLocalized("AccountList")) + " [ IEP_AC_S2 ], "+ string.Format(LocalizeManager.GetLocalized("DeviceUserList")) + " [ IEP_UA_S1, IEP_UA_S8 ] )";
 									}
@@ -2140,19 +2140,19 @@ namespace WELMEVIO.SetupToolUtilites
 		bool isAlreadyExist(int Modelinfo, int TypeInfo, string folderPath)
 		{
 			
-			string filename = Modelinfo == 17 ? "" : FileInfomation.getInstance().HeaderInfo.Substring(1, 3);
+			string filename = Modelinfo == Constants.MODEL_INFO_AFTER_ALPHARD2 ? "" : FileInfomation.getInstance().HeaderInfo.Substring(1, 3);
 			List<string> fileSearch = new List<string>();
 			switch (TypeInfo) {
 				case 6:
-					if(Modelinfo == 17) fileSearch.Add("IEP_AC_S1");
+					if(Modelinfo == Constants.MODEL_INFO_AFTER_ALPHARD2) fileSearch.Add("IEP_AC_S1");
 					else fileSearch.Add(filename + "_AC2_S1");
 					break;
 				case 5:
-					if(Modelinfo == 17) fileSearch.Add("IEP_AC_S2");
+					if(Modelinfo == Constants.MODEL_INFO_AFTER_ALPHARD2) fileSearch.Add("IEP_AC_S2");
 					else fileSearch.Add(filename + "_AC1_S1");
 					break;
 				case 1:
-					if(Modelinfo == 17)
+					if(Modelinfo == Constants.MODEL_INFO_AFTER_ALPHARD2)
 					{
 						fileSearch.Add("IEP_AD_S1");
 						fileSearch.Add("IEP_AD_S2");
@@ -2166,7 +2166,7 @@ namespace WELMEVIO.SetupToolUtilites
 					}
 					break;
 				case 2:
-					if(Modelinfo == 17)
+					if(Modelinfo == Constants.MODEL_INFO_AFTER_ALPHARD2)
 					{
 						fileSearch.Add("IEP_UA_S1");
 						fileSearch.Add("IEP_UA_S8");
@@ -2178,7 +2178,7 @@ namespace WELMEVIO.SetupToolUtilites
 					}
 					break;
 				case 4:
-					if(Modelinfo == 17)
+					if(Modelinfo == Constants.MODEL_INFO_AFTER_ALPHARD2)
 					{
 						fileSearch.Add("IEP_UA_S2");
 						fileSearch.Add("IEP_UA_S3");
@@ -2194,11 +2194,11 @@ namespace WELMEVIO.SetupToolUtilites
 					}
 					break;
 				case 3:
-					if(Modelinfo == 17) fileSearch.Add("IEP_UA_S7");
+					if(Modelinfo == Constants.MODEL_INFO_AFTER_ALPHARD2) fileSearch.Add("IEP_UA_S7");
 					else fileSearch.Add(filename + "_UA4_S1");
 					break;
 				case 7:
-					if(Modelinfo == 17) fileSearch.Add("IEP_FAX_S1");
+					if(Modelinfo == Constants.MODEL_INFO_AFTER_ALPHARD2) fileSearch.Add("IEP_FAX_S1");
 					break;
 				default:
 					break;
