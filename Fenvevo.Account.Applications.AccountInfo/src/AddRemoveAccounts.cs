@@ -44,16 +44,16 @@ namespace Fenvevo.Account.Applications.AccountInfo {
     public sealed class AddRemoveAccountsCommand : AbstractKMToolCommand {
         public override void Run() {
             try {
-                string accountId = AccountInfo.Instance.SelectedIds[0];
-				long manage = Convert.ToInt32(AccountInfo.Instance.GetPropertyById(accountId, "MANAGE"));
+                string deviceId = AccountInfo.Instance.SelectedIds[0];
+				long manage = Convert.ToInt32(AccountInfo.Instance.GetPropertyById(deviceId, "MANAGE"));
                 if (manage == 1) {
-                    string deviceName = AccountInfo.Instance.GetPropertyById(accountId, "DISPLAY_NAME");
-                    string deviceIP = AccountInfo.Instance.GetPropertyById(accountId, "IP_ADDRESS");
-                    string deviceHostName = AccountInfo.Instance.GetPropertyById(accountId, "HOST_NAME");
-                    using (AddAccounts addAccounts = new AddAccounts(accountId, deviceName)) {
+                    string deviceName = AccountInfo.Instance.GetPropertyById(deviceId, "DISPLAY_NAME");
+                    string deviceIP = AccountInfo.Instance.GetPropertyById(deviceId, "IP_ADDRESS");
+                    string deviceHostName = AccountInfo.Instance.GetPropertyById(deviceId, "HOST_NAME");
+                    using (AddAccounts addAccounts = new AddAccounts(deviceId, deviceName)) {
                     if (addAccounts.ShowDialog() == DialogResult.OK) {
                         List<DeviceContent> deviceContentL = new List<DeviceContent>();
-                        deviceContentL.Add(new DeviceContent(false, accountId, deviceName, deviceIP, deviceHostName));
+                        deviceContentL.Add(new DeviceContent(false, deviceId, deviceName, deviceIP, deviceHostName));
 
                         UIController uiController = new UIController(addAccounts.AccountContentL, deviceContentL);
                         uiController.DoOperation(UIController.AccountOperations.AddAccount);    

@@ -35,7 +35,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 
         private void backgroundWorker_DoWork(Object sender, DoWorkEventArgs e)
         {
-            Int32 percentage = 0;
+            Int32 refreshed = 0;
             foreach (String devId in devices)
             {
                 if (backgroundWorker.CancellationPending)
@@ -50,7 +50,7 @@ namespace Fenvevo.Account.Applications.AccountInfo
 
                 // This reports the count of finished devices, not a percent; with 4 devices it
                 // sends 1 to 4, which matches the progress bar Maximum.
-                backgroundWorker.ReportProgress(++percentage);
+                backgroundWorker.ReportProgress(++refreshed);
             }
         }
 

@@ -160,11 +160,11 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
 						if (word.Length > 0)
 							key = key + word.Substring(0, 1).ToUpper() + word.Substring(1).ToLower() + " ";
 					}
-					string keyWithSpaceAtEnd = key.Substring(0, key.Length - 1);
+					string keyWithoutSpaceAtEnd = key.Substring(0, key.Length - 1);
 					try
 					{
 						Thread.CurrentThread.CurrentUICulture = Thread.CurrentThread.CurrentCulture;
-						return ResourceService.GetString(TranslateString(keyWithSpaceAtEnd));
+						return ResourceService.GetString(TranslateString(keyWithoutSpaceAtEnd));
 					}
 					catch (ResourceNotFoundException)
 					{

@@ -18,8 +18,8 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Commands
 		{
 			try
 			{
-				String deviceSerial = AccountInfo.AccountInfo.Instance.SelectedIds[0];
-				DeviceAccountingSettingsForm.ShowDialogForDevice(deviceSerial);
+				String deviceId = AccountInfo.AccountInfo.Instance.SelectedIds[0];
+				DeviceAccountingSettingsForm.ShowDialogForDevice(deviceId);
 			}
 			catch (Exception ex)
 			{

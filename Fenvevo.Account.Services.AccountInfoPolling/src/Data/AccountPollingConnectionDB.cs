@@ -175,8 +175,8 @@ namespace Fenvevo.Account.Services.AccountInfoPolling.Data
                 {
                     InitConnection();
 
-                    var firmware = pollingAdaptor.GetDataByDeviceID(record.DeviceID);
-                    if (firmware.Count > 0)
+                    var pollingRows = pollingAdaptor.GetDataByDeviceID(record.DeviceID);
+                    if (pollingRows.Count > 0)
                     {
                         pollingAdaptor.Update(0,
                                               record.Enable ? 1 : 0,
