@@ -267,9 +267,8 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
                             }
                             else if (operation == AccountOperations.ResetAccountCounters)
                             {
-                                foreach (AccountContent acc in accContL)
+                                foreach (AccountContent ac in accContL)
                                 {
-                                    AccountContent ac = acc;
                                     try
                                     {
                                         AccountsValue accValue = new AccountsValue(ac.AccountId);
@@ -293,9 +292,8 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
                                 catch { }
 
                                 List<string> accounts = new List<string>();
-                                foreach (AccountContent acc in accContL)
+                                foreach (AccountContent ac in accContL)
                                 {
-                                    AccountContent ac = acc;
                                     accounts.Add(ac.AccountId);
                                 }
 
@@ -393,9 +391,8 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
 
                 refreshNeeded = IsRefreshDbFromDevice(sender, curOperation, deviceContents, accountContents);
 
-                foreach (DeviceContent dc in deviceContents)
+                foreach (DeviceContent deviceContent in deviceContents)
                 {
-                    DeviceContent deviceContent = dc;
 
                     if (sender.IsCanceled)
                         return;
@@ -436,9 +433,8 @@ namespace Fenvevo.Account.Applications.AccountInfo.AddRemove
 
                 List<ManualResetEvent> evs = new List<ManualResetEvent>();
                 List<State> states = new List<State>();
-                foreach (DeviceContent dc in devices)
+                foreach (DeviceContent deviceContent in devices)
                 {
-                    DeviceContent deviceContent = dc;
                     var ev = new ManualResetEvent(false);
                     evs.Add(ev);
                     var state = new State(sender, deviceContent, curOperation, ev);
