@@ -644,7 +644,7 @@ namespace Fenvevo.Account.Applications.DeviceAccounts.Gui
 
                 foreach (DataGridViewRow cell in dataGridViewAccounts.SelectedRows)
                 {
-                    currentDataRow = GetCompleteDataRowByIndex(cell.Index); ;
+                    currentDataRow = GetCompleteDataRowByIndex(cell.Index);
 
                     if (currentDataRow!=null && Convert.ToString(currentDataRow["ACCOUNT_ID"]) == "Total")
                     {

@@ -100,7 +100,7 @@ namespace Fenvevo.Device.Applications.DeviceFAXSettings.Gui
         {
             get
             {
-                return this.flowPanel; ;
+                return this.flowPanel;
             }
         }
 

@@ -55,7 +55,7 @@ namespace InportExportDataController
                     XmlDocument xmlDoc = new XmlDocument();
 
                     // データXMLファイルを読み込み
-                    xmlDoc.Load(xmlFileName); ;
+                    xmlDoc.Load(xmlFileName);
 
                     // タグ値の取得
                     XmlNodeList xmlFileTypeList = xmlDoc.GetElementsByTagName(xmlFileTypeElementName);

@@ -322,7 +322,7 @@ namespace InportExportDataController
                     if (attNodeList.Count != 0)
                     {
                         ++tmpAttNodeCount;
-                        XmlElement attNode = (XmlElement)attNodeList.Item(0); ;
+                        XmlElement attNode = (XmlElement)attNodeList.Item(0);
                         String key = attNode.GetAttribute("NodeName");
                         String name = attNode.GetAttribute("CSVHeader");
                         String initVal = attNode.GetAttribute("InitialValue");

@@ -520,7 +520,7 @@ namespace InportExportDataController.EntryParser
             NETWORK_USER_PROPERTY_SETTING_ENTRY networkUserPropEntry = new NETWORK_USER_PROPERTY_SETTING_ENTRY();
             NetworkUserProperty networkUserProp = new NetworkUserProperty();
             NETWORK_USER_PROPERTY_SETTING_ENTRY tempNetworkUserPropEntry;
-            ObjectConverter.HeaderInfo headerInf = new ObjectConverter.HeaderInfo(); ;
+            ObjectConverter.HeaderInfo headerInf = new ObjectConverter.HeaderInfo();
             CONVERT_RESULT resultDeserialize = networkUserProp.deserialize(getDummyFile("IEP_UA_S3"), ref headerInf, "", false);
 
             if (resultDeserialize == CONVERT_RESULT.SUCCESS)

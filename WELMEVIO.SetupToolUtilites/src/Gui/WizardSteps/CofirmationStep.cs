@@ -207,7 +207,7 @@ namespace WELMEVIO.SetupToolUtilites.Gui.WizardSteps
         private void LoadAddressBookData()
         {
 
-            IMultiSetCopier copier = GetCurrentCopier(); ;
+            IMultiSetCopier copier = GetCurrentCopier();
             // The source controller reached through the service is the one whose personal records
             // and groups are read below.
             MultiSetAddressBookController sourceController = ((copier as MultiSetUIService).MultiSetService as AddressBookService).SourceController;
@@ -331,7 +331,7 @@ namespace WELMEVIO.SetupToolUtilites.Gui.WizardSteps
         /// </summary>
         private void LoadUserLIst()
         {
-            IMultiSetCopier copier = GetCurrentCopier(); ;
+            IMultiSetCopier copier = GetCurrentCopier();
             // User accounts are read from the fake user controller of the user list service behind
             // the current copier.
             FakeUserController sourceController = ((copier as MultiSetUIService).MultiSetService as UserListService).FakeUserController;
