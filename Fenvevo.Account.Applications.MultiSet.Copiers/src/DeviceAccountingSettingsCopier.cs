@@ -992,18 +992,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                 progressSender.Result = false;
                 return;
             }
-            catch (UnauthorizedAccessException e)
-            {
-                CoperUtilites.WriteErrorLog("MultiSet: DeviceAccountingSettingsCopier: " + LocalizeManager.GetLocalized("cantCreateFile"));
-                CoperUtilites.WriteErrorLog("MultiSet: DeviceAccountingSettingsCopier: " + e.Message);
-                CoperUtilites.WriteErrorLog("MultiSet: DeviceAccountingSettingsCopier: " + e.StackTrace);
-                CoperUtilites.AddExtendedMessage(progressSender, this.targetFilePath, LocalizeManager.GetLocalized("CreateFile"),
-                    LocalizeManager.GetLocalized("Failed"), LocalizeManager.GetLocalized("UnknownError"), ProgressSenderIconList.Error, true);
-                progressSender.OpenDetails();
-                progressSender.Result = false;
-                return;
-            }
-            catch (IOException e)
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
             {
                 CoperUtilites.WriteErrorLog("MultiSet: DeviceAccountingSettingsCopier: " + LocalizeManager.GetLocalized("cantCreateFile"));
                 CoperUtilites.WriteErrorLog("MultiSet: DeviceAccountingSettingsCopier: " + e.Message);

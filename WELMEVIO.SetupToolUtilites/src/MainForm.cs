@@ -2228,63 +2228,6 @@ namespace WELMEVIO.SetupToolUtilites
 			}
 			return false;
 		}
-		private string CreateModelFileName(int Modelinfo)
-		{
-			string filename = "";
-			switch (Modelinfo) {
-				case 1:
-					filename = "2GR";
-					break;
-				case 2:
-					filename = "2H7";
-					break;
-				case 3:
-					filename = "2H9";
-					break;
-				case 9:
-					filename = "2JN";
-					break;
-				case 12:
-					filename = "2K3";
-					break;
-				case 5:
-					filename = "2KA";
-					break;
-				case 4:
-					filename = "2KS";
-					break;
-				case 11:
-					filename = "2KW";
-					break;
-				case 10:
-					filename = "2KX";
-					break;
-				case 6:
-					filename = "2KY";
-					break;
-				case 13:
-					filename = "2KZ";
-					break;
-				case 15:
-					filename = "2LC";
-					break;
-				case 7:
-					filename = "2LW";
-					break;
-				case 8:
-					filename = "2LX";
-					break;
-				case 14:
-					filename = "2M8";
-					break;
-				case 16:
-					filename = "2MN";
-					break;
-				default:
-					break;
-			}
-			return filename;
-		}
 		/// File Search to SetupTool Mode: Determine Type of File
 		private int getFileType(string FileName)
 		{

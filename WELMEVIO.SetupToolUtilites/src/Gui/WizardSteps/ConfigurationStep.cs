@@ -187,19 +187,14 @@ namespace WELMEVIO.SetupToolUtilites.Gui.WizardSteps
                 return false;
             }
             FileStream stream;
-            // Opening and closing at once only proves the file can be read; a locked or unreadable
-            // file raises IOException.
+            // Opening and closing at once only proves the file can be read; a locked file raises
+            // IOException, one the user may not read UnauthorizedAccessException.
             try
             {
                stream = File.OpenRead(tbFilePath.Text);
                stream.Close();
             }
-            catch(IOException)
-            {
-                MessageBox.Show(this, LocalizeManager.GetLocalized("can_not_read_data_from_file"), ParentForm.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return false;
-            }
-            catch(UnauthorizedAccessException)
+            catch(Exception e) when (e is IOException || e is UnauthorizedAccessException)
             {
                 MessageBox.Show(this, LocalizeManager.GetLocalized("can_not_read_data_from_file"), ParentForm.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
