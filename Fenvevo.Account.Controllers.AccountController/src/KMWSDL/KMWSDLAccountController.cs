@@ -304,7 +304,7 @@ namespace Fenvevo.Account.Controllers.AccountController.KMWSDL {
 								&& accountMdoel.Media_Size.Contains(paperSize)){
 								put_request.account_management.media_counter_setting[i].paper_size
 									= (ACCOUNT_PAPER_SIZE_TYPE)Enum.Parse(put_request.account_management.media_counter_setting[i].paper_size.GetType(), paperSize.ToString());
-							}else{
+							}else if(i < get_response.account_management.media_counter_setting.Length){
 								//指定なしの場合は現状の値をセット
 								put_request.account_management.media_counter_setting[i].paper_size 
 									= get_response.account_management.media_counter_setting[i].paper_size;
@@ -1224,7 +1224,7 @@ namespace Fenvevo.Account.Controllers.AccountController.KMWSDL {
 			accountsValue.BalLimitValue = new AccountsBalanceLimitValue(accountsValue.AccountIndex);
 			
 			RESTRICTION_SETTING_ENTRY limitValue;
-			for(int i = 0; i < response.limit.limit_setting.Length; i++) {
+			for(int i = 0; response.limit != null && i < response.limit.limit_setting.Length; i++) {
 				limitValue = response.limit.limit_setting[i];
 				switch(limitValue.kind) {
 				case COUNTER_KIND_TYPE.TOTAL_PRINT:
