@@ -330,9 +330,6 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
             int num = 0;
             string oid = l[ENTRY_ACCOUNT_NUM_I];
             Log.Debug("GetAccountCount() called...");
-            // The count is requested once here, and its reply is decoded only inside the try block
-            // below.
-            SnmpData result = GetSnmpAdaptor().SendGet((SnmpTarget)target, oid);
             bool needToRestoreAccountAdministrationMode = false;
             try
             {
@@ -349,6 +346,8 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
                     SendSetMessage(SECURITY_LOCK_I, Encoding.ASCII.GetBytes(_parent.adaptorParams.AdaptorLoginParams.AccountAdministrationCode));
                 }
                 
+                // The count is requested once the mode is off.
+                SnmpData result = GetSnmpAdaptor().SendGet((SnmpTarget)target, oid);
                 // A non-zero error status keeps num at 0, which callers cannot tell apart from an
                 // empty account list.
                 if (result.ErrorStatus == 0)
