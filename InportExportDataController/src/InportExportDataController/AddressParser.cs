@@ -785,9 +785,9 @@ public class AddressParser: CSVParser
                                 }
                             }
                         }
-                        xmlNodeCounter++;
                         csvLineCounter++;
                     }
+                    xmlNodeCounter++;
 				}
 				groupNumber++;
                 switch (FileInfomation.getInstance().ModelInfo)
