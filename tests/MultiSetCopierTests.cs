@@ -168,6 +168,7 @@ namespace Fenvevo.Tests
             IMultiSetCopier copier = Copier("AccountList");
             Assert.True(Refused(copier, File("noname.csv", "AccountID\n7001\n")));
             Assert.True(Refused(copier, File("badid.csv", "AccountID,AccountName\nx7,Name\n".Replace(",", Thread.CurrentThread.CurrentCulture.TextInfo.ListSeparator))));
+            Assert.True(Refused(copier, File("short.csv", "AccountID,AccountName\n7001,Seven\n7002\n".Replace(",", Thread.CurrentThread.CurrentCulture.TextInfo.ListSeparator))));
             Assert.Equal(2, ((IMapper)copier).GetMappedContent(new List<List<string>> { new List<string> { "AccountID", "7001" } }).Count);
         }
 

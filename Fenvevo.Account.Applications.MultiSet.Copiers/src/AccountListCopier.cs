@@ -1085,6 +1085,18 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                 }
                 catch(Exception) 
                 {
+                    if (accessHandle != null)
+                    {
+                        accessHandle.AccessLevel.StatusMsg = string.Empty;
+                        DeviceConnection.Instance.ReleaseExclusiveAccess(accessHandle);
+                    }
+
+                    try
+                    {
+                        accountController.LockSecurity();
+                    }
+                    catch { }
+
                     return; 
                 }
 
@@ -1092,6 +1104,18 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                     isTotal = deviceAccountSettings.BalancePattern == balancePatterns.Total;
                 else
                 {
+                    if (accessHandle != null)
+                    {
+                        accessHandle.AccessLevel.StatusMsg = string.Empty;
+                        DeviceConnection.Instance.ReleaseExclusiveAccess(accessHandle);
+                    }
+
+                    try
+                    {
+                        accountController.LockSecurity();
+                    }
+                    catch { }
+
                     return;
                 }
 
@@ -1976,6 +2000,12 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
 
                 CoperUtilites.WriteDebugLog("MultiSet: AccountListCopier: Checks read");
                 ReadFromXml(threadData);
+                if (Equals(sender.Result, false))
+                {
+                    sender.SetHeaderText(LocalizeManager.GetLocalized("error"));
+                    sender.ThreadFinished();
+                    return;
+                }
                 
                 CoperUtilites.WriteLog("MultiSet: AccountListCopier: Validate end Success"); 
                 sender.Result = true;
@@ -2071,6 +2101,12 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                 }
 
                 ReadFromCSV(threadData);
+                if (Equals(sender.Result, false))
+                {
+                    sender.SetHeaderText(LocalizeManager.GetLocalized("error"));
+                    sender.ThreadFinished();
+                    return;
+                }
 
                 CoperUtilites.WriteLog("MultiSet: AccountListCopier: Validate end Success");
                 sender.Result = true;
