@@ -211,6 +211,9 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Gui
 						CoperUtilites.AddExtendedDeviceMessage(progSender, deviceId, message, "Failed", ace4.Message, ProgressSenderIconList.Failed);
 						progSender.OpenDetails();
 						wasErrors = true;
+						try
+						{ controller.LockSecurity(); }
+						catch { }
 					}
 					catch (Exception ex5)
 					{
@@ -219,6 +222,9 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Gui
 						CoperUtilites.AddExtendedDeviceMessage(progSender, deviceId, message, "Failed", str, ProgressSenderIconList.Failed);
 						progSender.OpenDetails();
 						wasErrors = true;
+						try
+						{ controller.LockSecurity(); }
+						catch { }
 					}
 
 					if (!wasErrors)
@@ -345,6 +351,7 @@ namespace Fenvevo.Account.Applications.DeviceAccountingSettings.Gui
 			catch (Exception ex)
 			{
 				logger.Debug("DeviceAccountingSettingsForm->UpdateConnectionInfoInDB (4) exception catch ", ex);
+				throw;
 			}
 		}
 
