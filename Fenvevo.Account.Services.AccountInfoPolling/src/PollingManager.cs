@@ -72,10 +72,10 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
             	AccessHandle accessHandle = DeviceConnection.Instance.RequestAccess(deviceID, AccessMode.Reading);
                 IAccountController controller = GetController(accessHandle);
 	            if (controller == null) 
-	            	return reason;
+	            	return AccountUtilites.GetLocalized("UNEXPECTED_RESPONSE");
             	
 	            if (!Unlock(accessHandle.ConnInfo, controller))
-	                return reason;
+	                return AccountUtilites.GetLocalized("UNEXPECTED_RESPONSE");
 	            
 	            bool balancePattern = false;
                 AccountsDeviceValue deviceAccount = controller.GetDeviceAccountSettings();
@@ -734,6 +734,16 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                             else
                                 pollingResult.Reason = AccountUtilites.GetLocalized("UNEXPECTED_RESPONSE");
                         }
+                        finally
+                        {
+                            try
+                            {
+                                controller.LockSecurity();
+                            }
+                            catch
+                            {
+                            }
+                        }
 
                         AccountUtilites.Logger.Debug("DoPolling(): Point ｹ2 before write to DB. isCanceled: " + Convert.ToString(isCanceled));
                         DateTime time_1 = DateTime.Now;
@@ -753,15 +763,6 @@ namespace Fenvevo.Account.Services.AccountInfoPolling
                         pollingResult.Reason = AccountUtilites.GetLocalized("UNEXPECTED_RESPONSE");
                         return "PollingManager.HandleThreadPoolCallback(). Cannot Unlock account table.";
                     }
-                    
-                    try
-                    {
-                        controller.LockSecurity();
-                    }
-                    catch
-                    {
-                    }
-                    
                 }
                 else
                 {
