@@ -1128,7 +1128,9 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
 
 			if(((object)accountModel.DeviceGeneration).Equals(lm.AccountModel.DeviceGenerations.SF))
 			{
-				result = Encoding.Default.GetString( this.SendGetBytesMessage( CAPTION, index ) );
+				byte[] captionBytes = this.SendGetBytesMessage( CAPTION, index );
+				if ( captionBytes != null )
+					result = Encoding.Default.GetString( captionBytes );
 			}
 			else
 			{
@@ -1212,7 +1214,9 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
 
             if(((object)accountModel.DeviceGeneration).Equals(lm.AccountModel.DeviceGenerations.SF))
             {
-                result = Encoding.Default.GetString( SendGetBytesMessage(SUB_CAPTION, index) );
+                byte[] subCaptionBytes = SendGetBytesMessage(SUB_CAPTION, index);
+                if (subCaptionBytes != null)
+                    result = Encoding.Default.GetString( subCaptionBytes );
             }
             else
             {
