@@ -771,7 +771,7 @@ namespace Fenvevo.Account.Controllers.AccountController.SNMP.Operators
                 {
                     break;
                 }
-                else if (nReVal == 0)
+                else if (nReVal == 0 || accountModel.Media_Type.Count <= nReVal)
                 {
                     mediaTypes.Add(accountModel.Media_Type[0]);
                 }
