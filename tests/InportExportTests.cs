@@ -148,9 +148,8 @@ namespace Fenvevo.Tests
             string ua7 = OldFile("2K3_UA7_S1", "02K3v103", 12,
                 "number,name,icon,auth_mode,simple_local_user_name,simple_login_name,simple_login_password,domain_name,password_login",
                 "1,Quick,5,0,user1,user1,,,0", "2,Net,6,1,netuser,netuser,netpass,CORP,1");
-            string ua3 = OldFile("2K3_UA3_S1", "02K3v103", 12,
-                "login_name,card_type,id_length,card_id,company_code_length,company_code,employee_code_length,employee_code",
-                "Admin,1,0,,0,,0,", "user1,1,8,12345678,0,,0,");
+            string cards = "login_name,card_type,id_length,card_id,company_code_length,company_code,employee_code_length,employee_code";
+            string ua3 = OldFile("2K3_UA3_S1", "02K3v103", 12, cards, "Admin,1,0,,0,,0,", "user1,1,8,12345678,0,,0,");
 
             ArrayList setup = OpenAndSave(ua1, "");
             string xml = File.ReadAllText(info.XMLTempFilePath);
@@ -164,6 +163,11 @@ namespace Fenvevo.Tests
             Assert.Contains("UserIdCardInformation=\"12345678\"", File.ReadAllText(info.XMLTempFilePath));
             info.SaveFolderPath = Path.Combine(Folder("idr"), "users.bin");
             AssertSavedAsOpened(IDRegisterManager.GetController("").onSave(info.XMLTempFilePath, ""), ua1, ua3);
+
+            // a card of a login that no user has leaves the users and their cards
+            OldFile("2K3_UA3_S1", "02K3v103", 12, cards, "ghost,1,8,87654321,0,,0,", "user1,1,8,12345678,0,,0,");
+            IDRegisterManager.GetController(ua3).onOpen(ua3, "");
+            Assert.Contains("UserIdCardInformation=\"12345678\"", File.ReadAllText(info.XMLTempFilePath));
         }
 
         private static string Dummy(string name)
@@ -224,6 +228,10 @@ namespace Fenvevo.Tests
             string xml = NewModelRoundTrip(settings, 6, "IEP_AC_S1");
             Assert.Contains("<AccountModeMain value=\"0\" />", xml);
             Assert.Contains("<MediaSize value=\"A4\" />", xml);
+
+            // a device file without the job accounting mode opens in the default mode
+            OpenAndSave(NewFile<AccountConfiguration>("IEP_AC_S1", FILE_TYPE.FILE_TYPE_JOB_ACCOUNTING, c => c.setJobAccountingSetting(null)), "");
+            Assert.Contains("<ManagementType value=\"0\" />", File.ReadAllText(info.XMLTempFilePath));
         }
 
         [Fact]

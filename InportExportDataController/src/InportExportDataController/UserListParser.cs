@@ -1221,12 +1221,12 @@ namespace InportExportDataController
 
                         masterData.Add(userDataIndex, userData);
 
-                        returnedList.Add(masterData);
-
 
                         break;
                     }
                 }
+
+                returnedList.Add(masterData);
             }
 
             return returnedList;
@@ -1304,7 +1304,7 @@ namespace InportExportDataController
 
                         XmlNodeList att = xmlElement.GetElementsByTagName("Value");
 
-                        if (att.Count != 0)
+                        if (att.Count != 0 && str != "")
                         {
                             int valueNo = int.Parse(str);
 

@@ -32,7 +32,7 @@ namespace InportExportDataController.EntryParser
             AccountingDeviceValue_v52 controlSettingsSchema = new AccountingDeviceValue_v52();
             ObjectConverter.JobAccount.AccountConfiguration accountConfigurationDeviceFile = new ObjectConverter.JobAccount.AccountConfiguration();
             telbelia_account_management.ACCOUNT_MANAGEMENT_ENTRY accountInfoEntry = null;
-            telbelia_device_setting.JOB_ACCOUNTING_SETTING_ENTRY JobAccountingModeEntry = null;
+            telbelia_device_setting.JOB_ACCOUNTING_SETTING_ENTRY JobAccountingModeEntry = new telbelia_device_setting.JOB_ACCOUNTING_SETTING_ENTRY();
 
             //バイナリファイルからの指定キー情報を取得する
             ObjectConverter.HeaderInfo header = new ObjectConverter.HeaderInfo();
@@ -40,7 +40,8 @@ namespace InportExportDataController.EntryParser
             if (ret_conv == ObjectConverter.CONVERT_RESULT.SUCCESS)
             {
                 accountInfoEntry = accountConfigurationDeviceFile.getAccountManagement();
-                JobAccountingModeEntry = accountConfigurationDeviceFile.getJobAccountingSetting();
+                if (accountConfigurationDeviceFile.getJobAccountingSetting() != null)
+                    JobAccountingModeEntry = accountConfigurationDeviceFile.getJobAccountingSetting();
             }
             else
             {
