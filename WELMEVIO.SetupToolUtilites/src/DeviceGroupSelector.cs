@@ -445,7 +445,8 @@ namespace WELMEVIO.SetupToolUtilites
 
             if (string.IsNullOrEmpty(result.Key))
             {
-                result = oemModelContainer.Where(x => x.Key == modelName).FirstOrDefault();
+                string baseModelName = oemModelContainer.Where(x => x.Key == modelName).FirstOrDefault().Value;
+                result = converterInfoModelList.Where(x => x.Key == baseModelName).FirstOrDefault();
 
                 if (modelName.Contains("KM-5050") || modelName.Contains("CD 1250_DC 2250") || modelName.Contains("d-Copia 500MF"))
                 {
