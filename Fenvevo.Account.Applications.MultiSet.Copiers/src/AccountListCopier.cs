@@ -1085,19 +1085,7 @@ namespace Fenvevo.Account.Applications.MultiSet.Copiers
                 }
                 catch(Exception) 
                 {
-                    if (accessHandle != null)
-                    {
-                        accessHandle.AccessLevel.StatusMsg = string.Empty;
-                        DeviceConnection.Instance.ReleaseExclusiveAccess(accessHandle);
-                    }
-
-                    try
-                    {
-                        accountController.LockSecurity();
-                    }
-                    catch { }
-
-                    return; 
+                    // left null: released and locked below, as for no settings
                 }
 
                 if (deviceAccountSettings != null)
